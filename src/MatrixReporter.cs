@@ -1,0 +1,50 @@
+using System;
+using System.Collections.Generic;
+using UnityEngine;
+
+public partial class MatrixReporter : IToggleListener
+{
+	private void ReadMatrix(PacketSource source, int id)
+	{
+		try
+		{
+			int num = (int)source.b().c();
+			if (num < 0)
+			{
+				return;
+			}
+			List<int[]> rows = new List<int[]>();
+			for (int i = 0; i < num; i++)
+			{
+				int num2 = (int)source.b().c();
+				if (num2 < 0)
+				{
+					return;
+				}
+				List<int> row = new List<int>();
+				for (int j = 0; j < num2; j++)
+				{
+					row.Add((int)source.b().c());
+				}
+				rows.Add(row.ToArray());
+			}
+			int[][] array = rows.ToArray();
+			MatrixReporter.Reporter.e(id + string.Empty, array);
+		}
+		catch (Exception)
+		{
+		}
+	}
+
+	public static DataLogger Reporter = new DataLogger();
+
+	public static bool IsVersionSupported(int a)
+	{
+		return MatrixReporter.IsBuildSupported() && !(a >= 372 && a <= 378) && !(a >= 342 && a <= 345);
+	}
+
+	public static bool IsBuildSupported()
+	{
+		return BuildInfo.ba >= 85 && BuildInfo.ba <= 91;
+	}
+}
