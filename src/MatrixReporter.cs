@@ -4,6 +4,33 @@ using UnityEngine;
 
 public partial class MatrixReporter : IToggleListener
 {
+	public bool isVisible;
+
+	public bool isEnabled;
+
+	public bool isSelected;
+
+	public void Attach(PacketSource source)
+	{
+		int id = (int)source.b().c();
+		this.ReadMatrix(source, id);
+	}
+
+	public void SetVisible(bool visible)
+	{
+		this.isVisible = visible;
+	}
+
+	public void SetEnabled(bool enabled)
+	{
+		this.isEnabled = enabled;
+	}
+
+	public void SetSelected(bool selected)
+	{
+		this.isSelected = selected;
+	}
+
 	private void ReadMatrix(PacketSource source, int id)
 	{
 		try
