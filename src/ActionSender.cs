@@ -1,0 +1,30 @@
+public class ActionSender
+{
+	private static ActionSender instance;
+
+	public GameServer server;
+
+	public static ActionSender a()
+	{
+		if (ActionSender.instance == null)
+		{
+			ActionSender.instance = new ActionSender();
+		}
+		return ActionSender.instance;
+	}
+
+	public void dx(int stat, int count)
+	{
+		this.server.Receive("addPoint", stat, count);
+	}
+
+	public void j(int value)
+	{
+		this.server.Receive("potentialRow", value);
+	}
+
+	public void SendPanelChoice(int menuId, object choice)
+	{
+		this.server.Receive("panelChoice", menuId, choice);
+	}
+}

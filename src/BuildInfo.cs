@@ -1,0 +1,6 @@
+public class BuildInfo
+{
+	public static int ba;
+
+	public static int bi = -1;
+}

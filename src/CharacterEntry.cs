@@ -1,0 +1,6 @@
+public class CharacterEntry
+{
+	public Player charInfo;
+
+	public string s;
+}

@@ -1,0 +1,11 @@
+using System.Collections.Generic;
+
+public class DataLogger
+{
+	public readonly Dictionary<string, int[][]> values = new Dictionary<string, int[][]>();
+
+	public void e(string key, int[][] value)
+	{
+		this.values[key] = value;
+	}
+}

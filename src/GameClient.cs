@@ -1,0 +1,4 @@
+public class GameClient
+{
+	public static InfoList ie;
+}

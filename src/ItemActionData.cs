@@ -1,0 +1,8 @@
+public class ItemActionData
+{
+	public sbyte type;
+
+	public short id;
+
+	public sbyte where;
+}

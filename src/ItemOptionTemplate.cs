@@ -1,0 +1,8 @@
+public class ItemOptionTemplate
+{
+	public int id;
+
+	public string name;
+
+	public sbyte type;
+}

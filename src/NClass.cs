@@ -1,0 +1,4 @@
+public class NClass
+{
+	public SkillTemplate[] skillTemplates;
+}

@@ -1,0 +1,16 @@
+public class PacketReader
+{
+	private readonly byte[] data;
+
+	private int position;
+
+	public PacketReader(byte[] data)
+	{
+		this.data = data;
+	}
+
+	public sbyte c()
+	{
+		return (sbyte)this.data[this.position++];
+	}
+}

@@ -1,0 +1,14 @@
+public class PacketSource
+{
+	private readonly PacketReader reader;
+
+	public PacketSource(byte[] data)
+	{
+		this.reader = new PacketReader(data);
+	}
+
+	public PacketReader b()
+	{
+		return this.reader;
+	}
+}

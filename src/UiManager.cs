@@ -1,0 +1,18 @@
+public class UiManager
+{
+	private static UiManager instance;
+
+	public static UiManager b()
+	{
+		if (UiManager.instance == null)
+		{
+			UiManager.instance = new UiManager();
+		}
+		return UiManager.instance;
+	}
+
+	public void ac()
+	{
+		GameState.bnw.Close();
+	}
+}

@@ -1,0 +1,8 @@
+public class UiRefresher
+{
+	public static void f()
+	{
+		GameState.@as();
+		GameState.ar();
+	}
+}
