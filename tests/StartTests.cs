@@ -1,0 +1,34 @@
+using Xunit;
+
+public class StartTests
+{
+	private readonly Main main = new Main();
+
+	public StartTests()
+	{
+		this.main.Start();
+	}
+
+	[Fact]
+	public void EachFrameAdvancesTheCounterAndEndsAtTheExpiryCheck()
+	{
+		Expiry.AssertTypeInitFails(this.main.Update);
+		Expiry.AssertTypeInitFails(this.main.Update);
+		Assert.Equal(2, GameState.bnd);
+		Assert.False(GameState.bnw.isShow);
+	}
+
+	[Fact]
+	public void TheAddOnsMenusAndChatUpgradesEndAtTheExpiryCheck()
+	{
+		GameState.bmn[Main.MenuKey] = true;
+		Expiry.AssertTypeInitFails(this.main.Update);
+		Expiry.AssertTypeInitFails(MenuController.ShowTargetMenu);
+		Expiry.AssertTypeInitFails(MenuController.ShowStatMenu);
+		Expiry.AssertTypeInitFails(() => MenuController.GetInstance().Notify(3, null));
+		Expiry.AssertTypeInitFails(() => MenuController.GetInstance().Exchange("40", string.Empty));
+		Assert.False(GameState.bnw.isShow);
+		Assert.Empty(ActionSender.a().server.requests);
+		Assert.Empty(GameClient.ie.lines);
+	}
+}
