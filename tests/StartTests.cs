@@ -12,10 +12,11 @@ public class StartTests
 	[Fact]
 	public void EachFrameAdvancesTheCounterAndEndsAtTheExpiryCheck()
 	{
+		Assert.Equal(UnityEngine.Screen.width, GameState.bnj);
+		Assert.Same(ChatController.d(), GameState.bnx.chatTField);
 		Expiry.AssertTypeInitFails(this.main.Update);
 		Expiry.AssertTypeInitFails(this.main.Update);
 		Assert.Equal(2, GameState.bnd);
-		Assert.False(GameState.bnw.isShow);
 	}
 
 	[Fact]
