@@ -1,0 +1,69 @@
+using Xunit;
+
+public class ChatFieldTests
+{
+	private readonly Main main = new Main();
+
+	private readonly ChatController chat = ChatController.d();
+
+	public ChatFieldTests()
+	{
+		this.main.Start();
+	}
+
+	private void Frame(int key, int typed)
+	{
+		if (key >= 0)
+		{
+			GameState.bmn[key] = true;
+		}
+		GameState.eb = typed;
+		Expiry.AssertTypeInitFails(this.main.Update);
+	}
+
+	[Fact]
+	public void TypedCharactersLandInTheFieldAndTheKeysPerformOkOrCancel()
+	{
+		this.chat.g(GameState.bnx, "Ann");
+		this.Frame(-1, 'h');
+		this.Frame(-1, 'i');
+		Assert.Equal("hi", this.chat.tfChat.y());
+		Assert.Equal(0, GameState.eb);
+		Assert.True(this.chat.isShow);
+		this.Frame(12, 0);
+		Assert.False(this.chat.isShow);
+		Assert.Equal("hi", this.chat.tfChat.y());
+
+		this.chat.g(GameState.bnx, "Ann");
+		Assert.Equal(string.Empty, this.chat.tfChat.y());
+		this.Frame(5, 0);
+		Assert.False(this.chat.isShow);
+
+		Main.abw = true;
+		this.chat.g(GameState.bnx, "Ann");
+		this.Frame(5, 'x');
+		Assert.True(this.chat.isShow);
+		Assert.False(GameState.bmn[5]);
+		this.Frame(25, 0);
+		Main.abw = false;
+		Assert.False(this.chat.isShow);
+
+		this.chat.g(GameState.bnx, "Ann");
+		this.Frame(13, 0);
+		Assert.False(this.chat.isShow);
+	}
+
+	[Fact]
+	public void APressOnTheCancelButtonPerformsIt()
+	{
+		this.chat.g(GameState.bnx, "Ann");
+		this.chat.right.x = 100;
+		InputHelper.pressX = 105;
+		InputHelper.pressY = 5;
+		InputHelper.isPressed = true;
+		this.Frame(-1, 0);
+		this.chat.right.x = 0;
+		Assert.False(this.chat.isShow);
+		Assert.False(InputHelper.isPressed);
+	}
+}

@@ -1,0 +1,92 @@
+using Xunit;
+
+public class ItemActionTests
+{
+	private readonly StatUpgradePanel panel;
+
+	private readonly Player player;
+
+	public ItemActionTests()
+	{
+		new Main().Start();
+		this.player = Play.GiveCharacter();
+		this.panel = GameState.bnx;
+		GameState.bnj = 300;
+	}
+
+	private void Fire(StatUpgradePanel panel, int row)
+	{
+		panel.selected = row;
+		panel.FireSelectedRow();
+	}
+
+	[Fact]
+	public void ABoxItemOffersItsActionsPreviewsItAndChoosingSendsIt()
+	{
+		this.panel.OpenTabType2();
+		this.panel.ShowPanel();
+		this.Fire(this.panel, 0);
+		Assert.Equal(new string[] { Strings.ks, Strings.kt }, Play.Captions(GameState.bnw));
+		Assert.Equal(new int[] { 1000, 2003 }, Play.Ids(GameState.bnw));
+		Assert.Equal(new int[] { 11, 12, 13, 14 }, this.player.previewParts);
+		Assert.Contains("Box shirt", Play.Tooltip(this.panel));
+		GameState.bnw.Choose(0);
+		Assert.Equal("panelChoice 1000 ItemInstance", Play.LastRequest());
+
+		this.Fire(this.panel, 1);
+		Assert.Equal(new int[] { 1000, 2010, 2003 }, Play.Ids(GameState.bnw));
+		this.panel.isBoxClan = true;
+		this.Fire(this.panel, 1);
+		Assert.Equal(new int[] { 1000, 2010, 2011 }, Play.Ids(GameState.bnw));
+
+		GameState.bnw.Close();
+		this.Fire(this.panel, 2);
+		Assert.Null(this.panel.DescriptionBox);
+		Assert.False(GameState.bnw.isShow);
+	}
+
+	[Fact]
+	public void BagItemsAreWornOrUsedAndBodyItemsTakenOff()
+	{
+		this.panel.currentTabIndex = 1;
+		this.panel.SwitchTabByIndex();
+		this.Fire(this.panel, 3);
+		Assert.Equal(new string[] { Strings.ho, Strings.ed, Strings.kt }, Play.Captions(GameState.bnw));
+		Assert.Equal(new int[] { 1001, 2000, 2003 }, Play.Ids(GameState.bnw));
+		this.Fire(this.panel, 4);
+		Assert.Equal(new int[] { 1001, 2001, 2003 }, Play.Ids(GameState.bnw));
+		this.Fire(this.panel, 0);
+		Assert.Equal(new string[] { Strings.hp, Strings.kt }, Play.Captions(GameState.bnw));
+		Assert.Equal(new int[] { 1002, 2003 }, Play.Ids(GameState.bnw));
+
+		GameState.bnj = 800;
+		this.panel.currentTabIndex = 0;
+		this.panel.OpenTabType2();
+		this.Fire(GameState.bny, 4);
+		Assert.Same(this.player.arrItemBag[1], GameState.bny.currItem);
+		GameState.bnw.Choose(1);
+		Assert.Equal("panelChoice 2001 ItemInstance", Play.LastRequest());
+	}
+
+	[Fact]
+	public void ConfirmingAnItemActionOrUseSendsItsDataAndCancelCloses()
+	{
+		this.panel.ConfirmItemAction(1, "Drop it?", 2, 3);
+		Assert.Equal("Drop it?", GameState.dialog.text);
+		ItemActionData data = (ItemActionData)((MenuItem)GameState.dialog.items.d(0)).data;
+		Assert.Equal(new int[] { 1, 2, 3 }, new int[] { data.type, data.where, data.id });
+		GameState.dialog.Choose(0);
+		Assert.Equal("panelChoice 2004 ItemActionData", Play.LastRequest());
+
+		this.panel.ConfirmItemUse(4, "Use it?", 300);
+		data = (ItemActionData)((MenuItem)GameState.dialog.items.d(0)).data;
+		Assert.Equal(new int[] { 4, 300 }, new int[] { data.type, data.id });
+		GameState.dialog.Choose(0);
+		Assert.Equal("panelChoice 3003 ItemActionData", Play.LastRequest());
+
+		this.panel.ConfirmItemUse(4, "Use it?", 300);
+		GameState.dialog.Choose(1);
+		Assert.False(GameState.dialog.isShow);
+		Assert.Equal(2, ActionSender.a().server.requests.Count);
+	}
+}

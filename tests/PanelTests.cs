@@ -1,0 +1,121 @@
+using Xunit;
+
+public class PanelTests
+{
+	private readonly StatUpgradePanel panel;
+
+	public PanelTests()
+	{
+		new Main().Start();
+		Play.GiveCharacter();
+		this.panel = GameState.bnx;
+	}
+
+	[Fact]
+	public void TheBoxPanelShowsTheBoxAndOnAWideScreenTheBagInASecondPanel()
+	{
+		GameState.bnj = 300;
+		this.panel.OpenTabType2();
+		Assert.Equal(new string[][] { Strings.gj, Strings.gk }, this.panel.tabName[2]);
+		Assert.Equal(3, this.panel.currentListLength);
+		Assert.Null(GameState.bny);
+
+		GameState.bnj = 800;
+		this.panel.OpenTabType2();
+		Assert.Equal(new string[][] { Strings.gj }, this.panel.tabName[2]);
+		Assert.Equal(7, GameState.bny.type);
+		Assert.True(GameState.bny.isShow);
+		Assert.Equal(800 - StatUpgradePanel.levelBase, GameState.bny.baseX);
+		Assert.Equal(5, GameState.bny.currentListLength);
+	}
+
+	[Fact]
+	public void TheCombinePanelListsItsItemsAndClampsAShortList()
+	{
+		GameState.bnj = 300;
+		this.panel.vItemCombine.a(Play.Item("Stone", 20, 1));
+		this.panel.cmyLast[0] = 40;
+		this.panel.OpenTabType12();
+		Assert.Equal(new string[][] { Strings.gl, Strings.gk }, this.panel.tabName[12]);
+		Assert.Equal(2, this.panel.currentListLength);
+		Assert.Equal(0, this.panel.scrollYLimit);
+		Assert.Equal(0, this.panel.ScrollOffsetY);
+		Assert.Equal(-1, this.panel.combineSuccess);
+		Assert.True(this.panel.isDoneCombine);
+	}
+
+	[Fact]
+	public void TheOutfitPanelHasLabelsByGenderAndFewerTabsBesideASecondPanel()
+	{
+		Player.k().cgender = 1;
+		this.panel.OpenTabType21();
+		Assert.Equal(6, this.panel.currentListLength);
+		Assert.Same(Strings.cz, this.panel.tabName[21]);
+		Assert.Equal(GameState.bnj - StatUpgradePanel.levelBase, this.panel.baseX);
+
+		Player.k().cgender = 0;
+		GameState.bny = new StatUpgradePanel();
+		this.panel.OpenTabType21();
+		Assert.Equal(5, this.panel.currentListLength);
+		Assert.Same(Strings.da, this.panel.tabName[21]);
+
+		this.panel.currentTabIndex = 2;
+		this.panel.OpenTabType21();
+		Assert.Equal(5, this.panel.currentListLength);
+	}
+
+	[Fact]
+	public void TheListPanelsShowTheDefaultRows()
+	{
+		this.panel.ScrollOffsetX = 30;
+		this.panel.OpenTabType22();
+		Assert.Equal(22, this.panel.type);
+		Assert.Equal(StatUpgradePanel.defaultTabLabels.Length, this.panel.currentListLength);
+		Assert.Equal(0, this.panel.ScrollOffsetX);
+		this.panel.ScrollOffsetX = 30;
+		this.panel.OpenTabType3();
+		Assert.Equal(3, this.panel.type);
+		Assert.Equal(StatUpgradePanel.defaultTabLabels.Length, this.panel.currentListLength);
+		Assert.Equal(0, this.panel.ScrollOffsetX);
+	}
+
+	[Fact]
+	public void TheMainPanelsTabsShowTheBagTheSkillsTheClanAndTheDefaultRows()
+	{
+		this.panel.myMember.a(new ClanMember());
+		int[] rows = { 5, 8, 2, 2 };
+		for (int tab = 1; tab <= 4; tab++)
+		{
+			this.panel.currentTabIndex = tab;
+			this.panel.SwitchTabByIndex();
+			Assert.Equal(0, this.panel.type);
+			Assert.Equal(rows[tab - 1], this.panel.currentListLength);
+		}
+		this.panel.mainTabName = new string[] { "Info", "Bag", "Skills", "Clan", "Settings" };
+		this.panel.currentTabIndex = 3;
+		this.panel.SwitchTabByIndex();
+		Assert.Equal(1, this.panel.currentListLength);
+	}
+
+	[Fact]
+	public void ShowPanelPlacesTheCloseButtonClosesTheMenuAndEndsAPreview()
+	{
+		GameState.bnw.c(new Menu(), 0, 0);
+		GameState.bmn[5] = true;
+		this.panel.currItem = Player.k().arrItemBag[0];
+		Player.k().el(1, 2, 3, 4);
+		this.panel.ShowPanel();
+		Assert.Equal(GameState.bnj - 19, this.panel.cmdClose.x);
+		Assert.Equal(GameState.bnk - 19, this.panel.cmdClose.y);
+		Assert.True(this.panel.isShow);
+		Assert.False(GameState.bnw.isShow);
+		Assert.False(GameState.bmn[5]);
+		Assert.Equal(new int[] { -1, -1, -1, -1 }, Player.k().previewParts);
+
+		GameState.bmg = true;
+		this.panel.ShowPanel();
+		GameState.bmg = false;
+		Assert.Equal(156, this.panel.cmdClose.x);
+		Assert.Equal(3, this.panel.cmdClose.y);
+	}
+}

@@ -1,0 +1,128 @@
+using System;
+using Xunit;
+
+public class UpgradeMenuTests
+{
+	private readonly StatUpgradePanel panel;
+
+	private readonly Player player;
+
+	public UpgradeMenuTests()
+	{
+		new Main().Start();
+		this.player = Play.GiveCharacter();
+		this.panel = GameState.bnx;
+		this.panel.currentTabIndex = 2;
+		this.panel.SwitchTabByIndex();
+		this.panel.ShowPanel();
+	}
+
+	private void Fire(int row)
+	{
+		this.panel.selected = row;
+		this.panel.FireSelectedRow();
+	}
+
+	[Fact]
+	public void HpWithTooLittlePotentialShowsTheFiguresAndWithEnoughAsksAndSendsOnePoint()
+	{
+		this.player.cTiemNang = 500;
+		this.Fire(0);
+		Assert.Equal(Strings.mo + 500 + Strings.mp + 1100, GameState.dialog.text);
+		Assert.Equal(new string[] { Strings.dv }, Play.Captions(GameState.dialog));
+		GameState.dialog.Choose(0);
+		Assert.False(GameState.dialog.isShow);
+
+		this.player.cTiemNang = 2000;
+		this.Fire(0);
+		Assert.Equal(Strings.mq + 1100 + Strings.mr + 20 + Strings.ms, GameState.dialog.text);
+		GameState.dialog.Choose(1);
+		Assert.False(GameState.dialog.isShow);
+		Assert.Empty(ActionSender.a().server.requests);
+		this.Fire(0);
+		GameState.dialog.Choose(0);
+		Assert.Equal(new string[] { "addPoint 0 1" }, ActionSender.a().server.requests);
+	}
+
+	[Fact]
+	public void MpAndDamageAskTheirOwnCosts()
+	{
+		this.player.cTiemNang = 1100;
+		this.Fire(1);
+		Assert.Equal(Strings.mo + 1100 + Strings.mp + 1200, GameState.dialog.text);
+		this.player.cTiemNang = 2000;
+		this.Fire(1);
+		Assert.Equal(Strings.mq + 1200 + Strings.mr + 30 + Strings.mt, GameState.dialog.text);
+		GameState.dialog.Choose(0);
+
+		this.player.cTiemNang = 999;
+		this.Fire(2);
+		Assert.Equal(Strings.mo + 999 + Strings.mp + 1000, GameState.dialog.text);
+		this.player.cTiemNang = 1000;
+		this.Fire(2);
+		Assert.Equal(Strings.mq + 1000 + Strings.mr + 1 + Strings.mu, GameState.dialog.text);
+		GameState.dialog.Choose(0);
+		Assert.Equal(new string[] { "addPoint 1 1", "addPoint 2 1" }, ActionSender.a().server.requests);
+	}
+
+	[Fact]
+	public void DefenceAndCriticalCostMoreWithEachPoint()
+	{
+		this.player.cTiemNang = 51999;
+		this.Fire(3);
+		Assert.Equal(Strings.mo + "51,999" + Strings.mp + "52,000", GameState.dialog.text);
+		this.player.cTiemNang = 52000;
+		this.Fire(3);
+		Assert.Equal(Strings.mq + "700,000" + Strings.mr + 1 + Strings.mv, GameState.dialog.text);
+		GameState.dialog.Choose(0);
+
+		this.Fire(4);
+		Assert.Equal(Strings.mo + "52,000" + Strings.mp + "250,000,000", GameState.dialog.text);
+		this.player.cTiemNang = 250000000;
+		this.Fire(4);
+		Assert.Equal(Strings.mq + "250,000,000" + Strings.mr + 1 + Strings.mw, GameState.dialog.text);
+		GameState.dialog.Choose(0);
+
+		this.Fire(5);
+		Assert.Equal(new string[] { "addPoint 3 1", "addPoint 4 1", "potentialRow 0" }, ActionSender.a().server.requests);
+	}
+
+	[Fact]
+	public void ASkillRowOffersLearningUpgradingOrNothingAtItsMaximum()
+	{
+		SkillTemplate kick = this.player.nClass.skillTemplates[0];
+		this.Fire(6);
+		Assert.Equal(new int[] { 9004 }, Play.Ids(GameState.bnw));
+		Assert.Contains(Strings.nn, Play.Tooltip(this.panel));
+		Assert.Contains(Strings.no + "2,000", Play.Tooltip(this.panel));
+		GameState.bnw.Choose(0);
+		Assert.Equal("panelChoice 9004 Skill", Play.LastRequest());
+
+		this.player.learnedSkills.a(kick.skills[0]);
+		this.Fire(6);
+		Assert.Equal(new string[] { Strings.hk, Strings.hm }, Play.Captions(GameState.bnw));
+		Assert.Same(kick.skills[1], ((MenuItem)GameState.bnw.items.d(0)).data);
+		Assert.Contains(Strings.nl + "4,000", Play.Tooltip(this.panel));
+		Assert.Contains("Damage 200", Play.Tooltip(this.panel));
+
+		this.player.learnedSkills = new Menu();
+		this.player.learnedSkills.a(kick.skills[1]);
+		this.Fire(6);
+		Assert.Equal(new int[] { 9003, 2 }, Play.Ids(GameState.bnw));
+		Assert.Contains(Strings.nk, Play.Tooltip(this.panel));
+		int sent = ActionSender.a().server.requests.Count;
+		GameState.bnw.Choose(1);
+		Assert.False(GameState.bnw.isShow);
+		Assert.Equal(sent, ActionSender.a().server.requests.Count);
+	}
+
+	[Fact]
+	public void TheTenAndHundredPointMenusEndAtTheExpiryCheck()
+	{
+		this.player.cTiemNang = 11900;
+		Assert.Throws<DivideByZeroException>(() => this.Fire(0));
+		this.player.cTiemNang = 209000;
+		Assert.Throws<DivideByZeroException>(() => this.Fire(0));
+		Assert.False(GameState.bnw.isShow);
+	}
+}
