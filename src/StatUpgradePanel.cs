@@ -1264,18 +1264,18 @@ public partial class StatUpgradePanel : IValueSink, ISessionHandler
 		}
 		if (this.selected == 3)
 		{
-			if (Player.k().cTiemNang < 50000 + Player.k().cDefGoc * 1000)
+			int defCost = 2 * (defBase + 5) / 2 * 100000;
+			if (Player.k().cTiemNang < defCost)
 			{
 				GameState.az(string.Concat(new string[]
 				{
 					Strings.mo,
 					NumberFormatter.k(Player.k().cTiemNang),
 					Strings.mp,
-					NumberFormatter.k(50000 + Player.k().cDefGoc * 1000)
+					NumberFormatter.k(defCost)
 				}), false);
 				return;
 			}
-			int defCost = 2 * (defBase + 5) / 2 * 100000;
 			GameState.be(string.Concat(new object[]
 			{
 				Strings.mq,

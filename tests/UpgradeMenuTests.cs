@@ -68,16 +68,16 @@ public class UpgradeMenuTests
 	[Fact]
 	public void DefenceAndCriticalCostMoreWithEachPoint()
 	{
-		this.player.cTiemNang = 51999;
-		this.Fire(3);
-		Assert.Equal(Strings.mo + "51,999" + Strings.mp + "52,000", GameState.dialog.text);
 		this.player.cTiemNang = 52000;
+		this.Fire(3);
+		Assert.Equal(Strings.mo + "52,000" + Strings.mp + "700,000", GameState.dialog.text);
+		this.player.cTiemNang = 700000;
 		this.Fire(3);
 		Assert.Equal(Strings.mq + "700,000" + Strings.mr + 1 + Strings.mv, GameState.dialog.text);
 		GameState.dialog.Choose(0);
 
 		this.Fire(4);
-		Assert.Equal(Strings.mo + "52,000" + Strings.mp + "250,000,000", GameState.dialog.text);
+		Assert.Equal(Strings.mo + "700,000" + Strings.mp + "250,000,000", GameState.dialog.text);
 		this.player.cTiemNang = 250000000;
 		this.Fire(4);
 		Assert.Equal(Strings.mq + "250,000,000" + Strings.mr + 1 + Strings.mw, GameState.dialog.text);
