@@ -1181,7 +1181,7 @@ public partial class StatUpgradePanel : IValueSink, ISessionHandler
 					Strings.mo,
 					Player.k().cTiemNang,
 					Strings.mp,
-					damBase * 100
+					damBase * Player.k().expForOneAdd
 				}), false);
 				return;
 			}
@@ -1190,7 +1190,7 @@ public partial class StatUpgradePanel : IValueSink, ISessionHandler
 				GameState.be(string.Concat(new object[]
 				{
 					Strings.mq,
-					damBase * 100,
+					damBase * Player.k().expForOneAdd,
 					Strings.mr,
 					Player.k().damFrom1000TiemNang,
 					Strings.mu
@@ -1208,7 +1208,7 @@ public partial class StatUpgradePanel : IValueSink, ISessionHandler
 					StringDecoder.DecodeString("TxNOBxUKUWkcWWBLU3ZQWSNOQ3ZZI3ZNVVJSN3lKS3ZNL3FeBDI=", 58390),
 					Strings.nc,
 					StringDecoder.DecodeString("SVZVUyYdCzAEHwhXV0dQGxA=", 61677),
-					damBase * 100
+					damBase * Player.k().expForOneAdd
 				}), this, 9000, null));
 				tenMenu.a(new MenuItem(string.Concat(new object[]
 				{
@@ -1234,7 +1234,7 @@ public partial class StatUpgradePanel : IValueSink, ISessionHandler
 					StringDecoder.DecodeString("TxNOBxUKUWkcWWBLU3ZQWSNOQ3ZZI3ZNVVJSN3lKS3ZNL3FeBDI=", 58390),
 					Strings.nc,
 					StringDecoder.DecodeString("SVZVUyYdCzAEHwhXV0dQGxA=", 61677),
-					damBase * 100
+					damBase * Player.k().expForOneAdd
 				}), this, 9000, null));
 				hundredMenu.a(new MenuItem(string.Concat(new object[]
 				{

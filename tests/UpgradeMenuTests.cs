@@ -55,12 +55,13 @@ public class UpgradeMenuTests
 		Assert.Equal(Strings.mq + 1200 + Strings.mr + 30 + Strings.mt, GameState.dialog.text);
 		GameState.dialog.Choose(0);
 
-		this.player.cTiemNang = 999;
+		this.player.expForOneAdd = 50;
+		this.player.cTiemNang = 499;
 		this.Fire(2);
-		Assert.Equal(Strings.mo + 999 + Strings.mp + 1000, GameState.dialog.text);
-		this.player.cTiemNang = 1000;
+		Assert.Equal(Strings.mo + 499 + Strings.mp + 500, GameState.dialog.text);
+		this.player.cTiemNang = 500;
 		this.Fire(2);
-		Assert.Equal(Strings.mq + 1000 + Strings.mr + 1 + Strings.mu, GameState.dialog.text);
+		Assert.Equal(Strings.mq + 500 + Strings.mr + 1 + Strings.mu, GameState.dialog.text);
 		GameState.dialog.Choose(0);
 		Assert.Equal(new string[] { "addPoint 1 1", "addPoint 2 1" }, ActionSender.a().server.requests);
 	}
