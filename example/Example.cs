@@ -12,7 +12,7 @@ public static class Example
 	{
 		main.Start();
 		GiveCharacter();
-		StatUpgradePanel panel = GameState.bnx;
+		StatUpgradePanel panel = GameState.mainPanel;
 
 		Step("The main panel's skills tab");
 		panel.currentTabIndex = 2;
@@ -41,7 +41,7 @@ public static class Example
 		panel.selected = 0;
 		panel.FireSelectedRow();
 		Show();
-		GameState.bnw.Choose(0);
+		GameState.popupMenu.Choose(0);
 		Show();
 
 		Step("A server message holding a matrix, handed to a new MatrixReporter");
@@ -52,7 +52,7 @@ public static class Example
 		}
 
 		Step("A frame with the add-on's menu key");
-		GameState.bmn[global::Main.MenuKey] = true;
+		GameState.keysPressed[global::Main.MenuKey] = true;
 		Frame();
 		Show();
 	}
@@ -107,31 +107,31 @@ public static class Example
 		catch (Exception error)
 		{
 			Exception cause = error.InnerException ?? error;
-			Console.WriteLine("  frame " + GameState.bnd + " threw " + error.GetType().Name + " (" + cause.GetType().Name + ")");
+			Console.WriteLine("  frame " + GameState.frameCount + " threw " + error.GetType().Name + " (" + cause.GetType().Name + ")");
 		}
-		GameState.@as();
+		GameState.ClearKeys();
 	}
 
 	private static void Show()
 	{
-		foreach (StatUpgradePanel panel in new StatUpgradePanel[] { GameState.bnx, GameState.bny })
+		foreach (StatUpgradePanel panel in new StatUpgradePanel[] { GameState.mainPanel, GameState.secondPanel })
 		{
 			if (panel != null && panel.isShow)
 			{
 				Console.WriteLine("  panel: type " + panel.type + ", tab " + panel.currentTabIndex + ", " + panel.currentListLength + " rows");
 			}
 		}
-		if (GameState.bnw.isShow)
+		if (GameState.popupMenu.isShow)
 		{
-			Console.WriteLine("  menu: " + Captions(GameState.bnw));
+			Console.WriteLine("  menu: " + Captions(GameState.popupMenu));
 		}
 		if (GameState.dialog.isShow)
 		{
 			Console.WriteLine("  dialog: " + GameState.dialog.text.Replace("\n", " ") + " [" + Captions(GameState.dialog) + "]");
 		}
-		if (GameState.bnx.DescriptionBox != null)
+		if (GameState.mainPanel.DescriptionBox != null)
 		{
-			foreach (string line in GameState.bnx.DescriptionBox.says)
+			foreach (string line in GameState.mainPanel.DescriptionBox.says)
 			{
 				Console.WriteLine("  tooltip: " + line);
 			}

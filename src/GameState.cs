@@ -2,27 +2,27 @@ using System;
 
 public class GameState
 {
-	public static PopupMenu bnw;
+	public static PopupMenu popupMenu;
 
 	public static PopupMenu dialog;
 
-	public static StatUpgradePanel bnx;
+	public static StatUpgradePanel mainPanel;
 
-	public static StatUpgradePanel bny;
+	public static StatUpgradePanel secondPanel;
 
-	public static int bnd;
+	public static int frameCount;
 
-	public static int bnj;
+	public static int screenWidth;
 
-	public static int bnk;
+	public static int screenHeight;
 
-	public static bool bmg;
+	public static bool isTouchScreen;
 
-	public static bool[] bmn;
+	public static bool[] keysPressed;
 
-	public static int eb;
+	public static int typedChar;
 
-	public static void az(string text, bool flag)
+	public static void ShowMessage(string text, bool flag)
 	{
 		Menu commands = new Menu();
 		commands.a(new MenuItem(Strings.dv, 0));
@@ -30,7 +30,7 @@ public class GameState
 		GameState.dialog.d(commands, 3);
 	}
 
-	public static void be(string text, MenuItem left, MenuItem right)
+	public static void ShowConfirm(string text, MenuItem left, MenuItem right)
 	{
 		Menu commands = new Menu();
 		commands.a(left);
@@ -39,17 +39,17 @@ public class GameState
 		GameState.dialog.d(commands, 3);
 	}
 
-	public static void aw()
+	public static void CloseDialog()
 	{
 		GameState.dialog.Close();
 	}
 
-	public static void @as()
+	public static void ClearKeys()
 	{
-		Array.Clear(GameState.bmn, 0, GameState.bmn.Length);
+		Array.Clear(GameState.keysPressed, 0, GameState.keysPressed.Length);
 	}
 
-	public static void ar()
+	public static void ClearPointer()
 	{
 		InputHelper.isPressed = false;
 	}

@@ -4,28 +4,28 @@ public class Main : MonoBehaviour
 {
 	public const int MenuKey = 14;
 
-	public static bool abw;
+	public static bool isPcKeyboard;
 
 	public void Start()
 	{
-		GameState.bnj = Screen.width;
-		GameState.bnk = Screen.height;
-		GameState.bmn = new bool[30];
-		GameState.bnd = 0;
-		GameState.eb = 0;
-		GameState.bnw = new PopupMenu();
+		GameState.screenWidth = Screen.width;
+		GameState.screenHeight = Screen.height;
+		GameState.keysPressed = new bool[30];
+		GameState.frameCount = 0;
+		GameState.typedChar = 0;
+		GameState.popupMenu = new PopupMenu();
 		GameState.dialog = new PopupMenu();
-		GameState.bny = null;
-		GameState.bnx = new StatUpgradePanel();
+		GameState.secondPanel = null;
+		GameState.mainPanel = new StatUpgradePanel();
 		GameClient.ie = new InfoList();
 		ActionSender.a().server = new GameServer();
 	}
 
 	public void Update()
 	{
-		GameState.bnd++;
-		GameState.bnx.UpdateChatField();
-		if (GameState.bmn[Main.MenuKey])
+		GameState.frameCount++;
+		GameState.mainPanel.UpdateChatField();
+		if (GameState.keysPressed[Main.MenuKey])
 		{
 			MenuController.ShowMainMenu();
 		}

@@ -210,14 +210,14 @@ public class MenuController : IValueSink, ISessionHandler
             return;
         case 12:
             StatTarget = (int)data;
-            GameState.bnx.isShow = false;
+            GameState.mainPanel.isShow = false;
             ChatController.d().strChat = ModeLabels[0];
             ChatController.d().tfChat.name = ModeLabels[1];
             ChatController.d().g(MenuController.GetInstance(), string.Empty);
             return;
         case 13:
             StatTarget = (int)data;
-            GameState.bnx.isShow = false;
+            GameState.mainPanel.isShow = false;
             ChatController.d().strChat = StatLabels[0];
             ChatController.d().tfChat.name = StatLabels[1];
             ChatController.d().g(MenuController.GetInstance(), string.Empty);
@@ -232,7 +232,7 @@ public class MenuController : IValueSink, ISessionHandler
         Menu menu = new Menu();
         menu.a(new MenuItem(StringDecoder.DecodeString("ed_\\k;cb[^:j{=;]`ng", 61905), (IValueSink)GetInstance(), 1, (object)null));
         menu.a(new MenuItem(StringDecoder.DecodeString("tf_o`aikb;<icg]$", 63679), (IValueSink)GetInstance(), 2, (object)null));
-        GameState.bnw.d(menu, 3);
+        GameState.popupMenu.d(menu, 3);
     }
 
     public static void ShowTargetMenu()
@@ -242,7 +242,7 @@ public class MenuController : IValueSink, ISessionHandler
         menu.a(new MenuItem(StringDecoder.DecodeString("g0q]nQ`;n", 63596) + NumberFormatter.k(DamTarget) + StringDecoder.DecodeString("<A~", 62496), (IValueSink)GetInstance(), 4, (object)null));
         menu.a(new MenuItem(StringDecoder.DecodeString("gimBC;n", 61173) + NumberFormatter.k(HpTarget) + StringDecoder.DecodeString("<A~", 62496), (IValueSink)GetInstance(), 5, (object)null));
         menu.a(new MenuItem(StringDecoder.DecodeString("glk]7f{[1", 58202) + NumberFormatter.k(MpTarget) + StringDecoder.DecodeString("<A~", 62496), (IValueSink)GetInstance(), 6, (object)null));
-        GameState.bnw.d(menu, 3);
+        GameState.popupMenu.d(menu, 3);
     }
 
     public static void ShowStatMenu()
@@ -253,7 +253,7 @@ public class MenuController : IValueSink, ISessionHandler
         menu.a(new MenuItem(StringDecoder.DecodeString("vz_\\k;[{~=-", 63255), (IValueSink)GetInstance(), 9, (object)null));
         menu.a(new MenuItem(StringDecoder.DecodeString("vz_\\k;ggra", 63506), (IValueSink)GetInstance(), 10, (object)null));
         menu.a(new MenuItem(StringDecoder.DecodeString("vz_\\k;jmagl=", 60487), (IValueSink)GetInstance(), 11, (object)null));
-        GameState.bnw.d(menu, 3);
+        GameState.popupMenu.d(menu, 3);
     }
 
     public static void ShowStatOptions(int stat)
@@ -261,7 +261,7 @@ public class MenuController : IValueSink, ISessionHandler
         Menu menu = new Menu();
         menu.a(new MenuItem(StringDecoder.DecodeString("n]<;aq]gki@g@Bg{l!", 61663), (IValueSink)MenuController.GetInstance(), 12, (object)stat));
         menu.a(new MenuItem(StringDecoder.DecodeString("n]<;`c{MSSzMzqn*", 63412), (IValueSink)MenuController.GetInstance(), 13, (object)stat));
-        GameState.bnw.d(menu, 3);
+        GameState.popupMenu.d(menu, 3);
     }
 
     private static void ResetChat()
@@ -279,20 +279,20 @@ public class MenuController : IValueSink, ISessionHandler
             if (potential <= required) {
                 return;
             }
-            if (GameState.bnd % 20 != 0) {
+            if (GameState.frameCount % 20 != 0) {
                 return;
             }
             ActionSender.a().dx(2, 1);
             return;
         }
         if (Player.k().cHPGoc < HpTarget) {
-            if (Player.k().cTiemNang > Player.k().cHPGoc + 1000 && GameState.bnd % 20 == 0) {
+            if (Player.k().cTiemNang > Player.k().cHPGoc + 1000 && GameState.frameCount % 20 == 0) {
                 ActionSender.a().dx(0, 1);
             }
             return;
         }
         if (Player.k().cMPGoc < MpTarget) {
-            if (Player.k().cTiemNang > Player.k().cMPGoc + 1000 && GameState.bnd % 20 == 0) {
+            if (Player.k().cTiemNang > Player.k().cMPGoc + 1000 && GameState.frameCount % 20 == 0) {
                 ActionSender.a().dx(1, 1);
             }
         }

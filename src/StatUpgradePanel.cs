@@ -105,14 +105,14 @@ public partial class StatUpgradePanel : IValueSink, ISessionHandler
 		}
 		if (position == 1)
 		{
-			this.baseX = (GameState.bnj - StatUpgradePanel.levelBase) / 2;
+			this.baseX = (GameState.screenWidth - StatUpgradePanel.levelBase) / 2;
 		}
 		if (position == 2)
 		{
-			this.baseX = GameState.bnj - StatUpgradePanel.levelBase;
+			this.baseX = GameState.screenWidth - StatUpgradePanel.levelBase;
 		}
-		this.yScroll = GameState.bnk / 8;
-		this.hScroll = GameState.bnk - 2 * this.yScroll;
+		this.yScroll = GameState.screenHeight / 8;
+		this.hScroll = GameState.screenHeight - 2 * this.yScroll;
 		this.wScroll = StatUpgradePanel.levelBase;
 	}
 
@@ -204,7 +204,7 @@ public partial class StatUpgradePanel : IValueSink, ISessionHandler
 			return;
 		case 4005:
 		case 4007:
-			GameState.aw();
+			GameState.CloseDialog();
 			return;
 		case StatUpgradePanel.CloseCommandId:
 			this.en();
@@ -244,7 +244,7 @@ public partial class StatUpgradePanel : IValueSink, ISessionHandler
 	public void OpenTabType2()
 	{
 		this.type = 2;
-		if (GameState.bnj > 2 * StatUpgradePanel.levelBase)
+		if (GameState.screenWidth > 2 * StatUpgradePanel.levelBase)
 		{
 			cachedShopItems = new string[][]
 			{
@@ -269,25 +269,25 @@ public partial class StatUpgradePanel : IValueSink, ISessionHandler
 		{
 			this.cf();
 		}
-		if (GameState.bnj > 2 * StatUpgradePanel.levelBase)
+		if (GameState.screenWidth > 2 * StatUpgradePanel.levelBase)
 		{
-			GameState.bny = new StatUpgradePanel();
-			GameState.bny.tabName[7] = new string[][]
+			GameState.secondPanel = new StatUpgradePanel();
+			GameState.secondPanel.tabName[7] = new string[][]
 			{
 				new string[]
 				{
 					string.Empty
 				}
 			};
-			GameState.bny.n();
-			GameState.bny.ShowPanel();
+			GameState.secondPanel.n();
+			GameState.secondPanel.ShowPanel();
 		}
 	}
 
 	public void OpenTabType12()
 	{
 		this.type = 12;
-		if (GameState.bnj > 2 * StatUpgradePanel.levelBase)
+		if (GameState.screenWidth > 2 * StatUpgradePanel.levelBase)
 		{
 			StatUpgradePanel.cachedShopSkills = new string[][]
 			{
@@ -312,18 +312,18 @@ public partial class StatUpgradePanel : IValueSink, ISessionHandler
 		{
 			this.cf();
 		}
-		if (GameState.bnj > 2 * StatUpgradePanel.levelBase)
+		if (GameState.screenWidth > 2 * StatUpgradePanel.levelBase)
 		{
-			GameState.bny = new StatUpgradePanel();
-			GameState.bny.tabName[7] = new string[][]
+			GameState.secondPanel = new StatUpgradePanel();
+			GameState.secondPanel.tabName[7] = new string[][]
 			{
 				new string[]
 				{
 					string.Empty
 				}
 			};
-			GameState.bny.n();
-			GameState.bny.ShowPanel();
+			GameState.secondPanel.n();
+			GameState.secondPanel.ShowPanel();
 		}
 		this.combineSuccess = -1;
 		this.isDoneCombine = true;
@@ -351,7 +351,7 @@ public partial class StatUpgradePanel : IValueSink, ISessionHandler
 				this.ScrollOffsetY = (this.targetScrollY = this.scrollYLimit);
 			}
 		}
-		this.selected = ((!GameState.bmg) ? 0 : -1);
+		this.selected = ((!GameState.isTouchScreen) ? 0 : -1);
 	}
 
 	public void OpenTabType22()
@@ -370,7 +370,7 @@ public partial class StatUpgradePanel : IValueSink, ISessionHandler
 	private void SetListRows(int rows)
 	{
 		this.ITEM_HEIGHT = 24;
-		this.selected = (GameState.bmg ? -1 : 0);
+		this.selected = (GameState.isTouchScreen ? -1 : 0);
 		this.currentListLength = rows;
 		this.scrollYLimit = this.currentListLength * this.ITEM_HEIGHT - this.hScroll;
 		if (this.scrollYLimit < 0)
@@ -394,7 +394,7 @@ public partial class StatUpgradePanel : IValueSink, ISessionHandler
 	public void OpenTabType21()
 	{
 		this.type = 21;
-		if (GameState.bny == null)
+		if (GameState.secondPanel == null)
 		{
 			StatUpgradePanel.cachedStats = Strings.cz;
 		}
@@ -603,11 +603,11 @@ public partial class StatUpgradePanel : IValueSink, ISessionHandler
 		a.ahk = null;
 		a.sayRun = 7;
 		a.ch = 15 - a.sayRun + a.says.Length * 12 + 10;
-		a.cy = GameState.bnw.menuY - a.ch;
+		a.cy = GameState.popupMenu.menuY - a.ch;
 		while (a.cy < 10)
 		{
 			a.cy++;
-			GameState.bnw.menuY++;
+			GameState.popupMenu.menuY++;
 		}
 		a.mH = 0;
 		a.strY = 10;
@@ -622,7 +622,7 @@ public partial class StatUpgradePanel : IValueSink, ISessionHandler
 		a.ahk = null;
 		a.sayRun = 7;
 		a.ch = 15 - a.sayRun + a.says.Length * 12 + 10;
-		a.cy = GameState.bnw.menuY - a.ch;
+		a.cy = GameState.popupMenu.menuY - a.ch;
 		a.mH = 0;
 		a.strY = 10;
 	}
@@ -899,15 +899,15 @@ public partial class StatUpgradePanel : IValueSink, ISessionHandler
 
 	public void ShowPanel()
 	{
-		if (GameState.bmg)
+		if (GameState.isTouchScreen)
 		{
 			this.cmdClose.x = 156;
 			this.cmdClose.y = 3;
 		}
 		else
 		{
-			this.cmdClose.x = GameState.bnj - 19;
-			this.cmdClose.y = GameState.bnk - 19;
+			this.cmdClose.x = GameState.screenWidth - 19;
+			this.cmdClose.y = GameState.screenHeight - 19;
 		}
 		this.cmdClose.isPlaySoundButton = false;
 		SpeechBubble.ahq = null;
@@ -928,34 +928,34 @@ public partial class StatUpgradePanel : IValueSink, ISessionHandler
 		{
 			if (this.chatTField.isShow)
 			{
-				if (this.chatTField.left != null && (GameState.bmn[12] || InputHelper.b(this.chatTField.left)))
+				if (this.chatTField.left != null && (GameState.keysPressed[12] || InputHelper.b(this.chatTField.left)))
 				{
 					if (this.chatTField.left != null)
 					{
 						this.chatTField.left.b();
 					}
 				}
-				if (this.chatTField.right != null && (GameState.bmn[13] || InputHelper.b(this.chatTField.right)))
+				if (this.chatTField.right != null && (GameState.keysPressed[13] || InputHelper.b(this.chatTField.right)))
 				{
 					if (this.chatTField.right != null)
 					{
 						this.chatTField.right.b();
 					}
 				}
-				if (this.chatTField.center != null && (GameState.bmn[Main.abw ? 25 : 5] || InputHelper.b(this.chatTField.center)))
+				if (this.chatTField.center != null && (GameState.keysPressed[Main.isPcKeyboard ? 25 : 5] || InputHelper.b(this.chatTField.center)))
 				{
 					if (this.chatTField.center != null)
 					{
 						this.chatTField.center.b();
 					}
 				}
-				if (this.chatTField.isShow && GameState.eb != 0)
+				if (this.chatTField.isShow && GameState.typedChar != 0)
 				{
-					this.chatTField.c(GameState.eb);
-					GameState.eb = 0;
+					this.chatTField.c(GameState.typedChar);
+					GameState.typedChar = 0;
 				}
-				GameState.@as();
-				GameState.ar();
+				GameState.ClearKeys();
+				GameState.ClearPointer();
 			}
 		}
 	}
@@ -992,7 +992,7 @@ public partial class StatUpgradePanel : IValueSink, ISessionHandler
 				nextSkill = template.skills[0];
 				menu.a(new MenuItem(Strings.np, this, 9004, nextSkill));
 			}
-			GameState.bnw.c(menu, this.baseX, (this.selected + 1) * this.ITEM_HEIGHT - this.ScrollOffsetY + this.yScroll);
+			GameState.popupMenu.c(menu, this.baseX, (this.selected + 1) * this.ITEM_HEIGHT - this.ScrollOffsetY + this.yScroll);
 			this.BuildSkillTooltip(template, skill, nextSkill);
 			return;
 		}
@@ -1006,7 +1006,7 @@ public partial class StatUpgradePanel : IValueSink, ISessionHandler
 		{
 			if (potential < (long)(Player.k().cHPGoc + extraCost))
 			{
-				GameState.az(string.Concat(new object[]
+				GameState.ShowMessage(string.Concat(new object[]
 				{
 					Strings.mo,
 					Player.k().cTiemNang,
@@ -1017,7 +1017,7 @@ public partial class StatUpgradePanel : IValueSink, ISessionHandler
 			}
 			if (potential > (long)hpBase && potential < (long)((2 * (hpBase + extraCost) + 180) / 2 * 10))
 			{
-				GameState.be(string.Concat(new object[]
+				GameState.ShowConfirm(string.Concat(new object[]
 				{
 					Strings.mq,
 					hpBase + extraCost,
@@ -1048,7 +1048,7 @@ public partial class StatUpgradePanel : IValueSink, ISessionHandler
 					StringDecoder.DecodeString("SVZVUyYdCzAEHwhXV0dQGxA=", 61677),
 					10 * (2 * (hpBase + extraCost) + 180) / 2
 				}), this, 9006, null));
-				GameState.bnw.c(tenMenu, this.baseX, (this.selected + 1) * this.ITEM_HEIGHT - this.ScrollOffsetY + this.yScroll);
+				GameState.popupMenu.c(tenMenu, this.baseX, (this.selected + 1) * this.ITEM_HEIGHT - this.ScrollOffsetY + this.yScroll);
 				this.RefreshSelectedInfo(this.selected);
 			}
 			if (potential >= (long)((2 * (hpBase + extraCost) + 1980) / 2 * 100))
@@ -1083,7 +1083,7 @@ public partial class StatUpgradePanel : IValueSink, ISessionHandler
 				}), this, 9007, null));
 				hundredMenu.a(new MenuItem(StringDecoder.DecodeString("Sl9RTzMCU34nVlRCU1tPNA==", 62322), MenuController.GetInstance(), 12, this.selected));
 				hundredMenu.a(new MenuItem(StringDecoder.DecodeString("Sl9RTzMCU34nVlRCU1tPNA==", 61609), MenuController.GetInstance(), 13, this.selected));
-				GameState.bnw.c(hundredMenu, this.baseX, (this.selected + 1) * this.ITEM_HEIGHT - this.ScrollOffsetY + this.yScroll);
+				GameState.popupMenu.c(hundredMenu, this.baseX, (this.selected + 1) * this.ITEM_HEIGHT - this.ScrollOffsetY + this.yScroll);
 				this.RefreshSelectedInfo(this.selected);
 			}
 		}
@@ -1091,7 +1091,7 @@ public partial class StatUpgradePanel : IValueSink, ISessionHandler
 		{
 			if ((long)Player.k().cTiemNang < (long)(Player.k().cMPGoc + extraCost))
 			{
-				GameState.az(string.Concat(new object[]
+				GameState.ShowMessage(string.Concat(new object[]
 				{
 					Strings.mo,
 					Player.k().cTiemNang,
@@ -1102,7 +1102,7 @@ public partial class StatUpgradePanel : IValueSink, ISessionHandler
 			}
 			if (potential > (long)mpBase && potential < (long)((2 * (mpBase + extraCost) + 180) / 2 * 10))
 			{
-				GameState.be(string.Concat(new object[]
+				GameState.ShowConfirm(string.Concat(new object[]
 				{
 					Strings.mq,
 					mpBase + extraCost,
@@ -1133,7 +1133,7 @@ public partial class StatUpgradePanel : IValueSink, ISessionHandler
 					StringDecoder.DecodeString("SVZVUyYdCzAEHwhXV0dQGxA=", 61677),
 					10 * (2 * (mpBase + extraCost) + 180) / 2
 				}), this, 9006, null));
-				GameState.bnw.c(tenMenu, this.baseX, (this.selected + 1) * this.ITEM_HEIGHT - this.ScrollOffsetY + this.yScroll);
+				GameState.popupMenu.c(tenMenu, this.baseX, (this.selected + 1) * this.ITEM_HEIGHT - this.ScrollOffsetY + this.yScroll);
 				this.RefreshSelectedInfo(this.selected);
 			}
 			if (potential >= (long)((2 * (mpBase + extraCost) + 1980) / 2 * 100))
@@ -1168,7 +1168,7 @@ public partial class StatUpgradePanel : IValueSink, ISessionHandler
 				}), this, 9007, null));
 				hundredMenu.a(new MenuItem(StringDecoder.DecodeString("Sl9RTzMCU34nVlRCU1tPNA==", 62322), MenuController.GetInstance(), 12, this.selected));
 				hundredMenu.a(new MenuItem(StringDecoder.DecodeString("Sl9RTzMCU34nVlRCU1tPNA==", 61609), MenuController.GetInstance(), 13, this.selected));
-				GameState.bnw.c(hundredMenu, this.baseX, (this.selected + 1) * this.ITEM_HEIGHT - this.ScrollOffsetY + this.yScroll);
+				GameState.popupMenu.c(hundredMenu, this.baseX, (this.selected + 1) * this.ITEM_HEIGHT - this.ScrollOffsetY + this.yScroll);
 				this.RefreshSelectedInfo(this.selected);
 			}
 		}
@@ -1176,7 +1176,7 @@ public partial class StatUpgradePanel : IValueSink, ISessionHandler
 		{
 			if ((long)Player.k().cTiemNang < (long)(Player.k().cDamGoc * Player.k().expForOneAdd))
 			{
-				GameState.az(string.Concat(new object[]
+				GameState.ShowMessage(string.Concat(new object[]
 				{
 					Strings.mo,
 					Player.k().cTiemNang,
@@ -1187,7 +1187,7 @@ public partial class StatUpgradePanel : IValueSink, ISessionHandler
 			}
 			if (potential > (long)damBase && potential < (long)(10 * (2 * damBase + 9) / 2 * Player.k().expForOneAdd))
 			{
-				GameState.be(string.Concat(new object[]
+				GameState.ShowConfirm(string.Concat(new object[]
 				{
 					Strings.mq,
 					damBase * Player.k().expForOneAdd,
@@ -1220,7 +1220,7 @@ public partial class StatUpgradePanel : IValueSink, ISessionHandler
 					StringDecoder.DecodeString("SVZVUyYdCzAEHwhXV0dQGxA=", 61677),
 					10 * (2 * damBase + 9) / 2 * Player.k().expForOneAdd
 				}), this, 9006, null));
-				GameState.bnw.c(tenMenu, this.baseX, (this.selected + 1) * this.ITEM_HEIGHT - this.ScrollOffsetY + this.yScroll);
+				GameState.popupMenu.c(tenMenu, this.baseX, (this.selected + 1) * this.ITEM_HEIGHT - this.ScrollOffsetY + this.yScroll);
 				this.RefreshSelectedInfo(this.selected);
 			}
 			if (potential >= (long)(100 * (2 * damBase + 99) / 2 * Player.k().expForOneAdd))
@@ -1258,7 +1258,7 @@ public partial class StatUpgradePanel : IValueSink, ISessionHandler
 				}), this, 9007, null));
 				hundredMenu.a(new MenuItem(StringDecoder.DecodeString("Sl9RTzMCU34nVlRCU1tPNA==", 62322), MenuController.GetInstance(), 12, this.selected));
 				hundredMenu.a(new MenuItem(StringDecoder.DecodeString("Sl9RTzMCU34nVlRCU1tPNA==", 61609), MenuController.GetInstance(), 13, this.selected));
-				GameState.bnw.c(hundredMenu, this.baseX, (this.selected + 1) * this.ITEM_HEIGHT - this.ScrollOffsetY + this.yScroll);
+				GameState.popupMenu.c(hundredMenu, this.baseX, (this.selected + 1) * this.ITEM_HEIGHT - this.ScrollOffsetY + this.yScroll);
 				this.RefreshSelectedInfo(this.selected);
 			}
 		}
@@ -1267,7 +1267,7 @@ public partial class StatUpgradePanel : IValueSink, ISessionHandler
 			int defCost = 2 * (defBase + 5) / 2 * 100000;
 			if (Player.k().cTiemNang < defCost)
 			{
-				GameState.az(string.Concat(new string[]
+				GameState.ShowMessage(string.Concat(new string[]
 				{
 					Strings.mo,
 					NumberFormatter.k(Player.k().cTiemNang),
@@ -1276,7 +1276,7 @@ public partial class StatUpgradePanel : IValueSink, ISessionHandler
 				}), false);
 				return;
 			}
-			GameState.be(string.Concat(new object[]
+			GameState.ShowConfirm(string.Concat(new object[]
 			{
 				Strings.mq,
 				NumberFormatter.k(defCost),
@@ -1303,10 +1303,10 @@ public partial class StatUpgradePanel : IValueSink, ISessionHandler
 			}
 			if (potential < critCost)
 			{
-				GameState.az(Strings.mo + NumberFormatter.k(Player.k().cTiemNang) + Strings.mp + NumberFormatter.k(critCost), false);
+				GameState.ShowMessage(Strings.mo + NumberFormatter.k(Player.k().cTiemNang) + Strings.mp + NumberFormatter.k(critCost), false);
 				return;
 			}
-			GameState.be(string.Concat(new object[]
+			GameState.ShowConfirm(string.Concat(new object[]
 			{
 				Strings.mq,
 				NumberFormatter.k(critCost),
@@ -1394,7 +1394,7 @@ public partial class StatUpgradePanel : IValueSink, ISessionHandler
 		string name = StringDecoder.DecodeString("SV9IRzEK", 62083);
 		MathUtil.h(name);
 		this.closeRequested = true;
-		GameState.bnx.en();
+		GameState.mainPanel.en();
 	}
 
 	public void ShowLevelMessage(int level, int value)
@@ -1417,7 +1417,7 @@ public partial class StatUpgradePanel : IValueSink, ISessionHandler
 		}
 		this.currItem = null;
 		Menu menu = new Menu();
-		if (this.currentTabIndex == 0 && !Equals(GameState.bny))
+		if (this.currentTabIndex == 0 && !Equals(GameState.secondPanel))
 		{
 			ItemInstance boxItem = Player.k().arrItemBox[this.selected];
 			if (boxItem != null)
@@ -1446,7 +1446,7 @@ public partial class StatUpgradePanel : IValueSink, ISessionHandler
 				this.currItem = boxItem;
 			}
 		}
-		if (this.currentTabIndex == 1 || Equals(GameState.bny))
+		if (this.currentTabIndex == 1 || Equals(GameState.secondPanel))
 		{
 			ItemInstance[] arrItemBody = Player.k().arrItemBody;
 			bool isBodySlot = this.selected < arrItemBody.Length;
@@ -1489,7 +1489,7 @@ public partial class StatUpgradePanel : IValueSink, ISessionHandler
 			{
 				menu.a(new MenuItem(Strings.kt, this, 2003, this.currItem));
 			}
-			GameState.bnw.c(menu, this.baseX, (this.selected + 1) * this.ITEM_HEIGHT - this.ScrollOffsetY + this.yScroll);
+			GameState.popupMenu.c(menu, this.baseX, (this.selected + 1) * this.ITEM_HEIGHT - this.ScrollOffsetY + this.yScroll);
 			this.BuildItemTooltip(this.currItem);
 		}
 		else
@@ -1500,12 +1500,12 @@ public partial class StatUpgradePanel : IValueSink, ISessionHandler
 
 	public void ConfirmItemAction(sbyte actionType, string message, sbyte where, sbyte itemId)
 	{
-		GameState.aw();
+		GameState.CloseDialog();
 		ItemActionData data = new ItemActionData();
 		data.type = actionType;
 		data.id = itemId;
 		data.where = where;
-		GameState.be(message, new MenuItem(Strings.ef, this, 2004, data), new MenuItem(Strings.apk, this, 4005, null));
+		GameState.ShowConfirm(message, new MenuItem(Strings.ef, this, 2004, data), new MenuItem(Strings.apk, this, 4005, null));
 	}
 
 	public void ConfirmItemUse(sbyte actionType, string message, short itemId)
@@ -1513,6 +1513,6 @@ public partial class StatUpgradePanel : IValueSink, ISessionHandler
 		ItemActionData data = new ItemActionData();
 		data.type = actionType;
 		data.id = itemId;
-		GameState.be(message, new MenuItem(Strings.ef, this, 3003, data), new MenuItem(Strings.apk, this, 4005, null));
+		GameState.ShowConfirm(message, new MenuItem(Strings.ef, this, 3003, data), new MenuItem(Strings.apk, this, 4005, null));
 	}
 }

@@ -13,6 +13,6 @@ public class UiManager
 
 	public void ac()
 	{
-		GameState.bnw.Close();
+		GameState.popupMenu.Close();
 	}
 }

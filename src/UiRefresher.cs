@@ -2,7 +2,7 @@ public class UiRefresher
 {
 	public static void f()
 	{
-		GameState.@as();
-		GameState.ar();
+		GameState.ClearKeys();
+		GameState.ClearPointer();
 	}
 }

@@ -15,40 +15,40 @@ public class ChatFieldTests
 	{
 		if (key >= 0)
 		{
-			GameState.bmn[key] = true;
+			GameState.keysPressed[key] = true;
 		}
-		GameState.eb = typed;
+		GameState.typedChar = typed;
 		Expiry.AssertTypeInitFails(this.main.Update);
 	}
 
 	[Fact]
 	public void TypedCharactersLandInTheFieldAndTheKeysPerformOkOrCancel()
 	{
-		this.chat.g(GameState.bnx, "Ann");
+		this.chat.g(GameState.mainPanel, "Ann");
 		this.Frame(-1, 'h');
 		this.Frame(-1, 'i');
 		Assert.Equal("hi", this.chat.tfChat.y());
-		Assert.Equal(0, GameState.eb);
+		Assert.Equal(0, GameState.typedChar);
 		Assert.True(this.chat.isShow);
 		this.Frame(12, 0);
 		Assert.False(this.chat.isShow);
 		Assert.Equal("hi", this.chat.tfChat.y());
 
-		this.chat.g(GameState.bnx, "Ann");
+		this.chat.g(GameState.mainPanel, "Ann");
 		Assert.Equal(string.Empty, this.chat.tfChat.y());
 		this.Frame(5, 0);
 		Assert.False(this.chat.isShow);
 
-		Main.abw = true;
-		this.chat.g(GameState.bnx, "Ann");
+		Main.isPcKeyboard = true;
+		this.chat.g(GameState.mainPanel, "Ann");
 		this.Frame(5, 'x');
 		Assert.True(this.chat.isShow);
-		Assert.False(GameState.bmn[5]);
+		Assert.False(GameState.keysPressed[5]);
 		this.Frame(25, 0);
-		Main.abw = false;
+		Main.isPcKeyboard = false;
 		Assert.False(this.chat.isShow);
 
-		this.chat.g(GameState.bnx, "Ann");
+		this.chat.g(GameState.mainPanel, "Ann");
 		this.Frame(13, 0);
 		Assert.False(this.chat.isShow);
 	}
@@ -56,7 +56,7 @@ public class ChatFieldTests
 	[Fact]
 	public void APressOnTheCancelButtonPerformsIt()
 	{
-		this.chat.g(GameState.bnx, "Ann");
+		this.chat.g(GameState.mainPanel, "Ann");
 		this.chat.right.x = 100;
 		InputHelper.pressX = 105;
 		InputHelper.pressY = 5;

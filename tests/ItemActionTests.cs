@@ -10,8 +10,8 @@ public class ItemActionTests
 	{
 		new Main().Start();
 		this.player = Play.GiveCharacter();
-		this.panel = GameState.bnx;
-		GameState.bnj = 300;
+		this.panel = GameState.mainPanel;
+		GameState.screenWidth = 300;
 	}
 
 	private void Fire(StatUpgradePanel panel, int row)
@@ -26,23 +26,23 @@ public class ItemActionTests
 		this.panel.OpenTabType2();
 		this.panel.ShowPanel();
 		this.Fire(this.panel, 0);
-		Assert.Equal(new string[] { Strings.ks, Strings.kt }, Play.Captions(GameState.bnw));
-		Assert.Equal(new int[] { 1000, 2003 }, Play.Ids(GameState.bnw));
+		Assert.Equal(new string[] { Strings.ks, Strings.kt }, Play.Captions(GameState.popupMenu));
+		Assert.Equal(new int[] { 1000, 2003 }, Play.Ids(GameState.popupMenu));
 		Assert.Equal(new int[] { 11, 12, 13, 14 }, this.player.previewParts);
 		Assert.Contains("Box shirt", Play.Tooltip(this.panel));
-		GameState.bnw.Choose(0);
+		GameState.popupMenu.Choose(0);
 		Assert.Equal("panelChoice 1000 ItemInstance", Play.LastRequest());
 
 		this.Fire(this.panel, 1);
-		Assert.Equal(new int[] { 1000, 2010, 2003 }, Play.Ids(GameState.bnw));
+		Assert.Equal(new int[] { 1000, 2010, 2003 }, Play.Ids(GameState.popupMenu));
 		this.panel.isBoxClan = true;
 		this.Fire(this.panel, 1);
-		Assert.Equal(new int[] { 1000, 2010, 2011 }, Play.Ids(GameState.bnw));
+		Assert.Equal(new int[] { 1000, 2010, 2011 }, Play.Ids(GameState.popupMenu));
 
-		GameState.bnw.Close();
+		GameState.popupMenu.Close();
 		this.Fire(this.panel, 2);
 		Assert.Null(this.panel.DescriptionBox);
-		Assert.False(GameState.bnw.isShow);
+		Assert.False(GameState.popupMenu.isShow);
 	}
 
 	[Fact]
@@ -51,20 +51,20 @@ public class ItemActionTests
 		this.panel.currentTabIndex = 1;
 		this.panel.SwitchTabByIndex();
 		this.Fire(this.panel, 3);
-		Assert.Equal(new string[] { Strings.ho, Strings.ed, Strings.kt }, Play.Captions(GameState.bnw));
-		Assert.Equal(new int[] { 1001, 2000, 2003 }, Play.Ids(GameState.bnw));
+		Assert.Equal(new string[] { Strings.ho, Strings.ed, Strings.kt }, Play.Captions(GameState.popupMenu));
+		Assert.Equal(new int[] { 1001, 2000, 2003 }, Play.Ids(GameState.popupMenu));
 		this.Fire(this.panel, 4);
-		Assert.Equal(new int[] { 1001, 2001, 2003 }, Play.Ids(GameState.bnw));
+		Assert.Equal(new int[] { 1001, 2001, 2003 }, Play.Ids(GameState.popupMenu));
 		this.Fire(this.panel, 0);
-		Assert.Equal(new string[] { Strings.hp, Strings.kt }, Play.Captions(GameState.bnw));
-		Assert.Equal(new int[] { 1002, 2003 }, Play.Ids(GameState.bnw));
+		Assert.Equal(new string[] { Strings.hp, Strings.kt }, Play.Captions(GameState.popupMenu));
+		Assert.Equal(new int[] { 1002, 2003 }, Play.Ids(GameState.popupMenu));
 
-		GameState.bnj = 800;
+		GameState.screenWidth = 800;
 		this.panel.currentTabIndex = 0;
 		this.panel.OpenTabType2();
-		this.Fire(GameState.bny, 4);
-		Assert.Same(this.player.arrItemBag[1], GameState.bny.currItem);
-		GameState.bnw.Choose(1);
+		this.Fire(GameState.secondPanel, 4);
+		Assert.Same(this.player.arrItemBag[1], GameState.secondPanel.currItem);
+		GameState.popupMenu.Choose(1);
 		Assert.Equal("panelChoice 2001 ItemInstance", Play.LastRequest());
 	}
 

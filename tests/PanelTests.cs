@@ -8,31 +8,31 @@ public class PanelTests
 	{
 		new Main().Start();
 		Play.GiveCharacter();
-		this.panel = GameState.bnx;
+		this.panel = GameState.mainPanel;
 	}
 
 	[Fact]
 	public void TheBoxPanelShowsTheBoxAndOnAWideScreenTheBagInASecondPanel()
 	{
-		GameState.bnj = 300;
+		GameState.screenWidth = 300;
 		this.panel.OpenTabType2();
 		Assert.Equal(new string[][] { Strings.gj, Strings.gk }, this.panel.tabName[2]);
 		Assert.Equal(3, this.panel.currentListLength);
-		Assert.Null(GameState.bny);
+		Assert.Null(GameState.secondPanel);
 
-		GameState.bnj = 800;
+		GameState.screenWidth = 800;
 		this.panel.OpenTabType2();
 		Assert.Equal(new string[][] { Strings.gj }, this.panel.tabName[2]);
-		Assert.Equal(7, GameState.bny.type);
-		Assert.True(GameState.bny.isShow);
-		Assert.Equal(800 - StatUpgradePanel.levelBase, GameState.bny.baseX);
-		Assert.Equal(5, GameState.bny.currentListLength);
+		Assert.Equal(7, GameState.secondPanel.type);
+		Assert.True(GameState.secondPanel.isShow);
+		Assert.Equal(800 - StatUpgradePanel.levelBase, GameState.secondPanel.baseX);
+		Assert.Equal(5, GameState.secondPanel.currentListLength);
 	}
 
 	[Fact]
 	public void TheCombinePanelListsItsItemsAndClampsAShortList()
 	{
-		GameState.bnj = 300;
+		GameState.screenWidth = 300;
 		this.panel.vItemCombine.a(Play.Item("Stone", 20, 1));
 		this.panel.cmyLast[0] = 40;
 		this.panel.OpenTabType12();
@@ -51,10 +51,10 @@ public class PanelTests
 		this.panel.OpenTabType21();
 		Assert.Equal(6, this.panel.currentListLength);
 		Assert.Same(Strings.cz, this.panel.tabName[21]);
-		Assert.Equal(GameState.bnj - StatUpgradePanel.levelBase, this.panel.baseX);
+		Assert.Equal(GameState.screenWidth - StatUpgradePanel.levelBase, this.panel.baseX);
 
 		Player.k().cgender = 0;
-		GameState.bny = new StatUpgradePanel();
+		GameState.secondPanel = new StatUpgradePanel();
 		this.panel.OpenTabType21();
 		Assert.Equal(5, this.panel.currentListLength);
 		Assert.Same(Strings.da, this.panel.tabName[21]);
@@ -100,21 +100,21 @@ public class PanelTests
 	[Fact]
 	public void ShowPanelPlacesTheCloseButtonClosesTheMenuAndEndsAPreview()
 	{
-		GameState.bnw.c(new Menu(), 0, 0);
-		GameState.bmn[5] = true;
+		GameState.popupMenu.c(new Menu(), 0, 0);
+		GameState.keysPressed[5] = true;
 		this.panel.currItem = Player.k().arrItemBag[0];
 		Player.k().el(1, 2, 3, 4);
 		this.panel.ShowPanel();
-		Assert.Equal(GameState.bnj - 19, this.panel.cmdClose.x);
-		Assert.Equal(GameState.bnk - 19, this.panel.cmdClose.y);
+		Assert.Equal(GameState.screenWidth - 19, this.panel.cmdClose.x);
+		Assert.Equal(GameState.screenHeight - 19, this.panel.cmdClose.y);
 		Assert.True(this.panel.isShow);
-		Assert.False(GameState.bnw.isShow);
-		Assert.False(GameState.bmn[5]);
+		Assert.False(GameState.popupMenu.isShow);
+		Assert.False(GameState.keysPressed[5]);
 		Assert.Equal(new int[] { -1, -1, -1, -1 }, Player.k().previewParts);
 
-		GameState.bmg = true;
+		GameState.isTouchScreen = true;
 		this.panel.ShowPanel();
-		GameState.bmg = false;
+		GameState.isTouchScreen = false;
 		Assert.Equal(156, this.panel.cmdClose.x);
 		Assert.Equal(3, this.panel.cmdClose.y);
 	}

@@ -12,23 +12,23 @@ public class StartTests
 	[Fact]
 	public void EachFrameAdvancesTheCounterAndEndsAtTheExpiryCheck()
 	{
-		Assert.Equal(UnityEngine.Screen.width, GameState.bnj);
-		Assert.Same(ChatController.d(), GameState.bnx.chatTField);
+		Assert.Equal(UnityEngine.Screen.width, GameState.screenWidth);
+		Assert.Same(ChatController.d(), GameState.mainPanel.chatTField);
 		Expiry.AssertTypeInitFails(this.main.Update);
 		Expiry.AssertTypeInitFails(this.main.Update);
-		Assert.Equal(2, GameState.bnd);
+		Assert.Equal(2, GameState.frameCount);
 	}
 
 	[Fact]
 	public void TheAddOnsMenusAndChatUpgradesEndAtTheExpiryCheck()
 	{
-		GameState.bmn[Main.MenuKey] = true;
+		GameState.keysPressed[Main.MenuKey] = true;
 		Expiry.AssertTypeInitFails(this.main.Update);
 		Expiry.AssertTypeInitFails(MenuController.ShowTargetMenu);
 		Expiry.AssertTypeInitFails(MenuController.ShowStatMenu);
 		Expiry.AssertTypeInitFails(() => MenuController.GetInstance().Notify(3, null));
 		Expiry.AssertTypeInitFails(() => MenuController.GetInstance().Exchange("40", string.Empty));
-		Assert.False(GameState.bnw.isShow);
+		Assert.False(GameState.popupMenu.isShow);
 		Assert.Empty(ActionSender.a().server.requests);
 		Assert.Empty(GameClient.ie.lines);
 	}

@@ -11,7 +11,7 @@ public class TooltipTests
 	{
 		new Main().Start();
 		this.player = Play.GiveCharacter();
-		this.panel = GameState.bnx;
+		this.panel = GameState.mainPanel;
 		this.panel.currentTabIndex = 1;
 		this.panel.SwitchTabByIndex();
 	}

@@ -11,7 +11,7 @@ public class UpgradeMenuTests
 	{
 		new Main().Start();
 		this.player = Play.GiveCharacter();
-		this.panel = GameState.bnx;
+		this.panel = GameState.mainPanel;
 		this.panel.currentTabIndex = 2;
 		this.panel.SwitchTabByIndex();
 		this.panel.ShowPanel();
@@ -93,27 +93,27 @@ public class UpgradeMenuTests
 	{
 		SkillTemplate kick = this.player.nClass.skillTemplates[0];
 		this.Fire(6);
-		Assert.Equal(new int[] { 9004 }, Play.Ids(GameState.bnw));
+		Assert.Equal(new int[] { 9004 }, Play.Ids(GameState.popupMenu));
 		Assert.Contains(Strings.nn, Play.Tooltip(this.panel));
 		Assert.Contains(Strings.no + "2,000", Play.Tooltip(this.panel));
-		GameState.bnw.Choose(0);
+		GameState.popupMenu.Choose(0);
 		Assert.Equal("panelChoice 9004 Skill", Play.LastRequest());
 
 		this.player.learnedSkills.a(kick.skills[0]);
 		this.Fire(6);
-		Assert.Equal(new string[] { Strings.hk, Strings.hm }, Play.Captions(GameState.bnw));
-		Assert.Same(kick.skills[1], ((MenuItem)GameState.bnw.items.d(0)).data);
+		Assert.Equal(new string[] { Strings.hk, Strings.hm }, Play.Captions(GameState.popupMenu));
+		Assert.Same(kick.skills[1], ((MenuItem)GameState.popupMenu.items.d(0)).data);
 		Assert.Contains(Strings.nl + "4,000", Play.Tooltip(this.panel));
 		Assert.Contains("Damage 200", Play.Tooltip(this.panel));
 
 		this.player.learnedSkills = new Menu();
 		this.player.learnedSkills.a(kick.skills[1]);
 		this.Fire(6);
-		Assert.Equal(new int[] { 9003, 2 }, Play.Ids(GameState.bnw));
+		Assert.Equal(new int[] { 9003, 2 }, Play.Ids(GameState.popupMenu));
 		Assert.Contains(Strings.nk, Play.Tooltip(this.panel));
 		int sent = ActionSender.a().server.requests.Count;
-		GameState.bnw.Choose(1);
-		Assert.False(GameState.bnw.isShow);
+		GameState.popupMenu.Choose(1);
+		Assert.False(GameState.popupMenu.isShow);
 		Assert.Equal(sent, ActionSender.a().server.requests.Count);
 	}
 
@@ -124,6 +124,6 @@ public class UpgradeMenuTests
 		Assert.Throws<DivideByZeroException>(() => this.Fire(0));
 		this.player.cTiemNang = 209000;
 		Assert.Throws<DivideByZeroException>(() => this.Fire(0));
-		Assert.False(GameState.bnw.isShow);
+		Assert.False(GameState.popupMenu.isShow);
 	}
 }
