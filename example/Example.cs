@@ -148,10 +148,10 @@ public static class Example
 
 	private static string Captions(PopupMenu menu)
 	{
-		string[] captions = new string[menu.items.c()];
+		string[] captions = new string[menu.items.Count()];
 		for (int i = 0; i < captions.Length; i++)
 		{
-			captions[i] = ((MenuItem)menu.items.d(i)).caption;
+			captions[i] = ((MenuItem)menu.items.ElementAt(i)).caption;
 		}
 		return string.Join(" | ", captions);
 	}

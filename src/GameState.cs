@@ -25,18 +25,18 @@ public class GameState
 	public static void ShowMessage(string text, bool flag)
 	{
 		Menu commands = new Menu();
-		commands.a(new MenuItem(Strings.dv, 0));
+		commands.Add(new MenuItem(Strings.dv, 0));
 		GameState.dialog.text = text;
-		GameState.dialog.d(commands, 3);
+		GameState.dialog.Show(commands, 3);
 	}
 
 	public static void ShowConfirm(string text, MenuItem left, MenuItem right)
 	{
 		Menu commands = new Menu();
-		commands.a(left);
-		commands.a(right);
+		commands.Add(left);
+		commands.Add(right);
 		GameState.dialog.text = text;
-		GameState.dialog.d(commands, 3);
+		GameState.dialog.Show(commands, 3);
 	}
 
 	public static void CloseDialog()

@@ -8,7 +8,7 @@ public class InputHelper
 
 	public static bool isPressed;
 
-	public static bool b(MenuItem cmd)
+	public static bool IsPressedOn(MenuItem cmd)
 	{
 		return InputHelper.isPressed && InputHelper.pressX >= cmd.x && InputHelper.pressX < cmd.x + InputHelper.ButtonSize && InputHelper.pressY >= cmd.y && InputHelper.pressY < cmd.y + InputHelper.ButtonSize;
 	}

@@ -4,17 +4,17 @@ public class Menu
 {
 	private readonly List<object> elements = new List<object>();
 
-	public void a(object element)
+	public void Add(object element)
 	{
 		this.elements.Add(element);
 	}
 
-	public int c()
+	public int Count()
 	{
 		return this.elements.Count;
 	}
 
-	public object d(int index)
+	public object ElementAt(int index)
 	{
 		return this.elements[index];
 	}

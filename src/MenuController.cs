@@ -230,38 +230,38 @@ public class MenuController : IValueSink, ISessionHandler
     public static void ShowMainMenu()
     {
         Menu menu = new Menu();
-        menu.a(new MenuItem(StringDecoder.DecodeString("ed_\\k;cb[^:j{=;]`ng", 61905), (IValueSink)GetInstance(), 1, (object)null));
-        menu.a(new MenuItem(StringDecoder.DecodeString("tf_o`aikb;<icg]$", 63679), (IValueSink)GetInstance(), 2, (object)null));
-        GameState.popupMenu.d(menu, 3);
+        menu.Add(new MenuItem(StringDecoder.DecodeString("ed_\\k;cb[^:j{=;]`ng", 61905), (IValueSink)GetInstance(), 1, (object)null));
+        menu.Add(new MenuItem(StringDecoder.DecodeString("tf_o`aikb;<icg]$", 63679), (IValueSink)GetInstance(), 2, (object)null));
+        GameState.popupMenu.Show(menu, 3);
     }
 
     public static void ShowTargetMenu()
     {
         Menu menu = new Menu();
-        menu.a(new MenuItem(StringDecoder.DecodeString("vz_\\k;cb[^;lhd]`nZc", 58950) + (AutoMode ? StringDecoder.DecodeString("vw<e", 58124) : StringDecoder.DecodeString("`sYjj", 58520)), (IValueSink)GetInstance(), 3, (object)null));
-        menu.a(new MenuItem(StringDecoder.DecodeString("g0q]nQ`;n", 63596) + NumberFormatter.k(DamTarget) + StringDecoder.DecodeString("<A~", 62496), (IValueSink)GetInstance(), 4, (object)null));
-        menu.a(new MenuItem(StringDecoder.DecodeString("gimBC;n", 61173) + NumberFormatter.k(HpTarget) + StringDecoder.DecodeString("<A~", 62496), (IValueSink)GetInstance(), 5, (object)null));
-        menu.a(new MenuItem(StringDecoder.DecodeString("glk]7f{[1", 58202) + NumberFormatter.k(MpTarget) + StringDecoder.DecodeString("<A~", 62496), (IValueSink)GetInstance(), 6, (object)null));
-        GameState.popupMenu.d(menu, 3);
+        menu.Add(new MenuItem(StringDecoder.DecodeString("vz_\\k;cb[^;lhd]`nZc", 58950) + (AutoMode ? StringDecoder.DecodeString("vw<e", 58124) : StringDecoder.DecodeString("`sYjj", 58520)), (IValueSink)GetInstance(), 3, (object)null));
+        menu.Add(new MenuItem(StringDecoder.DecodeString("g0q]nQ`;n", 63596) + NumberFormatter.k(DamTarget) + StringDecoder.DecodeString("<A~", 62496), (IValueSink)GetInstance(), 4, (object)null));
+        menu.Add(new MenuItem(StringDecoder.DecodeString("gimBC;n", 61173) + NumberFormatter.k(HpTarget) + StringDecoder.DecodeString("<A~", 62496), (IValueSink)GetInstance(), 5, (object)null));
+        menu.Add(new MenuItem(StringDecoder.DecodeString("glk]7f{[1", 58202) + NumberFormatter.k(MpTarget) + StringDecoder.DecodeString("<A~", 62496), (IValueSink)GetInstance(), 6, (object)null));
+        GameState.popupMenu.Show(menu, 3);
     }
 
     public static void ShowStatMenu()
     {
         Menu menu = new Menu();
-        menu.a(new MenuItem(StringDecoder.DecodeString("vz_\\k;`^]jqk", 63288), (IValueSink)GetInstance(), 7, (object)null));
-        menu.a(new MenuItem(StringDecoder.DecodeString("vz_\\k;fimBC", 61308), (IValueSink)GetInstance(), 8, (object)null));
-        menu.a(new MenuItem(StringDecoder.DecodeString("vz_\\k;[{~=-", 63255), (IValueSink)GetInstance(), 9, (object)null));
-        menu.a(new MenuItem(StringDecoder.DecodeString("vz_\\k;ggra", 63506), (IValueSink)GetInstance(), 10, (object)null));
-        menu.a(new MenuItem(StringDecoder.DecodeString("vz_\\k;jmagl=", 60487), (IValueSink)GetInstance(), 11, (object)null));
-        GameState.popupMenu.d(menu, 3);
+        menu.Add(new MenuItem(StringDecoder.DecodeString("vz_\\k;`^]jqk", 63288), (IValueSink)GetInstance(), 7, (object)null));
+        menu.Add(new MenuItem(StringDecoder.DecodeString("vz_\\k;fimBC", 61308), (IValueSink)GetInstance(), 8, (object)null));
+        menu.Add(new MenuItem(StringDecoder.DecodeString("vz_\\k;[{~=-", 63255), (IValueSink)GetInstance(), 9, (object)null));
+        menu.Add(new MenuItem(StringDecoder.DecodeString("vz_\\k;ggra", 63506), (IValueSink)GetInstance(), 10, (object)null));
+        menu.Add(new MenuItem(StringDecoder.DecodeString("vz_\\k;jmagl=", 60487), (IValueSink)GetInstance(), 11, (object)null));
+        GameState.popupMenu.Show(menu, 3);
     }
 
     public static void ShowStatOptions(int stat)
     {
         Menu menu = new Menu();
-        menu.a(new MenuItem(StringDecoder.DecodeString("n]<;aq]gki@g@Bg{l!", 61663), (IValueSink)MenuController.GetInstance(), 12, (object)stat));
-        menu.a(new MenuItem(StringDecoder.DecodeString("n]<;`c{MSSzMzqn*", 63412), (IValueSink)MenuController.GetInstance(), 13, (object)stat));
-        GameState.popupMenu.d(menu, 3);
+        menu.Add(new MenuItem(StringDecoder.DecodeString("n]<;aq]gki@g@Bg{l!", 61663), (IValueSink)MenuController.GetInstance(), 12, (object)stat));
+        menu.Add(new MenuItem(StringDecoder.DecodeString("n]<;`c{MSSzMzqn*", 63412), (IValueSink)MenuController.GetInstance(), 13, (object)stat));
+        GameState.popupMenu.Show(menu, 3);
     }
 
     private static void ResetChat()

@@ -26,7 +26,7 @@ public class MenuItem
 	{
 	}
 
-	public void b()
+	public void Perform()
 	{
 		if (this.sink != null)
 		{

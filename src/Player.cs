@@ -55,9 +55,9 @@ public class Player
 
 	public Skill q(SkillTemplate t)
 	{
-		for (int i = 0; i < this.learnedSkills.c(); i++)
+		for (int i = 0; i < this.learnedSkills.Count(); i++)
 		{
-			Skill skill = (Skill)this.learnedSkills.d(i);
+			Skill skill = (Skill)this.learnedSkills.ElementAt(i);
 			if (skill.template == t)
 			{
 				return skill;

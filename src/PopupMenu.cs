@@ -10,24 +10,24 @@ public class PopupMenu
 
 	public int menuY;
 
-	public void d(Menu items, int pos)
+	public void Show(Menu items, int pos)
 	{
 		this.items = items;
 		this.isShow = true;
 	}
 
-	public void c(Menu items, int x, int y)
+	public void ShowAt(Menu items, int x, int y)
 	{
-		this.d(items, 3);
+		this.Show(items, 3);
 		this.menuX = x;
 		this.menuY = y;
 	}
 
 	public void Choose(int index)
 	{
-		MenuItem item = (MenuItem)this.items.d(index);
+		MenuItem item = (MenuItem)this.items.ElementAt(index);
 		this.Close();
-		item.b();
+		item.Perform();
 	}
 
 	public void Close()

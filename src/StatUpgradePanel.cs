@@ -133,7 +133,7 @@ public partial class StatUpgradePanel : IValueSink, ISessionHandler
 
 	private void bw()
 	{
-		this.SetListRows(this.myMember.c());
+		this.SetListRows(this.myMember.Count());
 	}
 
 	private void ce()
@@ -331,7 +331,7 @@ public partial class StatUpgradePanel : IValueSink, ISessionHandler
 
 	public void ResetListScroll()
 	{
-		int num = this.vItemCombine.c() + 1;
+		int num = this.vItemCombine.Count() + 1;
 		this.currentListLength = num;
 		this.ITEM_HEIGHT = 24;
 		this.scrollYLimit = this.currentListLength * this.ITEM_HEIGHT - this.hScroll;
@@ -633,9 +633,9 @@ public partial class StatUpgradePanel : IValueSink, ISessionHandler
 		string text = "[7979FE]" + a.playerName;
 		text = text + "\n[8B5B86]" + ClanMember.a(a.role);
 		int i = 0;
-		while (i < this.myMember.c())
+		while (i < this.myMember.Count())
 		{
-			ClanMember member = (ClanMember)this.myMember.d(i);
+			ClanMember member = (ClanMember)this.myMember.ElementAt(i);
 			if (a.playerId == member.ID)
 			{
 				text = text + "\n[637E91]" + Strings.ih + "\n[455E6A]" + member.clanPoint;
@@ -911,11 +911,11 @@ public partial class StatUpgradePanel : IValueSink, ISessionHandler
 		}
 		this.cmdClose.isPlaySoundButton = false;
 		SpeechBubble.ahq = null;
-		UiRefresher.f();
+		UiRefresher.ClearInput();
 		this.closeTimer = 20;
 		this.isShow = true;
 		this.isClose = false;
-		UiManager.b().ac();
+		UiManager.GetInstance().ClosePopupMenu();
 		if (this.gw())
 		{
 			Player.k().ek();
@@ -928,25 +928,25 @@ public partial class StatUpgradePanel : IValueSink, ISessionHandler
 		{
 			if (this.chatTField.isShow)
 			{
-				if (this.chatTField.left != null && (GameState.keysPressed[12] || InputHelper.b(this.chatTField.left)))
+				if (this.chatTField.left != null && (GameState.keysPressed[12] || InputHelper.IsPressedOn(this.chatTField.left)))
 				{
 					if (this.chatTField.left != null)
 					{
-						this.chatTField.left.b();
+						this.chatTField.left.Perform();
 					}
 				}
-				if (this.chatTField.right != null && (GameState.keysPressed[13] || InputHelper.b(this.chatTField.right)))
+				if (this.chatTField.right != null && (GameState.keysPressed[13] || InputHelper.IsPressedOn(this.chatTField.right)))
 				{
 					if (this.chatTField.right != null)
 					{
-						this.chatTField.right.b();
+						this.chatTField.right.Perform();
 					}
 				}
-				if (this.chatTField.center != null && (GameState.keysPressed[Main.isPcKeyboard ? 25 : 5] || InputHelper.b(this.chatTField.center)))
+				if (this.chatTField.center != null && (GameState.keysPressed[Main.isPcKeyboard ? 25 : 5] || InputHelper.IsPressedOn(this.chatTField.center)))
 				{
 					if (this.chatTField.center != null)
 					{
-						this.chatTField.center.b();
+						this.chatTField.center.Perform();
 					}
 				}
 				if (this.chatTField.isShow && GameState.typedChar != 0)
@@ -977,22 +977,22 @@ public partial class StatUpgradePanel : IValueSink, ISessionHandler
 			{
 				if (skill.point == template.maxPoint)
 				{
-					menu.a(new MenuItem(Strings.hm, this, 9003, skill.template));
-					menu.a(new MenuItem(Strings.dv, 2));
+					menu.Add(new MenuItem(Strings.hm, this, 9003, skill.template));
+					menu.Add(new MenuItem(Strings.dv, 2));
 				}
 				else
 				{
 					nextSkill = template.skills[(int)skill.point];
-					menu.a(new MenuItem(Strings.hk, this, 9002, nextSkill));
-					menu.a(new MenuItem(Strings.hm, this, 9003, skill.template));
+					menu.Add(new MenuItem(Strings.hk, this, 9002, nextSkill));
+					menu.Add(new MenuItem(Strings.hm, this, 9003, skill.template));
 				}
 			}
 			else
 			{
 				nextSkill = template.skills[0];
-				menu.a(new MenuItem(Strings.np, this, 9004, nextSkill));
+				menu.Add(new MenuItem(Strings.np, this, 9004, nextSkill));
 			}
-			GameState.popupMenu.c(menu, this.baseX, (this.selected + 1) * this.ITEM_HEIGHT - this.ScrollOffsetY + this.yScroll);
+			GameState.popupMenu.ShowAt(menu, this.baseX, (this.selected + 1) * this.ITEM_HEIGHT - this.ScrollOffsetY + this.yScroll);
 			this.BuildSkillTooltip(template, skill, nextSkill);
 			return;
 		}
@@ -1030,7 +1030,7 @@ public partial class StatUpgradePanel : IValueSink, ISessionHandler
 			if (potential >= (long)((2 * (hpBase + extraCost) + 180) / 2 * 10) && potential < (long)((2 * (hpBase + extraCost) + 1980) / 2 * 100))
 			{
 				Menu tenMenu = new Menu();
-				tenMenu.a(new MenuItem(string.Concat(new object[]
+				tenMenu.Add(new MenuItem(string.Concat(new object[]
 				{
 					Strings.mn,
 					StringDecoder.DecodeString("TxNOBxUKUWkcWWBLU3ZQWSNOQ3ZZI3ZNVVJSN3lKS3ZNL3FeBDI=", 58390),
@@ -1039,7 +1039,7 @@ public partial class StatUpgradePanel : IValueSink, ISessionHandler
 					StringDecoder.DecodeString("SVZVUyYdCzAEHwhXV0dQGxA=", 61677),
 					hpBase + extraCost
 				}), this, 9000, null));
-				tenMenu.a(new MenuItem(string.Concat(new object[]
+				tenMenu.Add(new MenuItem(string.Concat(new object[]
 				{
 					Strings.mn,
 					StringDecoder.DecodeString("TxNOBxUKUWkcWWBLU3ZQWSNOQ3ZZI3ZNVVJSN3lKS3ZNL3FeBDI=", 58390),
@@ -1048,13 +1048,13 @@ public partial class StatUpgradePanel : IValueSink, ISessionHandler
 					StringDecoder.DecodeString("SVZVUyYdCzAEHwhXV0dQGxA=", 61677),
 					10 * (2 * (hpBase + extraCost) + 180) / 2
 				}), this, 9006, null));
-				GameState.popupMenu.c(tenMenu, this.baseX, (this.selected + 1) * this.ITEM_HEIGHT - this.ScrollOffsetY + this.yScroll);
+				GameState.popupMenu.ShowAt(tenMenu, this.baseX, (this.selected + 1) * this.ITEM_HEIGHT - this.ScrollOffsetY + this.yScroll);
 				this.RefreshSelectedInfo(this.selected);
 			}
 			if (potential >= (long)((2 * (hpBase + extraCost) + 1980) / 2 * 100))
 			{
 				Menu hundredMenu = new Menu();
-				hundredMenu.a(new MenuItem(string.Concat(new object[]
+				hundredMenu.Add(new MenuItem(string.Concat(new object[]
 				{
 					Strings.mn,
 					StringDecoder.DecodeString("TxNOBxUKUWkcWWBLU3ZQWSNOQ3ZZI3ZNVVJSN3lKS3ZNL3FeBDI=", 58390),
@@ -1063,7 +1063,7 @@ public partial class StatUpgradePanel : IValueSink, ISessionHandler
 					StringDecoder.DecodeString("SVZVUyYdCzAEHwhXV0dQGxA=", 61677),
 					hpBase + extraCost
 				}), this, 9000, null));
-				hundredMenu.a(new MenuItem(string.Concat(new object[]
+				hundredMenu.Add(new MenuItem(string.Concat(new object[]
 				{
 					Strings.mn,
 					StringDecoder.DecodeString("TxNOBxUKUWkcWWBLU3ZQWSNOQ3ZZI3ZNVVJSN3lKS3ZNL3FeBDI=", 58390),
@@ -1072,7 +1072,7 @@ public partial class StatUpgradePanel : IValueSink, ISessionHandler
 					StringDecoder.DecodeString("SVZVUyYdCzAEHwhXV0dQGxA=", 61677),
 					10 * (2 * (hpBase + extraCost) + 180) / 2
 				}), this, 9006, null));
-				hundredMenu.a(new MenuItem(string.Concat(new object[]
+				hundredMenu.Add(new MenuItem(string.Concat(new object[]
 				{
 					Strings.mn,
 					StringDecoder.DecodeString("TxNOBxUKUWkcWWBLU3ZQWSNOQ3ZZI3ZNVVJSN3lKS3ZNL3FeBDI=", 58390),
@@ -1081,9 +1081,9 @@ public partial class StatUpgradePanel : IValueSink, ISessionHandler
 					StringDecoder.DecodeString("SVZVUyYdCzAEHwhXV0dQGxA=", 61677),
 					100 * (2 * (hpBase + extraCost) + 1980) / 2
 				}), this, 9007, null));
-				hundredMenu.a(new MenuItem(StringDecoder.DecodeString("Sl9RTzMCU34nVlRCU1tPNA==", 62322), MenuController.GetInstance(), 12, this.selected));
-				hundredMenu.a(new MenuItem(StringDecoder.DecodeString("Sl9RTzMCU34nVlRCU1tPNA==", 61609), MenuController.GetInstance(), 13, this.selected));
-				GameState.popupMenu.c(hundredMenu, this.baseX, (this.selected + 1) * this.ITEM_HEIGHT - this.ScrollOffsetY + this.yScroll);
+				hundredMenu.Add(new MenuItem(StringDecoder.DecodeString("Sl9RTzMCU34nVlRCU1tPNA==", 62322), MenuController.GetInstance(), 12, this.selected));
+				hundredMenu.Add(new MenuItem(StringDecoder.DecodeString("Sl9RTzMCU34nVlRCU1tPNA==", 61609), MenuController.GetInstance(), 13, this.selected));
+				GameState.popupMenu.ShowAt(hundredMenu, this.baseX, (this.selected + 1) * this.ITEM_HEIGHT - this.ScrollOffsetY + this.yScroll);
 				this.RefreshSelectedInfo(this.selected);
 			}
 		}
@@ -1115,7 +1115,7 @@ public partial class StatUpgradePanel : IValueSink, ISessionHandler
 			if (potential >= (long)((2 * (mpBase + extraCost) + 180) / 2 * 10) && potential < (long)((2 * (mpBase + extraCost) + 1980) / 2 * 100))
 			{
 				Menu tenMenu = new Menu();
-				tenMenu.a(new MenuItem(string.Concat(new object[]
+				tenMenu.Add(new MenuItem(string.Concat(new object[]
 				{
 					Strings.mn,
 					StringDecoder.DecodeString("TxNOBxUKUWkcWWBLU3ZQWSNOQ3ZZI3ZNVVJSN3lKS3ZNL3FeBDI=", 58390),
@@ -1124,7 +1124,7 @@ public partial class StatUpgradePanel : IValueSink, ISessionHandler
 					StringDecoder.DecodeString("SVZVUyYdCzAEHwhXV0dQGxA=", 61677),
 					mpBase + extraCost
 				}), this, 9000, null));
-				tenMenu.a(new MenuItem(string.Concat(new object[]
+				tenMenu.Add(new MenuItem(string.Concat(new object[]
 				{
 					Strings.mn,
 					StringDecoder.DecodeString("TxNOBxUKUWkcWWBLU3ZQWSNOQ3ZZI3ZNVVJSN3lKS3ZNL3FeBDI=", 58390),
@@ -1133,13 +1133,13 @@ public partial class StatUpgradePanel : IValueSink, ISessionHandler
 					StringDecoder.DecodeString("SVZVUyYdCzAEHwhXV0dQGxA=", 61677),
 					10 * (2 * (mpBase + extraCost) + 180) / 2
 				}), this, 9006, null));
-				GameState.popupMenu.c(tenMenu, this.baseX, (this.selected + 1) * this.ITEM_HEIGHT - this.ScrollOffsetY + this.yScroll);
+				GameState.popupMenu.ShowAt(tenMenu, this.baseX, (this.selected + 1) * this.ITEM_HEIGHT - this.ScrollOffsetY + this.yScroll);
 				this.RefreshSelectedInfo(this.selected);
 			}
 			if (potential >= (long)((2 * (mpBase + extraCost) + 1980) / 2 * 100))
 			{
 				Menu hundredMenu = new Menu();
-				hundredMenu.a(new MenuItem(string.Concat(new object[]
+				hundredMenu.Add(new MenuItem(string.Concat(new object[]
 				{
 					Strings.mn,
 					StringDecoder.DecodeString("TxNOBxUKUWkcWWBLU3ZQWSNOQ3ZZI3ZNVVJSN3lKS3ZNL3FeBDI=", 58390),
@@ -1148,7 +1148,7 @@ public partial class StatUpgradePanel : IValueSink, ISessionHandler
 					StringDecoder.DecodeString("SVZVUyYdCzAEHwhXV0dQGxA=", 61677),
 					mpBase + extraCost
 				}), this, 9000, null));
-				hundredMenu.a(new MenuItem(string.Concat(new object[]
+				hundredMenu.Add(new MenuItem(string.Concat(new object[]
 				{
 					Strings.mn,
 					StringDecoder.DecodeString("TxNOBxUKUWkcWWBLU3ZQWSNOQ3ZZI3ZNVVJSN3lKS3ZNL3FeBDI=", 58390),
@@ -1157,7 +1157,7 @@ public partial class StatUpgradePanel : IValueSink, ISessionHandler
 					StringDecoder.DecodeString("SVZVUyYdCzAEHwhXV0dQGxA=", 61677),
 					10 * (2 * (mpBase + extraCost) + 180) / 2
 				}), this, 9006, null));
-				hundredMenu.a(new MenuItem(string.Concat(new object[]
+				hundredMenu.Add(new MenuItem(string.Concat(new object[]
 				{
 					Strings.mn,
 					StringDecoder.DecodeString("TxNOBxUKUWkcWWBLU3ZQWSNOQ3ZZI3ZNVVJSN3lKS3ZNL3FeBDI=", 58390),
@@ -1166,9 +1166,9 @@ public partial class StatUpgradePanel : IValueSink, ISessionHandler
 					StringDecoder.DecodeString("SVZVUyYdCzAEHwhXV0dQGxA=", 61677),
 					100 * (2 * (mpBase + extraCost) + 1980) / 2
 				}), this, 9007, null));
-				hundredMenu.a(new MenuItem(StringDecoder.DecodeString("Sl9RTzMCU34nVlRCU1tPNA==", 62322), MenuController.GetInstance(), 12, this.selected));
-				hundredMenu.a(new MenuItem(StringDecoder.DecodeString("Sl9RTzMCU34nVlRCU1tPNA==", 61609), MenuController.GetInstance(), 13, this.selected));
-				GameState.popupMenu.c(hundredMenu, this.baseX, (this.selected + 1) * this.ITEM_HEIGHT - this.ScrollOffsetY + this.yScroll);
+				hundredMenu.Add(new MenuItem(StringDecoder.DecodeString("Sl9RTzMCU34nVlRCU1tPNA==", 62322), MenuController.GetInstance(), 12, this.selected));
+				hundredMenu.Add(new MenuItem(StringDecoder.DecodeString("Sl9RTzMCU34nVlRCU1tPNA==", 61609), MenuController.GetInstance(), 13, this.selected));
+				GameState.popupMenu.ShowAt(hundredMenu, this.baseX, (this.selected + 1) * this.ITEM_HEIGHT - this.ScrollOffsetY + this.yScroll);
 				this.RefreshSelectedInfo(this.selected);
 			}
 		}
@@ -1200,7 +1200,7 @@ public partial class StatUpgradePanel : IValueSink, ISessionHandler
 			if (potential >= (long)(10 * (2 * damBase + 9) / 2 * Player.k().expForOneAdd) && potential < (long)(100 * (2 * damBase + 99) / 2 * Player.k().expForOneAdd))
 			{
 				Menu tenMenu = new Menu();
-				tenMenu.a(new MenuItem(string.Concat(new object[]
+				tenMenu.Add(new MenuItem(string.Concat(new object[]
 				{
 					Strings.mn,
 					StringDecoder.DecodeString("TxNOBxUKUWkcWWBLU3ZQWSNOQ3ZZI3ZNVVJSN3lKS3ZNL3FeBDI=", 58390),
@@ -1210,7 +1210,7 @@ public partial class StatUpgradePanel : IValueSink, ISessionHandler
 					StringDecoder.DecodeString("SVZVUyYdCzAEHwhXV0dQGxA=", 61677),
 					damBase * Player.k().expForOneAdd
 				}), this, 9000, null));
-				tenMenu.a(new MenuItem(string.Concat(new object[]
+				tenMenu.Add(new MenuItem(string.Concat(new object[]
 				{
 					Strings.mn,
 					StringDecoder.DecodeString("TxNOBxUKUWkcWWBLU3ZQWSNOQ3ZZI3ZNVVJSN3lKS3ZNL3FeBDI=", 58390),
@@ -1220,13 +1220,13 @@ public partial class StatUpgradePanel : IValueSink, ISessionHandler
 					StringDecoder.DecodeString("SVZVUyYdCzAEHwhXV0dQGxA=", 61677),
 					10 * (2 * damBase + 9) / 2 * Player.k().expForOneAdd
 				}), this, 9006, null));
-				GameState.popupMenu.c(tenMenu, this.baseX, (this.selected + 1) * this.ITEM_HEIGHT - this.ScrollOffsetY + this.yScroll);
+				GameState.popupMenu.ShowAt(tenMenu, this.baseX, (this.selected + 1) * this.ITEM_HEIGHT - this.ScrollOffsetY + this.yScroll);
 				this.RefreshSelectedInfo(this.selected);
 			}
 			if (potential >= (long)(100 * (2 * damBase + 99) / 2 * Player.k().expForOneAdd))
 			{
 				Menu hundredMenu = new Menu();
-				hundredMenu.a(new MenuItem(string.Concat(new object[]
+				hundredMenu.Add(new MenuItem(string.Concat(new object[]
 				{
 					Strings.mn,
 					StringDecoder.DecodeString("TxNOBxUKUWkcWWBLU3ZQWSNOQ3ZZI3ZNVVJSN3lKS3ZNL3FeBDI=", 58390),
@@ -1236,7 +1236,7 @@ public partial class StatUpgradePanel : IValueSink, ISessionHandler
 					StringDecoder.DecodeString("SVZVUyYdCzAEHwhXV0dQGxA=", 61677),
 					damBase * Player.k().expForOneAdd
 				}), this, 9000, null));
-				hundredMenu.a(new MenuItem(string.Concat(new object[]
+				hundredMenu.Add(new MenuItem(string.Concat(new object[]
 				{
 					Strings.mn,
 					StringDecoder.DecodeString("TxNOBxUKUWkcWWBLU3ZQWSNOQ3ZZI3ZNVVJSN3lKS3ZNL3FeBDI=", 58390),
@@ -1246,7 +1246,7 @@ public partial class StatUpgradePanel : IValueSink, ISessionHandler
 					StringDecoder.DecodeString("SVZVUyYdCzAEHwhXV0dQGxA=", 61677),
 					10 * (2 * damBase + 9) / 2 * Player.k().expForOneAdd
 				}), this, 9006, null));
-				hundredMenu.a(new MenuItem(string.Concat(new object[]
+				hundredMenu.Add(new MenuItem(string.Concat(new object[]
 				{
 					Strings.mn,
 					StringDecoder.DecodeString("TxNOBxUKUWkcWWBLU3ZQWSNOQ3ZZI3ZNVVJSN3lKS3ZNL3FeBDI=", 58390),
@@ -1256,9 +1256,9 @@ public partial class StatUpgradePanel : IValueSink, ISessionHandler
 					StringDecoder.DecodeString("SVZVUyYdCzAEHwhXV0dQGxA=", 61677),
 					100 * (2 * damBase + 99) / 2 * Player.k().expForOneAdd
 				}), this, 9007, null));
-				hundredMenu.a(new MenuItem(StringDecoder.DecodeString("Sl9RTzMCU34nVlRCU1tPNA==", 62322), MenuController.GetInstance(), 12, this.selected));
-				hundredMenu.a(new MenuItem(StringDecoder.DecodeString("Sl9RTzMCU34nVlRCU1tPNA==", 61609), MenuController.GetInstance(), 13, this.selected));
-				GameState.popupMenu.c(hundredMenu, this.baseX, (this.selected + 1) * this.ITEM_HEIGHT - this.ScrollOffsetY + this.yScroll);
+				hundredMenu.Add(new MenuItem(StringDecoder.DecodeString("Sl9RTzMCU34nVlRCU1tPNA==", 62322), MenuController.GetInstance(), 12, this.selected));
+				hundredMenu.Add(new MenuItem(StringDecoder.DecodeString("Sl9RTzMCU34nVlRCU1tPNA==", 61609), MenuController.GetInstance(), 13, this.selected));
+				GameState.popupMenu.ShowAt(hundredMenu, this.baseX, (this.selected + 1) * this.ITEM_HEIGHT - this.ScrollOffsetY + this.yScroll);
 				this.RefreshSelectedInfo(this.selected);
 			}
 		}
@@ -1426,22 +1426,22 @@ public partial class StatUpgradePanel : IValueSink, ISessionHandler
 				{
 					if (Player.k().arrItemBody[(int)boxItem.itemOption[0].optionTemplate.type] != null)
 					{
-						menu.a(new MenuItem(Strings.ks, this, 1000, boxItem));
+						menu.Add(new MenuItem(Strings.ks, this, 1000, boxItem));
 					}
 					else
 					{
-						menu.a(new MenuItem(Strings.ks, this, 1000, boxItem));
+						menu.Add(new MenuItem(Strings.ks, this, 1000, boxItem));
 					}
 				}
 				else if (this.isBoxClan)
 				{
-					menu.a(new MenuItem(Strings.ks, this, 1000, boxItem));
-					menu.a(new MenuItem(Strings.ed, this, 2010, boxItem));
+					menu.Add(new MenuItem(Strings.ks, this, 1000, boxItem));
+					menu.Add(new MenuItem(Strings.ed, this, 2010, boxItem));
 				}
 				else
 				{
-					menu.a(new MenuItem(Strings.ks, this, 1000, boxItem));
-					menu.a(new MenuItem(Strings.ed, this, 2010, boxItem));
+					menu.Add(new MenuItem(Strings.ks, this, 1000, boxItem));
+					menu.Add(new MenuItem(Strings.ed, this, 2010, boxItem));
 				}
 				this.currItem = boxItem;
 			}
@@ -1456,14 +1456,14 @@ public partial class StatUpgradePanel : IValueSink, ISessionHandler
 				ItemInstance bagItem = Player.k().arrItemBag[(int)bagIndex];
 				if (bagItem != null)
 				{
-					menu.a(new MenuItem(Strings.ho, this, 1001, bagItem));
+					menu.Add(new MenuItem(Strings.ho, this, 1001, bagItem));
 					if (bagItem.h())
 					{
-						menu.a(new MenuItem(Strings.ed, this, 2000, bagItem));
+						menu.Add(new MenuItem(Strings.ed, this, 2000, bagItem));
 					}
 					else
 					{
-						menu.a(new MenuItem(Strings.ed, this, 2001, bagItem));
+						menu.Add(new MenuItem(Strings.ed, this, 2001, bagItem));
 					}
 					this.currItem = bagItem;
 				}
@@ -1473,7 +1473,7 @@ public partial class StatUpgradePanel : IValueSink, ISessionHandler
 				ItemInstance bodyItem = Player.k().arrItemBody[this.selected];
 				if (bodyItem != null)
 				{
-					menu.a(new MenuItem(Strings.hp, this, 1002, bodyItem));
+					menu.Add(new MenuItem(Strings.hp, this, 1002, bodyItem));
 					this.currItem = bodyItem;
 				}
 			}
@@ -1483,13 +1483,13 @@ public partial class StatUpgradePanel : IValueSink, ISessionHandler
 			Player.k().el((int)this.currItem.headTemp, (int)this.currItem.bodyTemp, (int)this.currItem.legTemp, (int)this.currItem.bagTemp);
 			if (this.isBoxClan)
 			{
-				menu.a(new MenuItem(Strings.kt, this, 2011, this.currItem));
+				menu.Add(new MenuItem(Strings.kt, this, 2011, this.currItem));
 			}
 			else
 			{
-				menu.a(new MenuItem(Strings.kt, this, 2003, this.currItem));
+				menu.Add(new MenuItem(Strings.kt, this, 2003, this.currItem));
 			}
-			GameState.popupMenu.c(menu, this.baseX, (this.selected + 1) * this.ITEM_HEIGHT - this.ScrollOffsetY + this.yScroll);
+			GameState.popupMenu.ShowAt(menu, this.baseX, (this.selected + 1) * this.ITEM_HEIGHT - this.ScrollOffsetY + this.yScroll);
 			this.BuildItemTooltip(this.currItem);
 		}
 		else

@@ -2,7 +2,7 @@ public class UiManager
 {
 	private static UiManager instance;
 
-	public static UiManager b()
+	public static UiManager GetInstance()
 	{
 		if (UiManager.instance == null)
 		{
@@ -11,7 +11,7 @@ public class UiManager
 		return UiManager.instance;
 	}
 
-	public void ac()
+	public void ClosePopupMenu()
 	{
 		GameState.popupMenu.Close();
 	}

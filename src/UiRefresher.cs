@@ -1,6 +1,6 @@
 public class UiRefresher
 {
-	public static void f()
+	public static void ClearInput()
 	{
 		GameState.ClearKeys();
 		GameState.ClearPointer();

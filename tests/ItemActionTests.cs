@@ -73,13 +73,13 @@ public class ItemActionTests
 	{
 		this.panel.ConfirmItemAction(1, "Drop it?", 2, 3);
 		Assert.Equal("Drop it?", GameState.dialog.text);
-		ItemActionData data = (ItemActionData)((MenuItem)GameState.dialog.items.d(0)).data;
+		ItemActionData data = (ItemActionData)((MenuItem)GameState.dialog.items.ElementAt(0)).data;
 		Assert.Equal(new int[] { 1, 2, 3 }, new int[] { data.type, data.where, data.id });
 		GameState.dialog.Choose(0);
 		Assert.Equal("panelChoice 2004 ItemActionData", Play.LastRequest());
 
 		this.panel.ConfirmItemUse(4, "Use it?", 300);
-		data = (ItemActionData)((MenuItem)GameState.dialog.items.d(0)).data;
+		data = (ItemActionData)((MenuItem)GameState.dialog.items.ElementAt(0)).data;
 		Assert.Equal(new int[] { 4, 300 }, new int[] { data.type, data.id });
 		GameState.dialog.Choose(0);
 		Assert.Equal("panelChoice 3003 ItemActionData", Play.LastRequest());

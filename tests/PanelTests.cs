@@ -33,7 +33,7 @@ public class PanelTests
 	public void TheCombinePanelListsItsItemsAndClampsAShortList()
 	{
 		GameState.screenWidth = 300;
-		this.panel.vItemCombine.a(Play.Item("Stone", 20, 1));
+		this.panel.vItemCombine.Add(Play.Item("Stone", 20, 1));
 		this.panel.cmyLast[0] = 40;
 		this.panel.OpenTabType12();
 		Assert.Equal(new string[][] { Strings.gl, Strings.gk }, this.panel.tabName[12]);
@@ -82,7 +82,7 @@ public class PanelTests
 	[Fact]
 	public void TheMainPanelsTabsShowTheBagTheSkillsTheClanAndTheDefaultRows()
 	{
-		this.panel.myMember.a(new ClanMember());
+		this.panel.myMember.Add(new ClanMember());
 		int[] rows = { 5, 8, 2, 2 };
 		for (int tab = 1; tab <= 4; tab++)
 		{
@@ -100,7 +100,7 @@ public class PanelTests
 	[Fact]
 	public void ShowPanelPlacesTheCloseButtonClosesTheMenuAndEndsAPreview()
 	{
-		GameState.popupMenu.c(new Menu(), 0, 0);
+		GameState.popupMenu.ShowAt(new Menu(), 0, 0);
 		GameState.keysPressed[5] = true;
 		this.panel.currItem = Player.k().arrItemBag[0];
 		Player.k().el(1, 2, 3, 4);

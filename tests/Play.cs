@@ -77,12 +77,12 @@ public static class Play
 
 	public static string[] Captions(PopupMenu menu)
 	{
-		return Enumerable.Range(0, menu.items.c()).Select(i => ((MenuItem)menu.items.d(i)).caption).ToArray();
+		return Enumerable.Range(0, menu.items.Count()).Select(i => ((MenuItem)menu.items.ElementAt(i)).caption).ToArray();
 	}
 
 	public static int[] Ids(PopupMenu menu)
 	{
-		return Enumerable.Range(0, menu.items.c()).Select(i => ((MenuItem)menu.items.d(i)).id).ToArray();
+		return Enumerable.Range(0, menu.items.Count()).Select(i => ((MenuItem)menu.items.ElementAt(i)).id).ToArray();
 	}
 
 	public static string Tooltip(StatUpgradePanel panel)

@@ -70,8 +70,8 @@ public class TooltipTests
 		member.head = 1;
 		member.leg = 2;
 		member.body = 3;
-		this.panel.myMember.a(new ClanMember());
-		this.panel.myMember.a(member);
+		this.panel.myMember.Add(new ClanMember());
+		this.panel.myMember.Add(member);
 		ChatMessage message = new ChatMessage();
 		message.playerName = "Ann";
 		message.playerId = 7;

@@ -99,15 +99,15 @@ public class UpgradeMenuTests
 		GameState.popupMenu.Choose(0);
 		Assert.Equal("panelChoice 9004 Skill", Play.LastRequest());
 
-		this.player.learnedSkills.a(kick.skills[0]);
+		this.player.learnedSkills.Add(kick.skills[0]);
 		this.Fire(6);
 		Assert.Equal(new string[] { Strings.hk, Strings.hm }, Play.Captions(GameState.popupMenu));
-		Assert.Same(kick.skills[1], ((MenuItem)GameState.popupMenu.items.d(0)).data);
+		Assert.Same(kick.skills[1], ((MenuItem)GameState.popupMenu.items.ElementAt(0)).data);
 		Assert.Contains(Strings.nl + "4,000", Play.Tooltip(this.panel));
 		Assert.Contains("Damage 200", Play.Tooltip(this.panel));
 
 		this.player.learnedSkills = new Menu();
-		this.player.learnedSkills.a(kick.skills[1]);
+		this.player.learnedSkills.Add(kick.skills[1]);
 		this.Fire(6);
 		Assert.Equal(new int[] { 9003, 2 }, Play.Ids(GameState.popupMenu));
 		Assert.Contains(Strings.nk, Play.Tooltip(this.panel));
