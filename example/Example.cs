@@ -28,7 +28,7 @@ public static class Example
 		GameState.dialog.Choose(0);
 
 		Step("Fire on the HP row with enough potential, then choose the dialog's first command");
-		Player.k().cTiemNang = 2000;
+		Player.GetInstance().cTiemNang = 2000;
 		panel.FireSelectedRow();
 		Show();
 		GameState.dialog.Choose(0);
@@ -59,7 +59,7 @@ public static class Example
 
 	private static void GiveCharacter()
 	{
-		Player player = Player.k();
+		Player player = Player.GetInstance();
 		player.cName = "Ann";
 		player.cTiemNang = 500;
 		player.cPower = 1000;
@@ -136,13 +136,13 @@ public static class Example
 				Console.WriteLine("  tooltip: " + line);
 			}
 		}
-		foreach (string line in GameClient.ie.lines)
+		foreach (string line in GameClient.infoList.lines)
 		{
 			Console.WriteLine("  info: " + line);
 		}
-		for (; requestsShown < ActionSender.a().server.requests.Count; requestsShown++)
+		for (; requestsShown < ActionSender.GetInstance().server.requests.Count; requestsShown++)
 		{
-			Console.WriteLine("  server got: " + ActionSender.a().server.requests[requestsShown]);
+			Console.WriteLine("  server got: " + ActionSender.GetInstance().server.requests[requestsShown]);
 		}
 	}
 

@@ -4,7 +4,7 @@ public class ActionSender
 
 	public GameServer server;
 
-	public static ActionSender a()
+	public static ActionSender GetInstance()
 	{
 		if (ActionSender.instance == null)
 		{
@@ -13,12 +13,12 @@ public class ActionSender
 		return ActionSender.instance;
 	}
 
-	public void dx(int stat, int count)
+	public void AddStatPoints(int stat, int count)
 	{
 		this.server.Receive("addPoint", stat, count);
 	}
 
-	public void j(int value)
+	public void SendPotentialRow(int value)
 	{
 		this.server.Receive("potentialRow", value);
 	}

@@ -29,7 +29,7 @@ public class ChatController : IValueSink
 		this.right = new MenuItem(Strings.apk, this, ChatController.CancelId, null);
 	}
 
-	public static ChatController d()
+	public static ChatController GetInstance()
 	{
 		if (ChatController.instance == null)
 		{
@@ -38,7 +38,7 @@ public class ChatController : IValueSink
 		return ChatController.instance;
 	}
 
-	public void g(ISessionHandler handler, string to)
+	public void Open(ISessionHandler handler, string to)
 	{
 		this.tfChat.text = string.Empty;
 		this.isShow = true;
@@ -46,7 +46,7 @@ public class ChatController : IValueSink
 		this.to = to;
 	}
 
-	public void c(int key)
+	public void AddChar(int key)
 	{
 		this.tfChat.text += (char)key;
 	}
@@ -55,7 +55,7 @@ public class ChatController : IValueSink
 	{
 		if (id == ChatController.OkId)
 		{
-			this.handler.Exchange(this.tfChat.y(), this.to);
+			this.handler.Exchange(this.tfChat.GetText(), this.to);
 			return;
 		}
 		this.isShow = false;

@@ -1,4 +1,4 @@
 public class GameClient
 {
-	public static InfoList ie;
+	public static InfoList infoList;
 }

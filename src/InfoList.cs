@@ -4,7 +4,7 @@ public class InfoList
 {
 	public readonly List<string> lines = new List<string>();
 
-	public void i(string text, int type)
+	public void Add(string text, int type)
 	{
 		this.lines.Add(text);
 	}

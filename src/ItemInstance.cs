@@ -18,6 +18,6 @@ public class ItemInstance
 
 	public bool h()
 	{
-		return this.itemOption != null && this.itemOption.Length > 0 && this.itemOption[0].optionTemplate.type < Player.k().arrItemBody.Length;
+		return this.itemOption != null && this.itemOption.Length > 0 && this.itemOption[0].optionTemplate.type < Player.GetInstance().arrItemBody.Length;
 	}
 }

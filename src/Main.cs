@@ -17,8 +17,8 @@ public class Main : MonoBehaviour
 		GameState.dialog = new PopupMenu();
 		GameState.secondPanel = null;
 		GameState.mainPanel = new StatUpgradePanel();
-		GameClient.ie = new InfoList();
-		ActionSender.a().server = new GameServer();
+		GameClient.infoList = new InfoList();
+		ActionSender.GetInstance().server = new GameServer();
 	}
 
 	public void Update()

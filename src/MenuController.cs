@@ -64,98 +64,98 @@ public class MenuController : IValueSink, ISessionHandler
 
     public void Exchange(string text, string data)
     {
-        string input = ChatController.d().tfChat.y();
-        if (input == null || ChatController.d().tfChat.y().Equals(string.Empty) || text.Equals(string.Empty) || text == null) {
-            ChatController.d().isShow = false;
+        string input = ChatController.GetInstance().tfChat.GetText();
+        if (input == null || ChatController.GetInstance().tfChat.GetText().Equals(string.Empty) || text.Equals(string.Empty) || text == null) {
+            ChatController.GetInstance().isShow = false;
             ResetChat();
             return;
         }
-        if (ChatController.d().strChat.Equals(ModeLabels[0])) {
+        if (ChatController.GetInstance().strChat.Equals(ModeLabels[0])) {
             try {
-                int amount = int.Parse(ChatController.d().tfChat.y());
+                int amount = int.Parse(ChatController.GetInstance().tfChat.GetText());
                 if (StatTarget == 0 || StatTarget == 1) {
                     if (amount % 20 != 0) {
-                        GameClient.ie.i(StringDecoder.DecodeString("C=<<a", 59046), 0);
+                        GameClient.infoList.Add(StringDecoder.DecodeString("C=<<a", 59046), 0);
                         return;
                     }
                 }
                 if (StatTarget == 0 || StatTarget == 1) {
                     amount /= 20;
                 }
-                ActionSender.a().dx(StatTarget, amount);
-                GameClient.ie.i(StringDecoder.DecodeString("C=<<a", 57371), 0);
+                ActionSender.GetInstance().AddStatPoints(StatTarget, amount);
+                GameClient.infoList.Add(StringDecoder.DecodeString("C=<<a", 57371), 0);
             } catch {
-                GameClient.ie.i(StringDecoder.DecodeString("C=<<a", 62117), 0);
+                GameClient.infoList.Add(StringDecoder.DecodeString("C=<<a", 62117), 0);
             }
             ResetChat();
             return;
         }
-        if (ChatController.d().strChat.Equals(StatLabels[0])) {
+        if (ChatController.GetInstance().strChat.Equals(StatLabels[0])) {
             try {
-                int target = int.Parse(ChatController.d().tfChat.y());
+                int target = int.Parse(ChatController.GetInstance().tfChat.GetText());
                 if (StatTarget == 0 || StatTarget == 1) {
                     if (target % 20 != 0) {
-                        GameClient.ie.i(StringDecoder.DecodeString("C=<<a", 59046), 0);
+                        GameClient.infoList.Add(StringDecoder.DecodeString("C=<<a", 59046), 0);
                         return;
                     }
                 }
                 if (StatTarget == 0 || StatTarget == 1) {
                     target /= 20;
                 }
-                int current = Player.k().cHPGoc / 20;
+                int current = Player.GetInstance().cHPGoc / 20;
                 if (StatTarget == 1) {
-                    current = Player.k().cMPGoc / 20;
+                    current = Player.GetInstance().cMPGoc / 20;
                 }
                 if (StatTarget == 2) {
-                    current = Player.k().cDamGoc;
+                    current = Player.GetInstance().cDamGoc;
                 }
                 if (StatTarget == 3) {
-                    current = Player.k().cDefGoc;
+                    current = Player.GetInstance().cDefGoc;
                 }
                 if (StatTarget == 4) {
-                    current = Player.k().cCriticalGoc;
+                    current = Player.GetInstance().cCriticalGoc;
                 }
                 if (target <= current) {
-                    GameClient.ie.i(StringDecoder.DecodeString("C=<<a", 62117), 0);
+                    GameClient.infoList.Add(StringDecoder.DecodeString("C=<<a", 62117), 0);
                     return;
                 }
-                ActionSender.a().dx(StatTarget, target - current);
-                GameClient.ie.i(StringDecoder.DecodeString("C=<<a", 57371), 0);
+                ActionSender.GetInstance().AddStatPoints(StatTarget, target - current);
+                GameClient.infoList.Add(StringDecoder.DecodeString("C=<<a", 57371), 0);
             } catch {
-                GameClient.ie.i(StringDecoder.DecodeString("C=<<a", 62117), 0);
+                GameClient.infoList.Add(StringDecoder.DecodeString("C=<<a", 62117), 0);
             }
             ResetChat();
             return;
         }
-        if (ChatController.d().strChat.Equals(DamLabels[0])) {
+        if (ChatController.GetInstance().strChat.Equals(DamLabels[0])) {
             try {
-                int value = int.Parse(ChatController.d().tfChat.y());
+                int value = int.Parse(ChatController.GetInstance().tfChat.GetText());
                 DamTarget = value;
-                GameClient.ie.i(StringDecoder.DecodeString("C=<<a", 60294) + NumberFormatter.k(value), 0);
+                GameClient.infoList.Add(StringDecoder.DecodeString("C=<<a", 60294) + NumberFormatter.k(value), 0);
             } catch {
-                GameClient.ie.i(StringDecoder.DecodeString("C=<<a", 60111), 0);
+                GameClient.infoList.Add(StringDecoder.DecodeString("C=<<a", 60111), 0);
             }
             ResetChat();
             return;
         }
-        if (ChatController.d().strChat.Equals(HpLabels[0])) {
+        if (ChatController.GetInstance().strChat.Equals(HpLabels[0])) {
             try {
-                int value = int.Parse(ChatController.d().tfChat.y());
+                int value = int.Parse(ChatController.GetInstance().tfChat.GetText());
                 HpTarget = value;
-                GameClient.ie.i(StringDecoder.DecodeString("C=<<a", 57503) + NumberFormatter.k(value), 0);
+                GameClient.infoList.Add(StringDecoder.DecodeString("C=<<a", 57503) + NumberFormatter.k(value), 0);
             } catch {
-                GameClient.ie.i(StringDecoder.DecodeString("C=<<a", 60122), 0);
+                GameClient.infoList.Add(StringDecoder.DecodeString("C=<<a", 60122), 0);
             }
             ResetChat();
             return;
         }
-        if (ChatController.d().strChat.Equals(MpLabels[0])) {
+        if (ChatController.GetInstance().strChat.Equals(MpLabels[0])) {
             try {
-                int value = int.Parse(ChatController.d().tfChat.y());
+                int value = int.Parse(ChatController.GetInstance().tfChat.GetText());
                 MpTarget = value;
-                GameClient.ie.i(StringDecoder.DecodeString("C=<<a", 62097) + NumberFormatter.k(value), 0);
+                GameClient.infoList.Add(StringDecoder.DecodeString("C=<<a", 62097) + NumberFormatter.k(value), 0);
             } catch {
-                GameClient.ie.i(StringDecoder.DecodeString("C=<<a", 59387), 0);
+                GameClient.infoList.Add(StringDecoder.DecodeString("C=<<a", 59387), 0);
             }
             ResetChat();
         }
@@ -176,22 +176,22 @@ public class MenuController : IValueSink, ISessionHandler
             return;
         case 3:
             AutoMode = !AutoMode;
-            GameClient.ie.i(StringDecoder.DecodeString("C=<<a", 57479) + (AutoMode ? StringDecoder.DecodeString("vw<e", 63673) : StringDecoder.DecodeString("`sYjj", 60009)), 0);
+            GameClient.infoList.Add(StringDecoder.DecodeString("C=<<a", 57479) + (AutoMode ? StringDecoder.DecodeString("vw<e", 63673) : StringDecoder.DecodeString("`sYjj", 60009)), 0);
             return;
         case 4:
-            ChatController.d().strChat = DamLabels[0];
-            ChatController.d().tfChat.name = DamLabels[1];
-            ChatController.d().g(MenuController.GetInstance(), string.Empty);
+            ChatController.GetInstance().strChat = DamLabels[0];
+            ChatController.GetInstance().tfChat.name = DamLabels[1];
+            ChatController.GetInstance().Open(MenuController.GetInstance(), string.Empty);
             return;
         case 5:
-            ChatController.d().strChat = HpLabels[0];
-            ChatController.d().tfChat.name = HpLabels[1];
-            ChatController.d().g(MenuController.GetInstance(), string.Empty);
+            ChatController.GetInstance().strChat = HpLabels[0];
+            ChatController.GetInstance().tfChat.name = HpLabels[1];
+            ChatController.GetInstance().Open(MenuController.GetInstance(), string.Empty);
             return;
         case 6:
-            ChatController.d().strChat = MpLabels[0];
-            ChatController.d().tfChat.name = MpLabels[1];
-            ChatController.d().g(MenuController.GetInstance(), string.Empty);
+            ChatController.GetInstance().strChat = MpLabels[0];
+            ChatController.GetInstance().tfChat.name = MpLabels[1];
+            ChatController.GetInstance().Open(MenuController.GetInstance(), string.Empty);
             return;
         case 7:
             ShowStatOptions(0);
@@ -211,16 +211,16 @@ public class MenuController : IValueSink, ISessionHandler
         case 12:
             StatTarget = (int)data;
             GameState.mainPanel.isShow = false;
-            ChatController.d().strChat = ModeLabels[0];
-            ChatController.d().tfChat.name = ModeLabels[1];
-            ChatController.d().g(MenuController.GetInstance(), string.Empty);
+            ChatController.GetInstance().strChat = ModeLabels[0];
+            ChatController.GetInstance().tfChat.name = ModeLabels[1];
+            ChatController.GetInstance().Open(MenuController.GetInstance(), string.Empty);
             return;
         case 13:
             StatTarget = (int)data;
             GameState.mainPanel.isShow = false;
-            ChatController.d().strChat = StatLabels[0];
-            ChatController.d().tfChat.name = StatLabels[1];
-            ChatController.d().g(MenuController.GetInstance(), string.Empty);
+            ChatController.GetInstance().strChat = StatLabels[0];
+            ChatController.GetInstance().tfChat.name = StatLabels[1];
+            ChatController.GetInstance().Open(MenuController.GetInstance(), string.Empty);
             return;
         default:
             return;
@@ -266,34 +266,34 @@ public class MenuController : IValueSink, ISessionHandler
 
     private static void ResetChat()
     {
-        ChatController.d().strChat = StringDecoder.DecodeString("m=N^", 60091);
-        ChatController.d().tfChat.name = StringDecoder.DecodeString("{sQ^", 60655);
-        ChatController.d().isShow = false;
+        ChatController.GetInstance().strChat = StringDecoder.DecodeString("m=N^", 60091);
+        ChatController.GetInstance().tfChat.name = StringDecoder.DecodeString("{sQ^", 60655);
+        ChatController.GetInstance().isShow = false;
     }
 
     public static void RunAutoUpgrade()
     {
-        if (Player.k().cDamGoc < DamTarget) {
-            long potential = Player.k().cTiemNang;
-            long required = Player.k().cDamGoc * 100;
+        if (Player.GetInstance().cDamGoc < DamTarget) {
+            long potential = Player.GetInstance().cTiemNang;
+            long required = Player.GetInstance().cDamGoc * 100;
             if (potential <= required) {
                 return;
             }
             if (GameState.frameCount % 20 != 0) {
                 return;
             }
-            ActionSender.a().dx(2, 1);
+            ActionSender.GetInstance().AddStatPoints(2, 1);
             return;
         }
-        if (Player.k().cHPGoc < HpTarget) {
-            if (Player.k().cTiemNang > Player.k().cHPGoc + 1000 && GameState.frameCount % 20 == 0) {
-                ActionSender.a().dx(0, 1);
+        if (Player.GetInstance().cHPGoc < HpTarget) {
+            if (Player.GetInstance().cTiemNang > Player.GetInstance().cHPGoc + 1000 && GameState.frameCount % 20 == 0) {
+                ActionSender.GetInstance().AddStatPoints(0, 1);
             }
             return;
         }
-        if (Player.k().cMPGoc < MpTarget) {
-            if (Player.k().cTiemNang > Player.k().cMPGoc + 1000 && GameState.frameCount % 20 == 0) {
-                ActionSender.a().dx(1, 1);
+        if (Player.GetInstance().cMPGoc < MpTarget) {
+            if (Player.GetInstance().cTiemNang > Player.GetInstance().cMPGoc + 1000 && GameState.frameCount % 20 == 0) {
+                ActionSender.GetInstance().AddStatPoints(1, 1);
             }
         }
     }

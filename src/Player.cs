@@ -44,7 +44,7 @@ public class Player
 
 	public int[] previewParts = new int[] { -1, -1, -1, -1 };
 
-	public static Player k()
+	public static Player GetInstance()
 	{
 		if (Player.instance == null)
 		{
@@ -53,7 +53,7 @@ public class Player
 		return Player.instance;
 	}
 
-	public Skill q(SkillTemplate t)
+	public Skill GetSkill(SkillTemplate t)
 	{
 		for (int i = 0; i < this.learnedSkills.Count(); i++)
 		{
@@ -66,12 +66,12 @@ public class Player
 		return null;
 	}
 
-	public void el(int head, int body, int leg, int bag)
+	public void StartPreview(int head, int body, int leg, int bag)
 	{
 		this.previewParts = new int[] { head, body, leg, bag };
 	}
 
-	public void ek()
+	public void EndPreview()
 	{
 		this.previewParts = new int[] { -1, -1, -1, -1 };
 	}

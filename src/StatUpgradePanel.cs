@@ -93,7 +93,7 @@ public partial class StatUpgradePanel : IValueSink, ISessionHandler
 		this.myMember = new Menu();
 		this.vItemCombine = new Menu();
 		this.cmdClose = new MenuItem(string.Empty, this, StatUpgradePanel.CloseCommandId, null);
-		this.chatTField = ChatController.d();
+		this.chatTField = ChatController.GetInstance();
 		this.mainTabName = Strings.mainTabs;
 	}
 
@@ -118,17 +118,17 @@ public partial class StatUpgradePanel : IValueSink, ISessionHandler
 
 	private void cd()
 	{
-		this.SetListRows(Player.k().arrItemBox.Length);
+		this.SetListRows(Player.GetInstance().arrItemBox.Length);
 	}
 
 	private void cf()
 	{
-		this.SetListRows(Player.k().arrItemBody.Length + Player.k().arrItemBag.Length);
+		this.SetListRows(Player.GetInstance().arrItemBody.Length + Player.GetInstance().arrItemBag.Length);
 	}
 
 	private void ca()
 	{
-		this.SetListRows(6 + Player.k().nClass.skillTemplates.Length);
+		this.SetListRows(6 + Player.GetInstance().nClass.skillTemplates.Length);
 	}
 
 	private void bw()
@@ -174,7 +174,7 @@ public partial class StatUpgradePanel : IValueSink, ISessionHandler
 		{
 			return 0;
 		}
-		ItemInstance worn = Player.k().arrItemBody[item.itemOption[0].optionTemplate.type];
+		ItemInstance worn = Player.GetInstance().arrItemBody[item.itemOption[0].optionTemplate.type];
 		if (worn == null)
 		{
 			return 0;
@@ -194,13 +194,13 @@ public partial class StatUpgradePanel : IValueSink, ISessionHandler
 		switch (id)
 		{
 		case 9000:
-			ActionSender.a().dx(this.selected, 1);
+			ActionSender.GetInstance().AddStatPoints(this.selected, 1);
 			return;
 		case 9006:
-			ActionSender.a().dx(this.selected, 10);
+			ActionSender.GetInstance().AddStatPoints(this.selected, 10);
 			return;
 		case 9007:
-			ActionSender.a().dx(this.selected, 100);
+			ActionSender.GetInstance().AddStatPoints(this.selected, 100);
 			return;
 		case 4005:
 		case 4007:
@@ -210,7 +210,7 @@ public partial class StatUpgradePanel : IValueSink, ISessionHandler
 			this.en();
 			return;
 		default:
-			ActionSender.a().SendPanelChoice(id, data);
+			ActionSender.GetInstance().SendPanelChoice(id, data);
 			return;
 		}
 	}
@@ -403,7 +403,7 @@ public partial class StatUpgradePanel : IValueSink, ISessionHandler
 			StatUpgradePanel.cachedStats = Strings.da;
 		}
 		this.tabName[21] = StatUpgradePanel.cachedStats;
-		if (Player.k().cgender == 1)
+		if (Player.GetInstance().cgender == 1)
 		{
 			this.tabLabels = new string[]
 			{
@@ -484,7 +484,7 @@ public partial class StatUpgradePanel : IValueSink, ISessionHandler
 		string text2 = string.Empty;
 		string text = string.Empty;
 		sbyte gender = a.template.gender;
-		int cgender = Player.k().cgender;
+		int cgender = Player.GetInstance().cgender;
 		if (gender != cgender)
 		{
 			if (a.template.gender == 0)
@@ -559,10 +559,10 @@ public partial class StatUpgradePanel : IValueSink, ISessionHandler
 		if (this.currItem.template.strRequire > 1)
 		{
 			string text4 = Strings.hd + "\n[455E6A]" + this.currItem.template.strRequire;
-			if (this.currItem.template.strRequire > Player.k().cPower)
+			if (this.currItem.template.strRequire > Player.GetInstance().cPower)
 			{
 				text = text + "\n[8080FF]" + text4;
-				text = text + "\n[8080FF]" + Strings.he + "\n[455E6A]" + Player.k().cPower;
+				text = text + "\n[8080FF]" + Strings.he + "\n[455E6A]" + Player.GetInstance().cPower;
 			}
 			else
 			{
@@ -918,7 +918,7 @@ public partial class StatUpgradePanel : IValueSink, ISessionHandler
 		UiManager.GetInstance().ClosePopupMenu();
 		if (this.gw())
 		{
-			Player.k().ek();
+			Player.GetInstance().EndPreview();
 		}
 	}
 
@@ -951,7 +951,7 @@ public partial class StatUpgradePanel : IValueSink, ISessionHandler
 				}
 				if (this.chatTField.isShow && GameState.typedChar != 0)
 				{
-					this.chatTField.c(GameState.typedChar);
+					this.chatTField.AddChar(GameState.typedChar);
 					GameState.typedChar = 0;
 				}
 				GameState.ClearKeys();
@@ -969,8 +969,8 @@ public partial class StatUpgradePanel : IValueSink, ISessionHandler
 		if (this.selected != 0 && this.selected != 1 && this.selected != 2 && this.selected != 3 && this.selected != 4 && this.selected != 5)
 		{
 			int skillIndex = this.selected - 6;
-			SkillTemplate template = Player.k().nClass.skillTemplates[skillIndex];
-			Skill skill = Player.k().q(template);
+			SkillTemplate template = Player.GetInstance().nClass.skillTemplates[skillIndex];
+			Skill skill = Player.GetInstance().GetSkill(template);
 			Skill nextSkill = null;
 			Menu menu = new Menu();
 			if (skill != null)
@@ -996,22 +996,22 @@ public partial class StatUpgradePanel : IValueSink, ISessionHandler
 			this.BuildSkillTooltip(template, skill, nextSkill);
 			return;
 		}
-		long potential = Player.k().cTiemNang;
-		int hpBase = Player.k().cHPGoc;
-		int mpBase = Player.k().cMPGoc;
-		int damBase = Player.k().cDamGoc;
-		int defBase = Player.k().cDefGoc;
+		long potential = Player.GetInstance().cTiemNang;
+		int hpBase = Player.GetInstance().cHPGoc;
+		int mpBase = Player.GetInstance().cMPGoc;
+		int damBase = Player.GetInstance().cDamGoc;
+		int defBase = Player.GetInstance().cDefGoc;
 		int extraCost = 1000;
 		if (this.selected == 0)
 		{
-			if (potential < (long)(Player.k().cHPGoc + extraCost))
+			if (potential < (long)(Player.GetInstance().cHPGoc + extraCost))
 			{
 				GameState.ShowMessage(string.Concat(new object[]
 				{
 					Strings.mo,
-					Player.k().cTiemNang,
+					Player.GetInstance().cTiemNang,
 					Strings.mp,
-					Player.k().cHPGoc + extraCost
+					Player.GetInstance().cHPGoc + extraCost
 				}), false);
 				return;
 			}
@@ -1022,7 +1022,7 @@ public partial class StatUpgradePanel : IValueSink, ISessionHandler
 					Strings.mq,
 					hpBase + extraCost,
 					Strings.mr,
-					Player.k().hpFrom1000TiemNang,
+					Player.GetInstance().hpFrom1000TiemNang,
 					Strings.ms
 				}), new MenuItem(Strings.mn, this, 9000, null), new MenuItem(Strings.ep, this, 4007, null));
 				return;
@@ -1034,7 +1034,7 @@ public partial class StatUpgradePanel : IValueSink, ISessionHandler
 				{
 					Strings.mn,
 					StringDecoder.DecodeString("TxNOBxUKUWkcWWBLU3ZQWSNOQ3ZZI3ZNVVJSN3lKS3ZNL3FeBDI=", 58390),
-					Player.k().hpFrom1000TiemNang,
+					Player.GetInstance().hpFrom1000TiemNang,
 					Strings.na,
 					StringDecoder.DecodeString("SVZVUyYdCzAEHwhXV0dQGxA=", 61677),
 					hpBase + extraCost
@@ -1043,7 +1043,7 @@ public partial class StatUpgradePanel : IValueSink, ISessionHandler
 				{
 					Strings.mn,
 					StringDecoder.DecodeString("TxNOBxUKUWkcWWBLU3ZQWSNOQ3ZZI3ZNVVJSN3lKS3ZNL3FeBDI=", 58390),
-					10L * (long)Player.k().hpFrom1000TiemNang,
+					10L * (long)Player.GetInstance().hpFrom1000TiemNang,
 					Strings.na,
 					StringDecoder.DecodeString("SVZVUyYdCzAEHwhXV0dQGxA=", 61677),
 					10 * (2 * (hpBase + extraCost) + 180) / 2
@@ -1058,7 +1058,7 @@ public partial class StatUpgradePanel : IValueSink, ISessionHandler
 				{
 					Strings.mn,
 					StringDecoder.DecodeString("TxNOBxUKUWkcWWBLU3ZQWSNOQ3ZZI3ZNVVJSN3lKS3ZNL3FeBDI=", 58390),
-					Player.k().hpFrom1000TiemNang,
+					Player.GetInstance().hpFrom1000TiemNang,
 					Strings.na,
 					StringDecoder.DecodeString("SVZVUyYdCzAEHwhXV0dQGxA=", 61677),
 					hpBase + extraCost
@@ -1067,7 +1067,7 @@ public partial class StatUpgradePanel : IValueSink, ISessionHandler
 				{
 					Strings.mn,
 					StringDecoder.DecodeString("TxNOBxUKUWkcWWBLU3ZQWSNOQ3ZZI3ZNVVJSN3lKS3ZNL3FeBDI=", 58390),
-					10L * (long)Player.k().hpFrom1000TiemNang,
+					10L * (long)Player.GetInstance().hpFrom1000TiemNang,
 					Strings.na,
 					StringDecoder.DecodeString("SVZVUyYdCzAEHwhXV0dQGxA=", 61677),
 					10 * (2 * (hpBase + extraCost) + 180) / 2
@@ -1076,7 +1076,7 @@ public partial class StatUpgradePanel : IValueSink, ISessionHandler
 				{
 					Strings.mn,
 					StringDecoder.DecodeString("TxNOBxUKUWkcWWBLU3ZQWSNOQ3ZZI3ZNVVJSN3lKS3ZNL3FeBDI=", 58390),
-					100L * (long)Player.k().hpFrom1000TiemNang,
+					100L * (long)Player.GetInstance().hpFrom1000TiemNang,
 					Strings.na,
 					StringDecoder.DecodeString("SVZVUyYdCzAEHwhXV0dQGxA=", 61677),
 					100 * (2 * (hpBase + extraCost) + 1980) / 2
@@ -1089,14 +1089,14 @@ public partial class StatUpgradePanel : IValueSink, ISessionHandler
 		}
 		if (this.selected == 1)
 		{
-			if ((long)Player.k().cTiemNang < (long)(Player.k().cMPGoc + extraCost))
+			if ((long)Player.GetInstance().cTiemNang < (long)(Player.GetInstance().cMPGoc + extraCost))
 			{
 				GameState.ShowMessage(string.Concat(new object[]
 				{
 					Strings.mo,
-					Player.k().cTiemNang,
+					Player.GetInstance().cTiemNang,
 					Strings.mp,
-					Player.k().cMPGoc + extraCost
+					Player.GetInstance().cMPGoc + extraCost
 				}), false);
 				return;
 			}
@@ -1107,7 +1107,7 @@ public partial class StatUpgradePanel : IValueSink, ISessionHandler
 					Strings.mq,
 					mpBase + extraCost,
 					Strings.mr,
-					Player.k().mpFrom1000TiemNang,
+					Player.GetInstance().mpFrom1000TiemNang,
 					Strings.mt
 				}), new MenuItem(Strings.mn, this, 9000, null), new MenuItem(Strings.ep, this, 4007, null));
 				return;
@@ -1119,7 +1119,7 @@ public partial class StatUpgradePanel : IValueSink, ISessionHandler
 				{
 					Strings.mn,
 					StringDecoder.DecodeString("TxNOBxUKUWkcWWBLU3ZQWSNOQ3ZZI3ZNVVJSN3lKS3ZNL3FeBDI=", 58390),
-					Player.k().mpFrom1000TiemNang,
+					Player.GetInstance().mpFrom1000TiemNang,
 					Strings.nb,
 					StringDecoder.DecodeString("SVZVUyYdCzAEHwhXV0dQGxA=", 61677),
 					mpBase + extraCost
@@ -1128,7 +1128,7 @@ public partial class StatUpgradePanel : IValueSink, ISessionHandler
 				{
 					Strings.mn,
 					StringDecoder.DecodeString("TxNOBxUKUWkcWWBLU3ZQWSNOQ3ZZI3ZNVVJSN3lKS3ZNL3FeBDI=", 58390),
-					10L * (long)Player.k().mpFrom1000TiemNang,
+					10L * (long)Player.GetInstance().mpFrom1000TiemNang,
 					Strings.nb,
 					StringDecoder.DecodeString("SVZVUyYdCzAEHwhXV0dQGxA=", 61677),
 					10 * (2 * (mpBase + extraCost) + 180) / 2
@@ -1143,7 +1143,7 @@ public partial class StatUpgradePanel : IValueSink, ISessionHandler
 				{
 					Strings.mn,
 					StringDecoder.DecodeString("TxNOBxUKUWkcWWBLU3ZQWSNOQ3ZZI3ZNVVJSN3lKS3ZNL3FeBDI=", 58390),
-					Player.k().mpFrom1000TiemNang,
+					Player.GetInstance().mpFrom1000TiemNang,
 					Strings.nb,
 					StringDecoder.DecodeString("SVZVUyYdCzAEHwhXV0dQGxA=", 61677),
 					mpBase + extraCost
@@ -1152,7 +1152,7 @@ public partial class StatUpgradePanel : IValueSink, ISessionHandler
 				{
 					Strings.mn,
 					StringDecoder.DecodeString("TxNOBxUKUWkcWWBLU3ZQWSNOQ3ZZI3ZNVVJSN3lKS3ZNL3FeBDI=", 58390),
-					10L * (long)Player.k().mpFrom1000TiemNang,
+					10L * (long)Player.GetInstance().mpFrom1000TiemNang,
 					Strings.nb,
 					StringDecoder.DecodeString("SVZVUyYdCzAEHwhXV0dQGxA=", 61677),
 					10 * (2 * (mpBase + extraCost) + 180) / 2
@@ -1161,7 +1161,7 @@ public partial class StatUpgradePanel : IValueSink, ISessionHandler
 				{
 					Strings.mn,
 					StringDecoder.DecodeString("TxNOBxUKUWkcWWBLU3ZQWSNOQ3ZZI3ZNVVJSN3lKS3ZNL3FeBDI=", 58390),
-					100L * (long)Player.k().mpFrom1000TiemNang,
+					100L * (long)Player.GetInstance().mpFrom1000TiemNang,
 					Strings.nb,
 					StringDecoder.DecodeString("SVZVUyYdCzAEHwhXV0dQGxA=", 61677),
 					100 * (2 * (mpBase + extraCost) + 1980) / 2
@@ -1174,87 +1174,87 @@ public partial class StatUpgradePanel : IValueSink, ISessionHandler
 		}
 		if (this.selected == 2)
 		{
-			if ((long)Player.k().cTiemNang < (long)(Player.k().cDamGoc * Player.k().expForOneAdd))
+			if ((long)Player.GetInstance().cTiemNang < (long)(Player.GetInstance().cDamGoc * Player.GetInstance().expForOneAdd))
 			{
 				GameState.ShowMessage(string.Concat(new object[]
 				{
 					Strings.mo,
-					Player.k().cTiemNang,
+					Player.GetInstance().cTiemNang,
 					Strings.mp,
-					damBase * Player.k().expForOneAdd
+					damBase * Player.GetInstance().expForOneAdd
 				}), false);
 				return;
 			}
-			if (potential > (long)damBase && potential < (long)(10 * (2 * damBase + 9) / 2 * Player.k().expForOneAdd))
+			if (potential > (long)damBase && potential < (long)(10 * (2 * damBase + 9) / 2 * Player.GetInstance().expForOneAdd))
 			{
 				GameState.ShowConfirm(string.Concat(new object[]
 				{
 					Strings.mq,
-					damBase * Player.k().expForOneAdd,
+					damBase * Player.GetInstance().expForOneAdd,
 					Strings.mr,
-					Player.k().damFrom1000TiemNang,
+					Player.GetInstance().damFrom1000TiemNang,
 					Strings.mu
 				}), new MenuItem(Strings.mn, this, 9000, null), new MenuItem(Strings.ep, this, 4007, null));
 				return;
 			}
-			if (potential >= (long)(10 * (2 * damBase + 9) / 2 * Player.k().expForOneAdd) && potential < (long)(100 * (2 * damBase + 99) / 2 * Player.k().expForOneAdd))
+			if (potential >= (long)(10 * (2 * damBase + 9) / 2 * Player.GetInstance().expForOneAdd) && potential < (long)(100 * (2 * damBase + 99) / 2 * Player.GetInstance().expForOneAdd))
 			{
 				Menu tenMenu = new Menu();
 				tenMenu.Add(new MenuItem(string.Concat(new object[]
 				{
 					Strings.mn,
 					StringDecoder.DecodeString("TxNOBxUKUWkcWWBLU3ZQWSNOQ3ZZI3ZNVVJSN3lKS3ZNL3FeBDI=", 58390),
-					Player.k().damFrom1000TiemNang,
+					Player.GetInstance().damFrom1000TiemNang,
 					StringDecoder.DecodeString("TxNOBxUKUWkcWWBLU3ZQWSNOQ3ZZI3ZNVVJSN3lKS3ZNL3FeBDI=", 58390),
 					Strings.nc,
 					StringDecoder.DecodeString("SVZVUyYdCzAEHwhXV0dQGxA=", 61677),
-					damBase * Player.k().expForOneAdd
+					damBase * Player.GetInstance().expForOneAdd
 				}), this, 9000, null));
 				tenMenu.Add(new MenuItem(string.Concat(new object[]
 				{
 					Strings.mn,
 					StringDecoder.DecodeString("TxNOBxUKUWkcWWBLU3ZQWSNOQ3ZZI3ZNVVJSN3lKS3ZNL3FeBDI=", 58390),
-					10L * (long)Player.k().damFrom1000TiemNang,
+					10L * (long)Player.GetInstance().damFrom1000TiemNang,
 					StringDecoder.DecodeString("TxNOBxUKUWkcWWBLU3ZQWSNOQ3ZZI3ZNVVJSN3lKS3ZNL3FeBDI=", 58390),
 					Strings.nc,
 					StringDecoder.DecodeString("SVZVUyYdCzAEHwhXV0dQGxA=", 61677),
-					10 * (2 * damBase + 9) / 2 * Player.k().expForOneAdd
+					10 * (2 * damBase + 9) / 2 * Player.GetInstance().expForOneAdd
 				}), this, 9006, null));
 				GameState.popupMenu.ShowAt(tenMenu, this.baseX, (this.selected + 1) * this.ITEM_HEIGHT - this.ScrollOffsetY + this.yScroll);
 				this.RefreshSelectedInfo(this.selected);
 			}
-			if (potential >= (long)(100 * (2 * damBase + 99) / 2 * Player.k().expForOneAdd))
+			if (potential >= (long)(100 * (2 * damBase + 99) / 2 * Player.GetInstance().expForOneAdd))
 			{
 				Menu hundredMenu = new Menu();
 				hundredMenu.Add(new MenuItem(string.Concat(new object[]
 				{
 					Strings.mn,
 					StringDecoder.DecodeString("TxNOBxUKUWkcWWBLU3ZQWSNOQ3ZZI3ZNVVJSN3lKS3ZNL3FeBDI=", 58390),
-					Player.k().damFrom1000TiemNang,
+					Player.GetInstance().damFrom1000TiemNang,
 					StringDecoder.DecodeString("TxNOBxUKUWkcWWBLU3ZQWSNOQ3ZZI3ZNVVJSN3lKS3ZNL3FeBDI=", 58390),
 					Strings.nc,
 					StringDecoder.DecodeString("SVZVUyYdCzAEHwhXV0dQGxA=", 61677),
-					damBase * Player.k().expForOneAdd
+					damBase * Player.GetInstance().expForOneAdd
 				}), this, 9000, null));
 				hundredMenu.Add(new MenuItem(string.Concat(new object[]
 				{
 					Strings.mn,
 					StringDecoder.DecodeString("TxNOBxUKUWkcWWBLU3ZQWSNOQ3ZZI3ZNVVJSN3lKS3ZNL3FeBDI=", 58390),
-					10L * (long)Player.k().damFrom1000TiemNang,
+					10L * (long)Player.GetInstance().damFrom1000TiemNang,
 					StringDecoder.DecodeString("TxNOBxUKUWkcWWBLU3ZQWSNOQ3ZZI3ZNVVJSN3lKS3ZNL3FeBDI=", 58390),
 					Strings.nc,
 					StringDecoder.DecodeString("SVZVUyYdCzAEHwhXV0dQGxA=", 61677),
-					10 * (2 * damBase + 9) / 2 * Player.k().expForOneAdd
+					10 * (2 * damBase + 9) / 2 * Player.GetInstance().expForOneAdd
 				}), this, 9006, null));
 				hundredMenu.Add(new MenuItem(string.Concat(new object[]
 				{
 					Strings.mn,
 					StringDecoder.DecodeString("TxNOBxUKUWkcWWBLU3ZQWSNOQ3ZZI3ZNVVJSN3lKS3ZNL3FeBDI=", 58390),
-					100L * (long)Player.k().damFrom1000TiemNang,
+					100L * (long)Player.GetInstance().damFrom1000TiemNang,
 					StringDecoder.DecodeString("TxNOBxUKUWkcWWBLU3ZQWSNOQ3ZZI3ZNVVJSN3lKS3ZNL3FeBDI=", 58390),
 					Strings.nc,
 					StringDecoder.DecodeString("SVZVUyYdCzAEHwhXV0dQGxA=", 61677),
-					100 * (2 * damBase + 99) / 2 * Player.k().expForOneAdd
+					100 * (2 * damBase + 99) / 2 * Player.GetInstance().expForOneAdd
 				}), this, 9007, null));
 				hundredMenu.Add(new MenuItem(StringDecoder.DecodeString("Sl9RTzMCU34nVlRCU1tPNA==", 62322), MenuController.GetInstance(), 12, this.selected));
 				hundredMenu.Add(new MenuItem(StringDecoder.DecodeString("Sl9RTzMCU34nVlRCU1tPNA==", 61609), MenuController.GetInstance(), 13, this.selected));
@@ -1265,12 +1265,12 @@ public partial class StatUpgradePanel : IValueSink, ISessionHandler
 		if (this.selected == 3)
 		{
 			int defCost = 2 * (defBase + 5) / 2 * 100000;
-			if (Player.k().cTiemNang < defCost)
+			if (Player.GetInstance().cTiemNang < defCost)
 			{
 				GameState.ShowMessage(string.Concat(new string[]
 				{
 					Strings.mo,
-					NumberFormatter.k(Player.k().cTiemNang),
+					NumberFormatter.k(Player.GetInstance().cTiemNang),
 					Strings.mp,
 					NumberFormatter.k(defCost)
 				}), false);
@@ -1281,7 +1281,7 @@ public partial class StatUpgradePanel : IValueSink, ISessionHandler
 				Strings.mq,
 				NumberFormatter.k(defCost),
 				Strings.mr,
-				Player.k().defFrom1000TiemNang,
+				Player.GetInstance().defFrom1000TiemNang,
 				Strings.mv
 			}), new MenuItem(Strings.mn, this, 9000, null), new MenuItem(Strings.ep, this, 4007, null));
 			return;
@@ -1292,18 +1292,18 @@ public partial class StatUpgradePanel : IValueSink, ISessionHandler
 			{
 				if (this.selected == 5)
 				{
-					ActionSender.a().j(0);
+					ActionSender.GetInstance().SendPotentialRow(0);
 				}
 				return;
 			}
 			long critCost = 50000000L;
-			for (int i = 0; i < Player.k().cCriticalGoc; i++)
+			for (int i = 0; i < Player.GetInstance().cCriticalGoc; i++)
 			{
 				critCost *= 5L;
 			}
 			if (potential < critCost)
 			{
-				GameState.ShowMessage(Strings.mo + NumberFormatter.k(Player.k().cTiemNang) + Strings.mp + NumberFormatter.k(critCost), false);
+				GameState.ShowMessage(Strings.mo + NumberFormatter.k(Player.GetInstance().cTiemNang) + Strings.mp + NumberFormatter.k(critCost), false);
 				return;
 			}
 			GameState.ShowConfirm(string.Concat(new object[]
@@ -1311,7 +1311,7 @@ public partial class StatUpgradePanel : IValueSink, ISessionHandler
 				Strings.mq,
 				NumberFormatter.k(critCost),
 				Strings.mr,
-				Player.k().criticalFrom1000Tiemnang,
+				Player.GetInstance().criticalFrom1000Tiemnang,
 				Strings.mw
 			}), new MenuItem(Strings.mn, this, 9000, null), new MenuItem(Strings.ep, this, 4007, null));
 			return;
@@ -1336,15 +1336,15 @@ public partial class StatUpgradePanel : IValueSink, ISessionHandler
 		int cost = 0;
 		if (this.selected == 0)
 		{
-			cost = Player.k().cHPGoc + 1000;
+			cost = Player.GetInstance().cHPGoc + 1000;
 		}
 		if (this.selected == 1)
 		{
-			cost = Player.k().cMPGoc + 1000;
+			cost = Player.GetInstance().cMPGoc + 1000;
 		}
 		if (this.selected == 2)
 		{
-			cost = Player.k().cDamGoc * Player.k().expForOneAdd;
+			cost = Player.GetInstance().cDamGoc * Player.GetInstance().expForOneAdd;
 		}
 		text = text + StringDecoder.DecodeString("UlNNNCQfCzoZHxMJAChdKwBp", 61693) + Strings.ed + StringDecoder.DecodeString("SkAUGSISN1c6VlNyVS0=", 60159) + cost + StringDecoder.DecodeString("SkAUGSISN1cmb1tRRFo=", 60159) + Strings.nm;
 		if (index == 0)
@@ -1419,12 +1419,12 @@ public partial class StatUpgradePanel : IValueSink, ISessionHandler
 		Menu menu = new Menu();
 		if (this.currentTabIndex == 0 && !Equals(GameState.secondPanel))
 		{
-			ItemInstance boxItem = Player.k().arrItemBox[this.selected];
+			ItemInstance boxItem = Player.GetInstance().arrItemBox[this.selected];
 			if (boxItem != null)
 			{
 				if (boxItem.h())
 				{
-					if (Player.k().arrItemBody[(int)boxItem.itemOption[0].optionTemplate.type] != null)
+					if (Player.GetInstance().arrItemBody[(int)boxItem.itemOption[0].optionTemplate.type] != null)
 					{
 						menu.Add(new MenuItem(Strings.ks, this, 1000, boxItem));
 					}
@@ -1448,12 +1448,12 @@ public partial class StatUpgradePanel : IValueSink, ISessionHandler
 		}
 		if (this.currentTabIndex == 1 || Equals(GameState.secondPanel))
 		{
-			ItemInstance[] arrItemBody = Player.k().arrItemBody;
+			ItemInstance[] arrItemBody = Player.GetInstance().arrItemBody;
 			bool isBodySlot = this.selected < arrItemBody.Length;
 			if (!isBodySlot)
 			{
 				sbyte bagIndex = (sbyte)(this.selected - arrItemBody.Length);
-				ItemInstance bagItem = Player.k().arrItemBag[(int)bagIndex];
+				ItemInstance bagItem = Player.GetInstance().arrItemBag[(int)bagIndex];
 				if (bagItem != null)
 				{
 					menu.Add(new MenuItem(Strings.ho, this, 1001, bagItem));
@@ -1470,7 +1470,7 @@ public partial class StatUpgradePanel : IValueSink, ISessionHandler
 			}
 			else
 			{
-				ItemInstance bodyItem = Player.k().arrItemBody[this.selected];
+				ItemInstance bodyItem = Player.GetInstance().arrItemBody[this.selected];
 				if (bodyItem != null)
 				{
 					menu.Add(new MenuItem(Strings.hp, this, 1002, bodyItem));
@@ -1480,7 +1480,7 @@ public partial class StatUpgradePanel : IValueSink, ISessionHandler
 		}
 		if (this.currItem != null)
 		{
-			Player.k().el((int)this.currItem.headTemp, (int)this.currItem.bodyTemp, (int)this.currItem.legTemp, (int)this.currItem.bagTemp);
+			Player.GetInstance().StartPreview((int)this.currItem.headTemp, (int)this.currItem.bodyTemp, (int)this.currItem.legTemp, (int)this.currItem.bagTemp);
 			if (this.isBoxClan)
 			{
 				menu.Add(new MenuItem(Strings.kt, this, 2011, this.currItem));

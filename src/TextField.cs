@@ -4,7 +4,7 @@ public class TextField
 
 	public string text = string.Empty;
 
-	public string y()
+	public string GetText()
 	{
 		return this.text;
 	}

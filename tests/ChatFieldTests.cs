@@ -4,7 +4,7 @@ public class ChatFieldTests
 {
 	private readonly Main main = new Main();
 
-	private readonly ChatController chat = ChatController.d();
+	private readonly ChatController chat = ChatController.GetInstance();
 
 	public ChatFieldTests()
 	{
@@ -24,23 +24,23 @@ public class ChatFieldTests
 	[Fact]
 	public void TypedCharactersLandInTheFieldAndTheKeysPerformOkOrCancel()
 	{
-		this.chat.g(GameState.mainPanel, "Ann");
+		this.chat.Open(GameState.mainPanel, "Ann");
 		this.Frame(-1, 'h');
 		this.Frame(-1, 'i');
-		Assert.Equal("hi", this.chat.tfChat.y());
+		Assert.Equal("hi", this.chat.tfChat.GetText());
 		Assert.Equal(0, GameState.typedChar);
 		Assert.True(this.chat.isShow);
 		this.Frame(12, 0);
 		Assert.False(this.chat.isShow);
-		Assert.Equal("hi", this.chat.tfChat.y());
+		Assert.Equal("hi", this.chat.tfChat.GetText());
 
-		this.chat.g(GameState.mainPanel, "Ann");
-		Assert.Equal(string.Empty, this.chat.tfChat.y());
+		this.chat.Open(GameState.mainPanel, "Ann");
+		Assert.Equal(string.Empty, this.chat.tfChat.GetText());
 		this.Frame(5, 0);
 		Assert.False(this.chat.isShow);
 
 		Main.isPcKeyboard = true;
-		this.chat.g(GameState.mainPanel, "Ann");
+		this.chat.Open(GameState.mainPanel, "Ann");
 		this.Frame(5, 'x');
 		Assert.True(this.chat.isShow);
 		Assert.False(GameState.keysPressed[5]);
@@ -48,7 +48,7 @@ public class ChatFieldTests
 		Main.isPcKeyboard = false;
 		Assert.False(this.chat.isShow);
 
-		this.chat.g(GameState.mainPanel, "Ann");
+		this.chat.Open(GameState.mainPanel, "Ann");
 		this.Frame(13, 0);
 		Assert.False(this.chat.isShow);
 	}
@@ -56,7 +56,7 @@ public class ChatFieldTests
 	[Fact]
 	public void APressOnTheCancelButtonPerformsIt()
 	{
-		this.chat.g(GameState.mainPanel, "Ann");
+		this.chat.Open(GameState.mainPanel, "Ann");
 		this.chat.right.x = 100;
 		InputHelper.pressX = 105;
 		InputHelper.pressY = 5;

@@ -87,6 +87,6 @@ public class ItemActionTests
 		this.panel.ConfirmItemUse(4, "Use it?", 300);
 		GameState.dialog.Choose(1);
 		Assert.False(GameState.dialog.isShow);
-		Assert.Equal(2, ActionSender.a().server.requests.Count);
+		Assert.Equal(2, ActionSender.GetInstance().server.requests.Count);
 	}
 }

@@ -47,13 +47,13 @@ public class PanelTests
 	[Fact]
 	public void TheOutfitPanelHasLabelsByGenderAndFewerTabsBesideASecondPanel()
 	{
-		Player.k().cgender = 1;
+		Player.GetInstance().cgender = 1;
 		this.panel.OpenTabType21();
 		Assert.Equal(6, this.panel.currentListLength);
 		Assert.Same(Strings.cz, this.panel.tabName[21]);
 		Assert.Equal(GameState.screenWidth - StatUpgradePanel.levelBase, this.panel.baseX);
 
-		Player.k().cgender = 0;
+		Player.GetInstance().cgender = 0;
 		GameState.secondPanel = new StatUpgradePanel();
 		this.panel.OpenTabType21();
 		Assert.Equal(5, this.panel.currentListLength);
@@ -102,15 +102,15 @@ public class PanelTests
 	{
 		GameState.popupMenu.ShowAt(new Menu(), 0, 0);
 		GameState.keysPressed[5] = true;
-		this.panel.currItem = Player.k().arrItemBag[0];
-		Player.k().el(1, 2, 3, 4);
+		this.panel.currItem = Player.GetInstance().arrItemBag[0];
+		Player.GetInstance().StartPreview(1, 2, 3, 4);
 		this.panel.ShowPanel();
 		Assert.Equal(GameState.screenWidth - 19, this.panel.cmdClose.x);
 		Assert.Equal(GameState.screenHeight - 19, this.panel.cmdClose.y);
 		Assert.True(this.panel.isShow);
 		Assert.False(GameState.popupMenu.isShow);
 		Assert.False(GameState.keysPressed[5]);
-		Assert.Equal(new int[] { -1, -1, -1, -1 }, Player.k().previewParts);
+		Assert.Equal(new int[] { -1, -1, -1, -1 }, Player.GetInstance().previewParts);
 
 		GameState.isTouchScreen = true;
 		this.panel.ShowPanel();

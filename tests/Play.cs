@@ -50,7 +50,7 @@ public static class Play
 
 	public static Player GiveCharacter()
 	{
-		Player player = Player.k();
+		Player player = Player.GetInstance();
 		player.cgender = 0;
 		player.cPower = 1000;
 		player.cTiemNang = 0;
@@ -71,7 +71,7 @@ public static class Play
 		player.arrItemBody = new ItemInstance[] { Item("Old hat", 0, 10), null, null };
 		player.arrItemBag = new ItemInstance[] { Item("New hat", 0, 30), Item("Bean", 20, 1) };
 		player.arrItemBox = new ItemInstance[] { Item("Box shirt", 1, 5), Item("Box bean", 20, 1), null };
-		player.ek();
+		player.EndPreview();
 		return player;
 	}
 
@@ -92,6 +92,6 @@ public static class Play
 
 	public static string LastRequest()
 	{
-		return ActionSender.a().server.requests.LastOrDefault();
+		return ActionSender.GetInstance().server.requests.LastOrDefault();
 	}
 }

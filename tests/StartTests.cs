@@ -13,7 +13,7 @@ public class StartTests
 	public void EachFrameAdvancesTheCounterAndEndsAtTheExpiryCheck()
 	{
 		Assert.Equal(UnityEngine.Screen.width, GameState.screenWidth);
-		Assert.Same(ChatController.d(), GameState.mainPanel.chatTField);
+		Assert.Same(ChatController.GetInstance(), GameState.mainPanel.chatTField);
 		Expiry.AssertTypeInitFails(this.main.Update);
 		Expiry.AssertTypeInitFails(this.main.Update);
 		Assert.Equal(2, GameState.frameCount);
@@ -29,7 +29,7 @@ public class StartTests
 		Expiry.AssertTypeInitFails(() => MenuController.GetInstance().Notify(3, null));
 		Expiry.AssertTypeInitFails(() => MenuController.GetInstance().Exchange("40", string.Empty));
 		Assert.False(GameState.popupMenu.isShow);
-		Assert.Empty(ActionSender.a().server.requests);
-		Assert.Empty(GameClient.ie.lines);
+		Assert.Empty(ActionSender.GetInstance().server.requests);
+		Assert.Empty(GameClient.infoList.lines);
 	}
 }

@@ -38,10 +38,10 @@ public class UpgradeMenuTests
 		Assert.Equal(Strings.mq + 1100 + Strings.mr + 20 + Strings.ms, GameState.dialog.text);
 		GameState.dialog.Choose(1);
 		Assert.False(GameState.dialog.isShow);
-		Assert.Empty(ActionSender.a().server.requests);
+		Assert.Empty(ActionSender.GetInstance().server.requests);
 		this.Fire(0);
 		GameState.dialog.Choose(0);
-		Assert.Equal(new string[] { "addPoint 0 1" }, ActionSender.a().server.requests);
+		Assert.Equal(new string[] { "addPoint 0 1" }, ActionSender.GetInstance().server.requests);
 	}
 
 	[Fact]
@@ -63,7 +63,7 @@ public class UpgradeMenuTests
 		this.Fire(2);
 		Assert.Equal(Strings.mq + 500 + Strings.mr + 1 + Strings.mu, GameState.dialog.text);
 		GameState.dialog.Choose(0);
-		Assert.Equal(new string[] { "addPoint 1 1", "addPoint 2 1" }, ActionSender.a().server.requests);
+		Assert.Equal(new string[] { "addPoint 1 1", "addPoint 2 1" }, ActionSender.GetInstance().server.requests);
 	}
 
 	[Fact]
@@ -85,7 +85,7 @@ public class UpgradeMenuTests
 		GameState.dialog.Choose(0);
 
 		this.Fire(5);
-		Assert.Equal(new string[] { "addPoint 3 1", "addPoint 4 1", "potentialRow 0" }, ActionSender.a().server.requests);
+		Assert.Equal(new string[] { "addPoint 3 1", "addPoint 4 1", "potentialRow 0" }, ActionSender.GetInstance().server.requests);
 	}
 
 	[Fact]
@@ -111,10 +111,10 @@ public class UpgradeMenuTests
 		this.Fire(6);
 		Assert.Equal(new int[] { 9003, 2 }, Play.Ids(GameState.popupMenu));
 		Assert.Contains(Strings.nk, Play.Tooltip(this.panel));
-		int sent = ActionSender.a().server.requests.Count;
+		int sent = ActionSender.GetInstance().server.requests.Count;
 		GameState.popupMenu.Choose(1);
 		Assert.False(GameState.popupMenu.isShow);
-		Assert.Equal(sent, ActionSender.a().server.requests.Count);
+		Assert.Equal(sent, ActionSender.GetInstance().server.requests.Count);
 	}
 
 	[Fact]
