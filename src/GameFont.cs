@@ -9,7 +9,7 @@ public class GameFont
 		this.charWidth = charWidth;
 	}
 
-	public string[] q(string text, int width)
+	public string[] SplitLines(string text, int width)
 	{
 		List<string> lines = new List<string>();
 		int maxChars = width / this.charWidth;

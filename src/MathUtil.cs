@@ -3,18 +3,18 @@ using UnityEngine;
 
 public class MathUtil
 {
-	public static void h(string text)
+	public static void Log(string text)
 	{
 		Debug.Log(text);
 	}
 
-	public static string[] y(string text, string separator, int start)
+	public static string[] Split(string text, string separator, int start)
 	{
 		return text.Substring(start).Split(new string[] { separator }, StringSplitOptions.None);
 	}
 
-	public static string z(long value)
+	public static string FormatThousands(long value)
 	{
-		return NumberFormatter.k(value);
+		return NumberFormatter.FormatThousands(value);
 	}
 }

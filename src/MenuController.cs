@@ -131,7 +131,7 @@ public class MenuController : IValueSink, ISessionHandler
             try {
                 int value = int.Parse(ChatController.GetInstance().tfChat.GetText());
                 DamTarget = value;
-                GameClient.infoList.Add(StringDecoder.DecodeString("C=<<a", 60294) + NumberFormatter.k(value), 0);
+                GameClient.infoList.Add(StringDecoder.DecodeString("C=<<a", 60294) + NumberFormatter.FormatThousands(value), 0);
             } catch {
                 GameClient.infoList.Add(StringDecoder.DecodeString("C=<<a", 60111), 0);
             }
@@ -142,7 +142,7 @@ public class MenuController : IValueSink, ISessionHandler
             try {
                 int value = int.Parse(ChatController.GetInstance().tfChat.GetText());
                 HpTarget = value;
-                GameClient.infoList.Add(StringDecoder.DecodeString("C=<<a", 57503) + NumberFormatter.k(value), 0);
+                GameClient.infoList.Add(StringDecoder.DecodeString("C=<<a", 57503) + NumberFormatter.FormatThousands(value), 0);
             } catch {
                 GameClient.infoList.Add(StringDecoder.DecodeString("C=<<a", 60122), 0);
             }
@@ -153,7 +153,7 @@ public class MenuController : IValueSink, ISessionHandler
             try {
                 int value = int.Parse(ChatController.GetInstance().tfChat.GetText());
                 MpTarget = value;
-                GameClient.infoList.Add(StringDecoder.DecodeString("C=<<a", 62097) + NumberFormatter.k(value), 0);
+                GameClient.infoList.Add(StringDecoder.DecodeString("C=<<a", 62097) + NumberFormatter.FormatThousands(value), 0);
             } catch {
                 GameClient.infoList.Add(StringDecoder.DecodeString("C=<<a", 59387), 0);
             }
@@ -239,9 +239,9 @@ public class MenuController : IValueSink, ISessionHandler
     {
         Menu menu = new Menu();
         menu.Add(new MenuItem(StringDecoder.DecodeString("vz_\\k;cb[^;lhd]`nZc", 58950) + (AutoMode ? StringDecoder.DecodeString("vw<e", 58124) : StringDecoder.DecodeString("`sYjj", 58520)), (IValueSink)GetInstance(), 3, (object)null));
-        menu.Add(new MenuItem(StringDecoder.DecodeString("g0q]nQ`;n", 63596) + NumberFormatter.k(DamTarget) + StringDecoder.DecodeString("<A~", 62496), (IValueSink)GetInstance(), 4, (object)null));
-        menu.Add(new MenuItem(StringDecoder.DecodeString("gimBC;n", 61173) + NumberFormatter.k(HpTarget) + StringDecoder.DecodeString("<A~", 62496), (IValueSink)GetInstance(), 5, (object)null));
-        menu.Add(new MenuItem(StringDecoder.DecodeString("glk]7f{[1", 58202) + NumberFormatter.k(MpTarget) + StringDecoder.DecodeString("<A~", 62496), (IValueSink)GetInstance(), 6, (object)null));
+        menu.Add(new MenuItem(StringDecoder.DecodeString("g0q]nQ`;n", 63596) + NumberFormatter.FormatThousands(DamTarget) + StringDecoder.DecodeString("<A~", 62496), (IValueSink)GetInstance(), 4, (object)null));
+        menu.Add(new MenuItem(StringDecoder.DecodeString("gimBC;n", 61173) + NumberFormatter.FormatThousands(HpTarget) + StringDecoder.DecodeString("<A~", 62496), (IValueSink)GetInstance(), 5, (object)null));
+        menu.Add(new MenuItem(StringDecoder.DecodeString("glk]7f{[1", 58202) + NumberFormatter.FormatThousands(MpTarget) + StringDecoder.DecodeString("<A~", 62496), (IValueSink)GetInstance(), 6, (object)null));
         GameState.popupMenu.Show(menu, 3);
     }
 

@@ -541,12 +541,12 @@ public partial class StatUpgradePanel : IValueSink, ISessionHandler
 						if (a.itemOption[i].optionTemplate.id == 102)
 						{
 							this.DescriptionBox.starSlot = (sbyte)a.itemOption[i].param;
-							MathUtil.h("s : " + this.DescriptionBox.starSlot);
+							MathUtil.Log("s : " + this.DescriptionBox.starSlot);
 						}
 						else if (a.itemOption[i].optionTemplate.id == 107)
 						{
 							this.DescriptionBox.maxStarSlot = (sbyte)a.itemOption[i].param;
-							MathUtil.h("ms : " + this.DescriptionBox.maxStarSlot);
+							MathUtil.Log("ms : " + this.DescriptionBox.maxStarSlot);
 						}
 						else
 						{
@@ -598,7 +598,7 @@ public partial class StatUpgradePanel : IValueSink, ISessionHandler
 	{
 		a.sayWidth = 160;
 		a.cx = 3 + this.baseX;
-		a.says = UiDraw.al.q(b, a.sayWidth - 10);
+		a.says = UiDraw.tooltipFont.SplitLines(b, a.sayWidth - 10);
 		a.delay = 10000000;
 		a.ahk = null;
 		a.sayRun = 7;
@@ -774,7 +774,7 @@ public partial class StatUpgradePanel : IValueSink, ISessionHandler
 	public void BuildClanTooltip(ClanInfo a)
 	{
 		string text = "[90654F]" + a.name;
-		string[] array = UiDraw.an.q(a.slogan, this.wScroll - 60);
+		string[] array = UiDraw.sloganFont.SplitLines(a.slogan, this.wScroll - 60);
 		for (int i = 0; i < array.Length; i++)
 		{
 			text = text + StringDecoder.DecodeString("", 63256) + array[i];
@@ -808,7 +808,7 @@ public partial class StatUpgradePanel : IValueSink, ISessionHandler
 			"\n[735168]",
 			Strings.je,
 			"\n[CD2A23]",
-			NumberFormatter.h(a.date)
+			NumberFormatter.FormatDate(a.date)
 		});
 		this.DescriptionBox = new SpeechBubble();
 		this.SetBubbleText(this.DescriptionBox, text);
@@ -836,7 +836,7 @@ public partial class StatUpgradePanel : IValueSink, ISessionHandler
 				"\n[CD2A23]",
 				b.point
 			});
-			text = text + "\n[8A682A]" + NumberFormatter.f(a.damInfo, "%", b.damage + string.Empty);
+			text = text + "\n[8A682A]" + NumberFormatter.ReplaceMark(a.damInfo, "%", b.damage + string.Empty);
 			text = string.Concat(new object[]
 			{
 				text,
@@ -862,15 +862,15 @@ public partial class StatUpgradePanel : IValueSink, ISessionHandler
 			else
 			{
 				string text2 = text;
-				text = text2 + "\n[5D7436]" + Strings.nl + MathUtil.z(c.powRequire) + "\n[5D7436]" + Strings.nm;
-				text = text + "\n[8B5B86]" + NumberFormatter.f(a.damInfo, "%", c.damage + string.Empty);
+				text = text2 + "\n[5D7436]" + Strings.nl + MathUtil.FormatThousands(c.powRequire) + "\n[5D7436]" + Strings.nm;
+				text = text + "\n[8B5B86]" + NumberFormatter.ReplaceMark(a.damInfo, "%", c.damage + string.Empty);
 			}
 		}
 		else
 		{
 			text = text + "\n[8A682A]" + Strings.nn;
-			text = text + "\n[5D7436]" + Strings.no + MathUtil.z(c.powRequire) + "\n[5D7436]" + Strings.nm;
-			text = text + "\n[8B5B86]" + NumberFormatter.f(a.damInfo, "%", c.damage + string.Empty);
+			text = text + "\n[5D7436]" + Strings.no + MathUtil.FormatThousands(c.powRequire) + "\n[5D7436]" + Strings.nm;
+			text = text + "\n[8B5B86]" + NumberFormatter.ReplaceMark(a.damInfo, "%", c.damage + string.Empty);
 			text = string.Concat(new object[]
 			{
 				text,
@@ -1270,16 +1270,16 @@ public partial class StatUpgradePanel : IValueSink, ISessionHandler
 				GameState.ShowMessage(string.Concat(new string[]
 				{
 					Strings.mo,
-					NumberFormatter.k(Player.GetInstance().cTiemNang),
+					NumberFormatter.FormatThousands(Player.GetInstance().cTiemNang),
 					Strings.mp,
-					NumberFormatter.k(defCost)
+					NumberFormatter.FormatThousands(defCost)
 				}), false);
 				return;
 			}
 			GameState.ShowConfirm(string.Concat(new object[]
 			{
 				Strings.mq,
-				NumberFormatter.k(defCost),
+				NumberFormatter.FormatThousands(defCost),
 				Strings.mr,
 				Player.GetInstance().defFrom1000TiemNang,
 				Strings.mv
@@ -1303,13 +1303,13 @@ public partial class StatUpgradePanel : IValueSink, ISessionHandler
 			}
 			if (potential < critCost)
 			{
-				GameState.ShowMessage(Strings.mo + NumberFormatter.k(Player.GetInstance().cTiemNang) + Strings.mp + NumberFormatter.k(critCost), false);
+				GameState.ShowMessage(Strings.mo + NumberFormatter.FormatThousands(Player.GetInstance().cTiemNang) + Strings.mp + NumberFormatter.FormatThousands(critCost), false);
 				return;
 			}
 			GameState.ShowConfirm(string.Concat(new object[]
 			{
 				Strings.mq,
-				NumberFormatter.k(critCost),
+				NumberFormatter.FormatThousands(critCost),
 				Strings.mr,
 				Player.GetInstance().criticalFrom1000Tiemnang,
 				Strings.mw
@@ -1323,7 +1323,7 @@ public partial class StatUpgradePanel : IValueSink, ISessionHandler
 		string text = StringDecoder.DecodeString("TBdRX0MrAG8=", 59949) + entry.charInfo.cName;
 		text += StringDecoder.DecodeString("SUMpOzU=", 60462);
 		text += StringDecoder.DecodeString("SUMpNSE=", 59181);
-		text = text + StringDecoder.DecodeString("IFlZWDUOCnIcWjNLJw==", 61292) + MathUtil.y(entry.s, StringDecoder.DecodeString("UlNNNF1Q", 63063), 0)[2];
+		text = text + StringDecoder.DecodeString("IFlZWDUOCnIcWjNLJw==", 61292) + MathUtil.Split(entry.s, StringDecoder.DecodeString("UlNNNF1Q", 63063), 0)[2];
 		this.DescriptionBox = new SpeechBubble();
 		this.SetBubbleText(this.DescriptionBox, text);
 		this.charInfo = entry.charInfo;
@@ -1392,7 +1392,7 @@ public partial class StatUpgradePanel : IValueSink, ISessionHandler
 			return;
 		}
 		string name = StringDecoder.DecodeString("SV9IRzEK", 62083);
-		MathUtil.h(name);
+		MathUtil.Log(name);
 		this.closeRequested = true;
 		GameState.mainPanel.en();
 	}

@@ -1,6 +1,6 @@
 public class UiDraw
 {
-	public static GameFont al = new GameFont(6);
+	public static GameFont tooltipFont = new GameFont(6);
 
-	public static GameFont an = new GameFont(6);
+	public static GameFont sloganFont = new GameFont(6);
 }
