@@ -1,6 +1,6 @@
 public class BuildInfo
 {
-	public static int ba;
+	public static int dataBuild;
 
-	public static int bi = -1;
+	public static int selection = -1;
 }

@@ -24,7 +24,7 @@ public class ClanMember
 
 	public int body;
 
-	public static string a(int role)
+	public static string RoleName(int role)
 	{
 		return Strings.clanRoles[role];
 	}

@@ -4,7 +4,7 @@ public class DataLogger
 {
 	public readonly Dictionary<string, int[][]> values = new Dictionary<string, int[][]>();
 
-	public void e(string key, int[][] value)
+	public void Record(string key, int[][] value)
 	{
 		this.values[key] = value;
 	}

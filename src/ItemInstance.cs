@@ -16,7 +16,7 @@ public class ItemInstance
 
 	public short bagTemp;
 
-	public bool h()
+	public bool IsGear()
 	{
 		return this.itemOption != null && this.itemOption.Length > 0 && this.itemOption[0].optionTemplate.type < Player.GetInstance().arrItemBody.Length;
 	}

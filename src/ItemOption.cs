@@ -4,12 +4,12 @@ public class ItemOption
 
 	public int param;
 
-	public string a()
+	public string GetText()
 	{
 		return this.optionTemplate.name.Replace("#", this.param.ToString());
 	}
 
-	public string c()
+	public string GetName()
 	{
 		return this.optionTemplate.name.Substring(1);
 	}

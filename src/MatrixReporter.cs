@@ -12,7 +12,7 @@ public partial class MatrixReporter : IToggleListener
 
 	public void Attach(PacketSource source)
 	{
-		int id = (int)source.b().c();
+		int id = (int)source.GetReader().ReadSByte();
 		this.ReadMatrix(source, id);
 	}
 
@@ -35,7 +35,7 @@ public partial class MatrixReporter : IToggleListener
 	{
 		try
 		{
-			int num = (int)source.b().c();
+			int num = (int)source.GetReader().ReadSByte();
 			if (num < 0)
 			{
 				return;
@@ -43,7 +43,7 @@ public partial class MatrixReporter : IToggleListener
 			List<int[]> rows = new List<int[]>();
 			for (int i = 0; i < num; i++)
 			{
-				int num2 = (int)source.b().c();
+				int num2 = (int)source.GetReader().ReadSByte();
 				if (num2 < 0)
 				{
 					return;
@@ -51,12 +51,12 @@ public partial class MatrixReporter : IToggleListener
 				List<int> row = new List<int>();
 				for (int j = 0; j < num2; j++)
 				{
-					row.Add((int)source.b().c());
+					row.Add((int)source.GetReader().ReadSByte());
 				}
 				rows.Add(row.ToArray());
 			}
 			int[][] array = rows.ToArray();
-			MatrixReporter.Reporter.e(id + string.Empty, array);
+			MatrixReporter.Reporter.Record(id + string.Empty, array);
 		}
 		catch (Exception)
 		{
@@ -72,6 +72,6 @@ public partial class MatrixReporter : IToggleListener
 
 	public static bool IsBuildSupported()
 	{
-		return BuildInfo.ba >= 85 && BuildInfo.ba <= 91;
+		return BuildInfo.dataBuild >= 85 && BuildInfo.dataBuild <= 91;
 	}
 }

@@ -9,7 +9,7 @@ public class PacketReader
 		this.data = data;
 	}
 
-	public sbyte c()
+	public sbyte ReadSByte()
 	{
 		return (sbyte)this.data[this.position++];
 	}

@@ -7,7 +7,7 @@ public class PacketSource
 		this.reader = new PacketReader(data);
 	}
 
-	public PacketReader b()
+	public PacketReader GetReader()
 	{
 		return this.reader;
 	}

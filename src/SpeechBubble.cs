@@ -1,6 +1,6 @@
 public class SpeechBubble
 {
-	public static SpeechBubble ahq;
+	public static SpeechBubble current;
 
 	public int sayWidth;
 
@@ -20,7 +20,7 @@ public class SpeechBubble
 
 	public string[] says;
 
-	public Player ahk;
+	public Player speaker;
 
 	public sbyte starSlot;
 

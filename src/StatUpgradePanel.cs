@@ -170,7 +170,7 @@ public partial class StatUpgradePanel : IValueSink, ISessionHandler
 
 	public int dw(ItemInstance item)
 	{
-		if (!item.h())
+		if (!item.IsGear())
 		{
 			return 0;
 		}
@@ -519,7 +519,7 @@ public partial class StatUpgradePanel : IValueSink, ISessionHandler
 				bool flag = a.itemOption[i].optionTemplate.name.StartsWith("#");
 				if (flag)
 				{
-					text2 = a.itemOption[i].c();
+					text2 = a.itemOption[i].GetName();
 					if (a.itemOption[i].param == 1)
 					{
 						text = text + "\n[5AFFF5]" + text2;
@@ -531,7 +531,7 @@ public partial class StatUpgradePanel : IValueSink, ISessionHandler
 				}
 				else
 				{
-					text2 = a.itemOption[i].a();
+					text2 = a.itemOption[i].GetText();
 					if (!text2.Equals(string.Empty))
 					{
 						if (a.itemOption[i].optionTemplate.id == 72)
@@ -600,7 +600,7 @@ public partial class StatUpgradePanel : IValueSink, ISessionHandler
 		a.cx = 3 + this.baseX;
 		a.says = UiDraw.tooltipFont.SplitLines(b, a.sayWidth - 10);
 		a.delay = 10000000;
-		a.ahk = null;
+		a.speaker = null;
 		a.sayRun = 7;
 		a.ch = 15 - a.sayRun + a.says.Length * 12 + 10;
 		a.cy = GameState.popupMenu.menuY - a.ch;
@@ -619,7 +619,7 @@ public partial class StatUpgradePanel : IValueSink, ISessionHandler
 		a.cx = 3 + this.baseX;
 		a.says = b;
 		a.delay = 10000000;
-		a.ahk = null;
+		a.speaker = null;
 		a.sayRun = 7;
 		a.ch = 15 - a.sayRun + a.says.Length * 12 + 10;
 		a.cy = GameState.popupMenu.menuY - a.ch;
@@ -631,7 +631,7 @@ public partial class StatUpgradePanel : IValueSink, ISessionHandler
 	{
 		this.DescriptionBox = new SpeechBubble();
 		string text = "[7979FE]" + a.playerName;
-		text = text + "\n[8B5B86]" + ClanMember.a(a.role);
+		text = text + "\n[8B5B86]" + ClanMember.RoleName(a.role);
 		int i = 0;
 		while (i < this.myMember.Count())
 		{
@@ -715,7 +715,7 @@ public partial class StatUpgradePanel : IValueSink, ISessionHandler
 		{
 			text2 = StringDecoder.DecodeString("", 60996);
 		}
-		text = text + text2 + ClanMember.a(a.role);
+		text = text + text2 + ClanMember.RoleName(a.role);
 		string text3 = text;
 		text = text3 + "\n[90654F]" + Strings.ip + "\n[455E6A]" + a.powerPoint;
 		text += "\n[384236]";
@@ -812,7 +812,7 @@ public partial class StatUpgradePanel : IValueSink, ISessionHandler
 		});
 		this.DescriptionBox = new SpeechBubble();
 		this.SetBubbleText(this.DescriptionBox, text);
-		this.idIcon = global::ap.b((sbyte)a.imgID).idImage[0];
+		this.idIcon = ClanImage.Get((sbyte)a.imgID).idImage[0];
 		this.currItem = null;
 	}
 
@@ -910,7 +910,7 @@ public partial class StatUpgradePanel : IValueSink, ISessionHandler
 			this.cmdClose.y = GameState.screenHeight - 19;
 		}
 		this.cmdClose.isPlaySoundButton = false;
-		SpeechBubble.ahq = null;
+		SpeechBubble.current = null;
 		UiRefresher.ClearInput();
 		this.closeTimer = 20;
 		this.isShow = true;
@@ -1378,9 +1378,9 @@ public partial class StatUpgradePanel : IValueSink, ISessionHandler
 			StatUpgradePanel.Instance.texture = null;
 			StatUpgradePanel.Instance = null;
 		}
-		BuildInfo.bi = -1;
-		Clock.t();
-		SoundPlayer.a();
+		BuildInfo.selection = -1;
+		Clock.Restart();
+		SoundPlayer.Stop();
 		this.SwitchTabByIndex();
 		this.ScrollOffsetX = (this.TargetScrollX = 0);
 	}
@@ -1422,7 +1422,7 @@ public partial class StatUpgradePanel : IValueSink, ISessionHandler
 			ItemInstance boxItem = Player.GetInstance().arrItemBox[this.selected];
 			if (boxItem != null)
 			{
-				if (boxItem.h())
+				if (boxItem.IsGear())
 				{
 					if (Player.GetInstance().arrItemBody[(int)boxItem.itemOption[0].optionTemplate.type] != null)
 					{
@@ -1457,7 +1457,7 @@ public partial class StatUpgradePanel : IValueSink, ISessionHandler
 				if (bagItem != null)
 				{
 					menu.Add(new MenuItem(Strings.ho, this, 1001, bagItem));
-					if (bagItem.h())
+					if (bagItem.IsGear())
 					{
 						menu.Add(new MenuItem(Strings.ed, this, 2000, bagItem));
 					}

@@ -2,7 +2,7 @@
 // and there is nothing to stop.
 public class SoundPlayer
 {
-	public static void a()
+	public static void Stop()
 	{
 	}
 }

@@ -33,14 +33,14 @@ public class MatrixReporterTests
 	[Fact]
 	public void VersionsAreSupportedOnlyOnSupportedBuildsOutsideTheExcludedRanges()
 	{
-		BuildInfo.ba = 84;
+		BuildInfo.dataBuild = 84;
 		Assert.False(MatrixReporter.IsBuildSupported());
 		Assert.False(MatrixReporter.IsVersionSupported(100));
-		BuildInfo.ba = 92;
+		BuildInfo.dataBuild = 92;
 		Assert.False(MatrixReporter.IsBuildSupported());
 		foreach (int build in new int[] { 85, 91 })
 		{
-			BuildInfo.ba = build;
+			BuildInfo.dataBuild = build;
 			Assert.True(MatrixReporter.IsBuildSupported());
 			Assert.True(MatrixReporter.IsVersionSupported(100));
 			Assert.True(MatrixReporter.IsVersionSupported(371));
@@ -50,6 +50,6 @@ public class MatrixReporterTests
 			Assert.False(MatrixReporter.IsVersionSupported(342));
 			Assert.False(MatrixReporter.IsVersionSupported(345));
 		}
-		BuildInfo.ba = 0;
+		BuildInfo.dataBuild = 0;
 	}
 }
