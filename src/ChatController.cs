@@ -24,9 +24,9 @@ public class ChatController : IValueSink
 
 	private ChatController()
 	{
-		this.left = new MenuItem(Strings.dv, this, ChatController.OkId, null);
-		this.center = new MenuItem(Strings.dv, this, ChatController.OkId, null);
-		this.right = new MenuItem(Strings.apk, this, ChatController.CancelId, null);
+		this.left = new MenuItem(Strings.ok, this, ChatController.OkId, null);
+		this.center = new MenuItem(Strings.ok, this, ChatController.OkId, null);
+		this.right = new MenuItem(Strings.cancel, this, ChatController.CancelId, null);
 	}
 
 	public static ChatController GetInstance()

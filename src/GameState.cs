@@ -25,7 +25,7 @@ public class GameState
 	public static void ShowMessage(string text, bool flag)
 	{
 		Menu commands = new Menu();
-		commands.Add(new MenuItem(Strings.dv, 0));
+		commands.Add(new MenuItem(Strings.ok, 0));
 		GameState.dialog.text = text;
 		GameState.dialog.Show(commands, 3);
 	}

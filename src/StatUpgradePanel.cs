@@ -248,15 +248,15 @@ public partial class StatUpgradePanel : IValueSink, ISessionHandler
 		{
 			cachedShopItems = new string[][]
 			{
-				Strings.gj
+				Strings.boxTab
 			};
 		}
 		else
 		{
 			cachedShopItems = new string[][]
 			{
-				Strings.gj,
-				Strings.gk
+				Strings.boxTab,
+				Strings.bagTab
 			};
 		}
 		this.tabName[2] = cachedShopItems;
@@ -291,15 +291,15 @@ public partial class StatUpgradePanel : IValueSink, ISessionHandler
 		{
 			StatUpgradePanel.cachedShopSkills = new string[][]
 			{
-				Strings.gl
+				Strings.combineTab
 			};
 		}
 		else
 		{
 			StatUpgradePanel.cachedShopSkills = new string[][]
 			{
-				Strings.gl,
-				Strings.gk
+				Strings.combineTab,
+				Strings.bagTab
 			};
 		}
 		this.tabName[this.type] = StatUpgradePanel.cachedShopSkills;
@@ -396,34 +396,34 @@ public partial class StatUpgradePanel : IValueSink, ISessionHandler
 		this.type = 21;
 		if (GameState.secondPanel == null)
 		{
-			StatUpgradePanel.cachedStats = Strings.cz;
+			StatUpgradePanel.cachedStats = Strings.outfitTabs;
 		}
 		else
 		{
-			StatUpgradePanel.cachedStats = Strings.da;
+			StatUpgradePanel.cachedStats = Strings.outfitTabsWithoutBag;
 		}
 		this.tabName[21] = StatUpgradePanel.cachedStats;
 		if (Player.GetInstance().cgender == 1)
 		{
 			this.tabLabels = new string[]
 			{
-				Strings.p,
-				Strings.o,
-				Strings.n,
-				Strings.r,
-				Strings.pt,
-				Strings.pv
+				Strings.hat,
+				Strings.shirt,
+				Strings.trousers,
+				Strings.gloves,
+				Strings.shoes,
+				Strings.hair
 			};
 		}
 		else
 		{
 			this.tabLabels = new string[]
 			{
-				Strings.p,
-				Strings.o,
-				Strings.n,
-				Strings.r,
-				Strings.pt
+				Strings.hat,
+				Strings.shirt,
+				Strings.trousers,
+				Strings.gloves,
+				Strings.shoes
 			};
 		}
 		this.g(2);
@@ -489,15 +489,15 @@ public partial class StatUpgradePanel : IValueSink, ISessionHandler
 		{
 			if (a.template.gender == 0)
 			{
-				text = text + "\n[FFF600]" + Strings.gz;
+				text = text + "\n[FFF600]" + Strings.firstClassOnly;
 			}
 			else if (a.template.gender == 1)
 			{
-				text = text + "\n[FFF600]" + Strings.ha;
+				text = text + "\n[FFF600]" + Strings.secondClassOnly;
 			}
 			else if (a.template.gender == 2)
 			{
-				text = text + "\n[FFF600]" + Strings.hb;
+				text = text + "\n[FFF600]" + Strings.thirdClassOnly;
 			}
 		}
 		string text3 = string.Empty;
@@ -558,11 +558,11 @@ public partial class StatUpgradePanel : IValueSink, ISessionHandler
 		}
 		if (this.currItem.template.strRequire > 1)
 		{
-			string text4 = Strings.hd + "\n[455E6A]" + this.currItem.template.strRequire;
+			string text4 = Strings.powerNeeded + "\n[455E6A]" + this.currItem.template.strRequire;
 			if (this.currItem.template.strRequire > Player.GetInstance().cPower)
 			{
 				text = text + "\n[8080FF]" + text4;
-				text = text + "\n[8080FF]" + Strings.he + "\n[455E6A]" + Player.GetInstance().cPower;
+				text = text + "\n[8080FF]" + Strings.yourPower + "\n[455E6A]" + Player.GetInstance().cPower;
 			}
 			else
 			{
@@ -638,10 +638,10 @@ public partial class StatUpgradePanel : IValueSink, ISessionHandler
 			ClanMember member = (ClanMember)this.myMember.ElementAt(i);
 			if (a.playerId == member.ID)
 			{
-				text = text + "\n[637E91]" + Strings.ih + "\n[455E6A]" + member.clanPoint;
-				text = text + "\n[637E91]" + Strings.ii + "\n[455E6A]" + member.curClanPoint;
-				text = text + "\n[90654F]" + Strings.ik + "\n[455E6A]" + member.donate + Strings.@in;
-				text = text + "\n[90654F]" + Strings.il + "\n[455E6A]" + member.receive_donate + Strings.@in;
+				text = text + "\n[637E91]" + Strings.clanPoints + "\n[455E6A]" + member.clanPoint;
+				text = text + "\n[637E91]" + Strings.clanPointsNow + "\n[455E6A]" + member.curClanPoint;
+				text = text + "\n[90654F]" + Strings.given + "\n[455E6A]" + member.donate + Strings.items;
+				text = text + "\n[90654F]" + Strings.received + "\n[455E6A]" + member.receive_donate + Strings.items;
 				this.partID = new int[]
 				{
 					member.head,
@@ -663,7 +663,7 @@ public partial class StatUpgradePanel : IValueSink, ISessionHandler
 			{
 				text,
 				"\n[fce038]",
-				Strings.io,
+				Strings.askedFor,
 				"\n[455E6A]",
 				a.recieve,
 				"\n[90654F]",
@@ -717,14 +717,14 @@ public partial class StatUpgradePanel : IValueSink, ISessionHandler
 		}
 		text = text + text2 + ClanMember.RoleName(a.role);
 		string text3 = text;
-		text = text3 + "\n[90654F]" + Strings.ip + "\n[455E6A]" + a.powerPoint;
+		text = text3 + "\n[90654F]" + Strings.power + "\n[455E6A]" + a.powerPoint;
 		text += "\n[384236]";
 		text3 = text;
 		text = string.Concat(new object[]
 		{
 			text3,
 			"\n[455E6A]",
-			Strings.ih,
+			Strings.clanPoints,
 			"\n[90654F]",
 			a.clanPoint
 		});
@@ -733,7 +733,7 @@ public partial class StatUpgradePanel : IValueSink, ISessionHandler
 		{
 			text3,
 			"\n[455E6A]",
-			Strings.ii,
+			Strings.clanPointsNow,
 			"\n[90654F]",
 			a.curClanPoint
 		});
@@ -742,23 +742,23 @@ public partial class StatUpgradePanel : IValueSink, ISessionHandler
 		{
 			text3,
 			"\n[637E91]",
-			Strings.ik,
+			Strings.given,
 			"\n[90654F]",
 			a.donate,
-			Strings.@in
+			Strings.items
 		});
 		text3 = text;
 		text = string.Concat(new object[]
 		{
 			text3,
 			"\n[637E91]",
-			Strings.il,
+			Strings.received,
 			"\n[90654F]",
 			a.receive_donate,
-			Strings.@in
+			Strings.items
 		});
 		text3 = text;
-		text = text3 + "\n[5A94A5]" + Strings.iq + "\n[90654F]" + a.joinTime;
+		text = text3 + "\n[5A94A5]" + Strings.joined + "\n[90654F]" + a.joinTime;
 		this.DescriptionBox = new SpeechBubble();
 		this.SetBubbleText(this.DescriptionBox, text);
 		this.partID = new int[]
@@ -784,21 +784,21 @@ public partial class StatUpgradePanel : IValueSink, ISessionHandler
 		{
 			text,
 			"\n[90654F]",
-			Strings.ir,
+			Strings.leader,
 			"\n[CD2A23]",
 			a.leaderName,
 			"\n[9F8595]",
-			Strings.it,
+			Strings.clanPower,
 			"\n[CD2A23]",
 			a.powerPoint,
 			"\n[735168]",
-			Strings.iu,
+			Strings.members,
 			"\n[CD2A23]",
 			a.currMember,
 			"/",
 			a.maxMember,
 			"\n[735168]",
-			Strings.jd
+			Strings.clanLevel
 		});
 		text = string.Concat(new object[]
 		{
@@ -806,7 +806,7 @@ public partial class StatUpgradePanel : IValueSink, ISessionHandler
 			"\n[CD2A23]",
 			a.level,
 			"\n[735168]",
-			Strings.je,
+			Strings.founded,
 			"\n[CD2A23]",
 			NumberFormatter.FormatDate(a.date)
 		});
@@ -832,7 +832,7 @@ public partial class StatUpgradePanel : IValueSink, ISessionHandler
 			{
 				text,
 				"\n[8A682A]",
-				Strings.ng,
+				Strings.level,
 				"\n[CD2A23]",
 				b.point
 			});
@@ -841,7 +841,7 @@ public partial class StatUpgradePanel : IValueSink, ISessionHandler
 			{
 				text,
 				"\n[8A682A]",
-				Strings.nh,
+				Strings.mana,
 				b.manaUse,
 				(a.manaUseType != 1) ? string.Empty : "%"
 			});
@@ -849,33 +849,33 @@ public partial class StatUpgradePanel : IValueSink, ISessionHandler
 			{
 				text,
 				"\n[8A682A]",
-				Strings.ni,
+				Strings.cooldown,
 				"\n[CD2A23]",
 				b.coolDown,
-				Strings.nj
+				Strings.milliseconds
 			});
 			text += "\n[90654F]";
 			if (b.point == a.maxPoint)
 			{
-				text = text + "\n[005F45]" + Strings.nk;
+				text = text + "\n[005F45]" + Strings.highestLevel;
 			}
 			else
 			{
 				string text2 = text;
-				text = text2 + "\n[5D7436]" + Strings.nl + MathUtil.FormatThousands(c.powRequire) + "\n[5D7436]" + Strings.nm;
+				text = text2 + "\n[5D7436]" + Strings.nextLevelAtPower + MathUtil.FormatThousands(c.powRequire) + "\n[5D7436]" + Strings.nextLevel;
 				text = text + "\n[8B5B86]" + NumberFormatter.ReplaceMark(a.damInfo, "%", c.damage + string.Empty);
 			}
 		}
 		else
 		{
-			text = text + "\n[8A682A]" + Strings.nn;
-			text = text + "\n[5D7436]" + Strings.no + MathUtil.FormatThousands(c.powRequire) + "\n[5D7436]" + Strings.nm;
+			text = text + "\n[8A682A]" + Strings.notLearned;
+			text = text + "\n[5D7436]" + Strings.learnAtPower + MathUtil.FormatThousands(c.powRequire) + "\n[5D7436]" + Strings.nextLevel;
 			text = text + "\n[8B5B86]" + NumberFormatter.ReplaceMark(a.damInfo, "%", c.damage + string.Empty);
 			text = string.Concat(new object[]
 			{
 				text,
 				"\n[8B5B86]",
-				Strings.nh,
+				Strings.mana,
 				c.manaUse,
 				(a.manaUseType != 1) ? string.Empty : "%"
 			});
@@ -883,10 +883,10 @@ public partial class StatUpgradePanel : IValueSink, ISessionHandler
 			{
 				text,
 				"\n[8B5B86]",
-				Strings.ni,
+				Strings.cooldown,
 				"\n[CD2A23]",
 				c.coolDown,
-				Strings.nj
+				Strings.milliseconds
 			});
 		}
 		this.currItem = null;
@@ -977,20 +977,20 @@ public partial class StatUpgradePanel : IValueSink, ISessionHandler
 			{
 				if (skill.point == template.maxPoint)
 				{
-					menu.Add(new MenuItem(Strings.hm, this, 9003, skill.template));
-					menu.Add(new MenuItem(Strings.dv, 2));
+					menu.Add(new MenuItem(Strings.shortcut, this, 9003, skill.template));
+					menu.Add(new MenuItem(Strings.ok, 2));
 				}
 				else
 				{
 					nextSkill = template.skills[(int)skill.point];
-					menu.Add(new MenuItem(Strings.hk, this, 9002, nextSkill));
-					menu.Add(new MenuItem(Strings.hm, this, 9003, skill.template));
+					menu.Add(new MenuItem(Strings.upgrade, this, 9002, nextSkill));
+					menu.Add(new MenuItem(Strings.shortcut, this, 9003, skill.template));
 				}
 			}
 			else
 			{
 				nextSkill = template.skills[0];
-				menu.Add(new MenuItem(Strings.np, this, 9004, nextSkill));
+				menu.Add(new MenuItem(Strings.learn, this, 9004, nextSkill));
 			}
 			GameState.popupMenu.ShowAt(menu, this.baseX, (this.selected + 1) * this.ITEM_HEIGHT - this.ScrollOffsetY + this.yScroll);
 			this.BuildSkillTooltip(template, skill, nextSkill);
@@ -1008,9 +1008,9 @@ public partial class StatUpgradePanel : IValueSink, ISessionHandler
 			{
 				GameState.ShowMessage(string.Concat(new object[]
 				{
-					Strings.mo,
+					Strings.notEnoughPotential,
 					Player.GetInstance().cTiemNang,
-					Strings.mp,
+					Strings.youNeed,
 					Player.GetInstance().cHPGoc + extraCost
 				}), false);
 				return;
@@ -1019,12 +1019,12 @@ public partial class StatUpgradePanel : IValueSink, ISessionHandler
 			{
 				GameState.ShowConfirm(string.Concat(new object[]
 				{
-					Strings.mq,
+					Strings.spend,
 					hpBase + extraCost,
-					Strings.mr,
+					Strings.potentialFor,
 					Player.GetInstance().hpFrom1000TiemNang,
-					Strings.ms
-				}), new MenuItem(Strings.mn, this, 9000, null), new MenuItem(Strings.ep, this, 4007, null));
+					Strings.hpQuestion
+				}), new MenuItem(Strings.add, this, 9000, null), new MenuItem(Strings.no, this, 4007, null));
 				return;
 			}
 			if (potential >= (long)((2 * (hpBase + extraCost) + 180) / 2 * 10) && potential < (long)((2 * (hpBase + extraCost) + 1980) / 2 * 100))
@@ -1032,19 +1032,19 @@ public partial class StatUpgradePanel : IValueSink, ISessionHandler
 				Menu tenMenu = new Menu();
 				tenMenu.Add(new MenuItem(string.Concat(new object[]
 				{
-					Strings.mn,
+					Strings.add,
 					StringDecoder.DecodeString("TxNOBxUKUWkcWWBLU3ZQWSNOQ3ZZI3ZNVVJSN3lKS3ZNL3FeBDI=", 58390),
 					Player.GetInstance().hpFrom1000TiemNang,
-					Strings.na,
+					Strings.hpFor,
 					StringDecoder.DecodeString("SVZVUyYdCzAEHwhXV0dQGxA=", 61677),
 					hpBase + extraCost
 				}), this, 9000, null));
 				tenMenu.Add(new MenuItem(string.Concat(new object[]
 				{
-					Strings.mn,
+					Strings.add,
 					StringDecoder.DecodeString("TxNOBxUKUWkcWWBLU3ZQWSNOQ3ZZI3ZNVVJSN3lKS3ZNL3FeBDI=", 58390),
 					10L * (long)Player.GetInstance().hpFrom1000TiemNang,
-					Strings.na,
+					Strings.hpFor,
 					StringDecoder.DecodeString("SVZVUyYdCzAEHwhXV0dQGxA=", 61677),
 					10 * (2 * (hpBase + extraCost) + 180) / 2
 				}), this, 9006, null));
@@ -1056,28 +1056,28 @@ public partial class StatUpgradePanel : IValueSink, ISessionHandler
 				Menu hundredMenu = new Menu();
 				hundredMenu.Add(new MenuItem(string.Concat(new object[]
 				{
-					Strings.mn,
+					Strings.add,
 					StringDecoder.DecodeString("TxNOBxUKUWkcWWBLU3ZQWSNOQ3ZZI3ZNVVJSN3lKS3ZNL3FeBDI=", 58390),
 					Player.GetInstance().hpFrom1000TiemNang,
-					Strings.na,
+					Strings.hpFor,
 					StringDecoder.DecodeString("SVZVUyYdCzAEHwhXV0dQGxA=", 61677),
 					hpBase + extraCost
 				}), this, 9000, null));
 				hundredMenu.Add(new MenuItem(string.Concat(new object[]
 				{
-					Strings.mn,
+					Strings.add,
 					StringDecoder.DecodeString("TxNOBxUKUWkcWWBLU3ZQWSNOQ3ZZI3ZNVVJSN3lKS3ZNL3FeBDI=", 58390),
 					10L * (long)Player.GetInstance().hpFrom1000TiemNang,
-					Strings.na,
+					Strings.hpFor,
 					StringDecoder.DecodeString("SVZVUyYdCzAEHwhXV0dQGxA=", 61677),
 					10 * (2 * (hpBase + extraCost) + 180) / 2
 				}), this, 9006, null));
 				hundredMenu.Add(new MenuItem(string.Concat(new object[]
 				{
-					Strings.mn,
+					Strings.add,
 					StringDecoder.DecodeString("TxNOBxUKUWkcWWBLU3ZQWSNOQ3ZZI3ZNVVJSN3lKS3ZNL3FeBDI=", 58390),
 					100L * (long)Player.GetInstance().hpFrom1000TiemNang,
-					Strings.na,
+					Strings.hpFor,
 					StringDecoder.DecodeString("SVZVUyYdCzAEHwhXV0dQGxA=", 61677),
 					100 * (2 * (hpBase + extraCost) + 1980) / 2
 				}), this, 9007, null));
@@ -1093,9 +1093,9 @@ public partial class StatUpgradePanel : IValueSink, ISessionHandler
 			{
 				GameState.ShowMessage(string.Concat(new object[]
 				{
-					Strings.mo,
+					Strings.notEnoughPotential,
 					Player.GetInstance().cTiemNang,
-					Strings.mp,
+					Strings.youNeed,
 					Player.GetInstance().cMPGoc + extraCost
 				}), false);
 				return;
@@ -1104,12 +1104,12 @@ public partial class StatUpgradePanel : IValueSink, ISessionHandler
 			{
 				GameState.ShowConfirm(string.Concat(new object[]
 				{
-					Strings.mq,
+					Strings.spend,
 					mpBase + extraCost,
-					Strings.mr,
+					Strings.potentialFor,
 					Player.GetInstance().mpFrom1000TiemNang,
-					Strings.mt
-				}), new MenuItem(Strings.mn, this, 9000, null), new MenuItem(Strings.ep, this, 4007, null));
+					Strings.mpQuestion
+				}), new MenuItem(Strings.add, this, 9000, null), new MenuItem(Strings.no, this, 4007, null));
 				return;
 			}
 			if (potential >= (long)((2 * (mpBase + extraCost) + 180) / 2 * 10) && potential < (long)((2 * (mpBase + extraCost) + 1980) / 2 * 100))
@@ -1117,19 +1117,19 @@ public partial class StatUpgradePanel : IValueSink, ISessionHandler
 				Menu tenMenu = new Menu();
 				tenMenu.Add(new MenuItem(string.Concat(new object[]
 				{
-					Strings.mn,
+					Strings.add,
 					StringDecoder.DecodeString("TxNOBxUKUWkcWWBLU3ZQWSNOQ3ZZI3ZNVVJSN3lKS3ZNL3FeBDI=", 58390),
 					Player.GetInstance().mpFrom1000TiemNang,
-					Strings.nb,
+					Strings.mpFor,
 					StringDecoder.DecodeString("SVZVUyYdCzAEHwhXV0dQGxA=", 61677),
 					mpBase + extraCost
 				}), this, 9000, null));
 				tenMenu.Add(new MenuItem(string.Concat(new object[]
 				{
-					Strings.mn,
+					Strings.add,
 					StringDecoder.DecodeString("TxNOBxUKUWkcWWBLU3ZQWSNOQ3ZZI3ZNVVJSN3lKS3ZNL3FeBDI=", 58390),
 					10L * (long)Player.GetInstance().mpFrom1000TiemNang,
-					Strings.nb,
+					Strings.mpFor,
 					StringDecoder.DecodeString("SVZVUyYdCzAEHwhXV0dQGxA=", 61677),
 					10 * (2 * (mpBase + extraCost) + 180) / 2
 				}), this, 9006, null));
@@ -1141,28 +1141,28 @@ public partial class StatUpgradePanel : IValueSink, ISessionHandler
 				Menu hundredMenu = new Menu();
 				hundredMenu.Add(new MenuItem(string.Concat(new object[]
 				{
-					Strings.mn,
+					Strings.add,
 					StringDecoder.DecodeString("TxNOBxUKUWkcWWBLU3ZQWSNOQ3ZZI3ZNVVJSN3lKS3ZNL3FeBDI=", 58390),
 					Player.GetInstance().mpFrom1000TiemNang,
-					Strings.nb,
+					Strings.mpFor,
 					StringDecoder.DecodeString("SVZVUyYdCzAEHwhXV0dQGxA=", 61677),
 					mpBase + extraCost
 				}), this, 9000, null));
 				hundredMenu.Add(new MenuItem(string.Concat(new object[]
 				{
-					Strings.mn,
+					Strings.add,
 					StringDecoder.DecodeString("TxNOBxUKUWkcWWBLU3ZQWSNOQ3ZZI3ZNVVJSN3lKS3ZNL3FeBDI=", 58390),
 					10L * (long)Player.GetInstance().mpFrom1000TiemNang,
-					Strings.nb,
+					Strings.mpFor,
 					StringDecoder.DecodeString("SVZVUyYdCzAEHwhXV0dQGxA=", 61677),
 					10 * (2 * (mpBase + extraCost) + 180) / 2
 				}), this, 9006, null));
 				hundredMenu.Add(new MenuItem(string.Concat(new object[]
 				{
-					Strings.mn,
+					Strings.add,
 					StringDecoder.DecodeString("TxNOBxUKUWkcWWBLU3ZQWSNOQ3ZZI3ZNVVJSN3lKS3ZNL3FeBDI=", 58390),
 					100L * (long)Player.GetInstance().mpFrom1000TiemNang,
-					Strings.nb,
+					Strings.mpFor,
 					StringDecoder.DecodeString("SVZVUyYdCzAEHwhXV0dQGxA=", 61677),
 					100 * (2 * (mpBase + extraCost) + 1980) / 2
 				}), this, 9007, null));
@@ -1178,9 +1178,9 @@ public partial class StatUpgradePanel : IValueSink, ISessionHandler
 			{
 				GameState.ShowMessage(string.Concat(new object[]
 				{
-					Strings.mo,
+					Strings.notEnoughPotential,
 					Player.GetInstance().cTiemNang,
-					Strings.mp,
+					Strings.youNeed,
 					damBase * Player.GetInstance().expForOneAdd
 				}), false);
 				return;
@@ -1189,12 +1189,12 @@ public partial class StatUpgradePanel : IValueSink, ISessionHandler
 			{
 				GameState.ShowConfirm(string.Concat(new object[]
 				{
-					Strings.mq,
+					Strings.spend,
 					damBase * Player.GetInstance().expForOneAdd,
-					Strings.mr,
+					Strings.potentialFor,
 					Player.GetInstance().damFrom1000TiemNang,
-					Strings.mu
-				}), new MenuItem(Strings.mn, this, 9000, null), new MenuItem(Strings.ep, this, 4007, null));
+					Strings.damageQuestion
+				}), new MenuItem(Strings.add, this, 9000, null), new MenuItem(Strings.no, this, 4007, null));
 				return;
 			}
 			if (potential >= (long)(10 * (2 * damBase + 9) / 2 * Player.GetInstance().expForOneAdd) && potential < (long)(100 * (2 * damBase + 99) / 2 * Player.GetInstance().expForOneAdd))
@@ -1202,21 +1202,21 @@ public partial class StatUpgradePanel : IValueSink, ISessionHandler
 				Menu tenMenu = new Menu();
 				tenMenu.Add(new MenuItem(string.Concat(new object[]
 				{
-					Strings.mn,
+					Strings.add,
 					StringDecoder.DecodeString("TxNOBxUKUWkcWWBLU3ZQWSNOQ3ZZI3ZNVVJSN3lKS3ZNL3FeBDI=", 58390),
 					Player.GetInstance().damFrom1000TiemNang,
 					StringDecoder.DecodeString("TxNOBxUKUWkcWWBLU3ZQWSNOQ3ZZI3ZNVVJSN3lKS3ZNL3FeBDI=", 58390),
-					Strings.nc,
+					Strings.damageFor,
 					StringDecoder.DecodeString("SVZVUyYdCzAEHwhXV0dQGxA=", 61677),
 					damBase * Player.GetInstance().expForOneAdd
 				}), this, 9000, null));
 				tenMenu.Add(new MenuItem(string.Concat(new object[]
 				{
-					Strings.mn,
+					Strings.add,
 					StringDecoder.DecodeString("TxNOBxUKUWkcWWBLU3ZQWSNOQ3ZZI3ZNVVJSN3lKS3ZNL3FeBDI=", 58390),
 					10L * (long)Player.GetInstance().damFrom1000TiemNang,
 					StringDecoder.DecodeString("TxNOBxUKUWkcWWBLU3ZQWSNOQ3ZZI3ZNVVJSN3lKS3ZNL3FeBDI=", 58390),
-					Strings.nc,
+					Strings.damageFor,
 					StringDecoder.DecodeString("SVZVUyYdCzAEHwhXV0dQGxA=", 61677),
 					10 * (2 * damBase + 9) / 2 * Player.GetInstance().expForOneAdd
 				}), this, 9006, null));
@@ -1228,31 +1228,31 @@ public partial class StatUpgradePanel : IValueSink, ISessionHandler
 				Menu hundredMenu = new Menu();
 				hundredMenu.Add(new MenuItem(string.Concat(new object[]
 				{
-					Strings.mn,
+					Strings.add,
 					StringDecoder.DecodeString("TxNOBxUKUWkcWWBLU3ZQWSNOQ3ZZI3ZNVVJSN3lKS3ZNL3FeBDI=", 58390),
 					Player.GetInstance().damFrom1000TiemNang,
 					StringDecoder.DecodeString("TxNOBxUKUWkcWWBLU3ZQWSNOQ3ZZI3ZNVVJSN3lKS3ZNL3FeBDI=", 58390),
-					Strings.nc,
+					Strings.damageFor,
 					StringDecoder.DecodeString("SVZVUyYdCzAEHwhXV0dQGxA=", 61677),
 					damBase * Player.GetInstance().expForOneAdd
 				}), this, 9000, null));
 				hundredMenu.Add(new MenuItem(string.Concat(new object[]
 				{
-					Strings.mn,
+					Strings.add,
 					StringDecoder.DecodeString("TxNOBxUKUWkcWWBLU3ZQWSNOQ3ZZI3ZNVVJSN3lKS3ZNL3FeBDI=", 58390),
 					10L * (long)Player.GetInstance().damFrom1000TiemNang,
 					StringDecoder.DecodeString("TxNOBxUKUWkcWWBLU3ZQWSNOQ3ZZI3ZNVVJSN3lKS3ZNL3FeBDI=", 58390),
-					Strings.nc,
+					Strings.damageFor,
 					StringDecoder.DecodeString("SVZVUyYdCzAEHwhXV0dQGxA=", 61677),
 					10 * (2 * damBase + 9) / 2 * Player.GetInstance().expForOneAdd
 				}), this, 9006, null));
 				hundredMenu.Add(new MenuItem(string.Concat(new object[]
 				{
-					Strings.mn,
+					Strings.add,
 					StringDecoder.DecodeString("TxNOBxUKUWkcWWBLU3ZQWSNOQ3ZZI3ZNVVJSN3lKS3ZNL3FeBDI=", 58390),
 					100L * (long)Player.GetInstance().damFrom1000TiemNang,
 					StringDecoder.DecodeString("TxNOBxUKUWkcWWBLU3ZQWSNOQ3ZZI3ZNVVJSN3lKS3ZNL3FeBDI=", 58390),
-					Strings.nc,
+					Strings.damageFor,
 					StringDecoder.DecodeString("SVZVUyYdCzAEHwhXV0dQGxA=", 61677),
 					100 * (2 * damBase + 99) / 2 * Player.GetInstance().expForOneAdd
 				}), this, 9007, null));
@@ -1269,21 +1269,21 @@ public partial class StatUpgradePanel : IValueSink, ISessionHandler
 			{
 				GameState.ShowMessage(string.Concat(new string[]
 				{
-					Strings.mo,
+					Strings.notEnoughPotential,
 					NumberFormatter.FormatThousands(Player.GetInstance().cTiemNang),
-					Strings.mp,
+					Strings.youNeed,
 					NumberFormatter.FormatThousands(defCost)
 				}), false);
 				return;
 			}
 			GameState.ShowConfirm(string.Concat(new object[]
 			{
-				Strings.mq,
+				Strings.spend,
 				NumberFormatter.FormatThousands(defCost),
-				Strings.mr,
+				Strings.potentialFor,
 				Player.GetInstance().defFrom1000TiemNang,
-				Strings.mv
-			}), new MenuItem(Strings.mn, this, 9000, null), new MenuItem(Strings.ep, this, 4007, null));
+				Strings.defenceQuestion
+			}), new MenuItem(Strings.add, this, 9000, null), new MenuItem(Strings.no, this, 4007, null));
 			return;
 		}
 		else
@@ -1303,17 +1303,17 @@ public partial class StatUpgradePanel : IValueSink, ISessionHandler
 			}
 			if (potential < critCost)
 			{
-				GameState.ShowMessage(Strings.mo + NumberFormatter.FormatThousands(Player.GetInstance().cTiemNang) + Strings.mp + NumberFormatter.FormatThousands(critCost), false);
+				GameState.ShowMessage(Strings.notEnoughPotential + NumberFormatter.FormatThousands(Player.GetInstance().cTiemNang) + Strings.youNeed + NumberFormatter.FormatThousands(critCost), false);
 				return;
 			}
 			GameState.ShowConfirm(string.Concat(new object[]
 			{
-				Strings.mq,
+				Strings.spend,
 				NumberFormatter.FormatThousands(critCost),
-				Strings.mr,
+				Strings.potentialFor,
 				Player.GetInstance().criticalFrom1000Tiemnang,
-				Strings.mw
-			}), new MenuItem(Strings.mn, this, 9000, null), new MenuItem(Strings.ep, this, 4007, null));
+				Strings.criticalQuestion
+			}), new MenuItem(Strings.add, this, 9000, null), new MenuItem(Strings.no, this, 4007, null));
 			return;
 		}
 	}
@@ -1346,18 +1346,18 @@ public partial class StatUpgradePanel : IValueSink, ISessionHandler
 		{
 			cost = Player.GetInstance().cDamGoc * Player.GetInstance().expForOneAdd;
 		}
-		text = text + StringDecoder.DecodeString("UlNNNCQfCzoZHxMJAChdKwBp", 61693) + Strings.ed + StringDecoder.DecodeString("SkAUGSISN1c6VlNyVS0=", 60159) + cost + StringDecoder.DecodeString("SkAUGSISN1cmb1tRRFo=", 60159) + Strings.nm;
+		text = text + StringDecoder.DecodeString("UlNNNCQfCzoZHxMJAChdKwBp", 61693) + Strings.use + StringDecoder.DecodeString("SkAUGSISN1c6VlNyVS0=", 60159) + cost + StringDecoder.DecodeString("SkAUGSISN1cmb1tRRFo=", 60159) + Strings.nextLevel;
 		if (index == 0)
 		{
-			text = text + StringDecoder.DecodeString("SkAUGSISN1cmQVlaUw==", 59350) + Strings.nq;
+			text = text + StringDecoder.DecodeString("SkAUGSISN1cmQVlaUw==", 59350) + Strings.raisesHp;
 		}
 		if (index == 1)
 		{
-			text = text + StringDecoder.DecodeString("SkAUGSISN1cmQVlaUw==", 59350) + Strings.nr;
+			text = text + StringDecoder.DecodeString("SkAUGSISN1cmQVlaUw==", 59350) + Strings.raisesMp;
 		}
 		if (index == 2)
 		{
-			text = text + StringDecoder.DecodeString("SkAUGSISN1cmQVlaUw==", 59350) + Strings.ns;
+			text = text + StringDecoder.DecodeString("SkAUGSISN1cmQVlaUw==", 59350) + Strings.raisesDamage;
 		}
 		this.currItem = null;
 		this.partID = null;
@@ -1401,7 +1401,7 @@ public partial class StatUpgradePanel : IValueSink, ISessionHandler
 	{
 		this.DescriptionBox.says[this.DescriptionBox.says.Length - 1] = string.Concat(new object[]
 		{
-			Strings.io,
+			Strings.askedFor,
 			StringDecoder.DecodeString("MkNGW2MeH00gRw==", 58600),
 			level,
 			StringDecoder.DecodeString("SkAUG2JdSm8gVVc=", 62163),
@@ -1426,22 +1426,22 @@ public partial class StatUpgradePanel : IValueSink, ISessionHandler
 				{
 					if (Player.GetInstance().arrItemBody[(int)boxItem.itemOption[0].optionTemplate.type] != null)
 					{
-						menu.Add(new MenuItem(Strings.ks, this, 1000, boxItem));
+						menu.Add(new MenuItem(Strings.takeOut, this, 1000, boxItem));
 					}
 					else
 					{
-						menu.Add(new MenuItem(Strings.ks, this, 1000, boxItem));
+						menu.Add(new MenuItem(Strings.takeOut, this, 1000, boxItem));
 					}
 				}
 				else if (this.isBoxClan)
 				{
-					menu.Add(new MenuItem(Strings.ks, this, 1000, boxItem));
-					menu.Add(new MenuItem(Strings.ed, this, 2010, boxItem));
+					menu.Add(new MenuItem(Strings.takeOut, this, 1000, boxItem));
+					menu.Add(new MenuItem(Strings.use, this, 2010, boxItem));
 				}
 				else
 				{
-					menu.Add(new MenuItem(Strings.ks, this, 1000, boxItem));
-					menu.Add(new MenuItem(Strings.ed, this, 2010, boxItem));
+					menu.Add(new MenuItem(Strings.takeOut, this, 1000, boxItem));
+					menu.Add(new MenuItem(Strings.use, this, 2010, boxItem));
 				}
 				this.currItem = boxItem;
 			}
@@ -1456,14 +1456,14 @@ public partial class StatUpgradePanel : IValueSink, ISessionHandler
 				ItemInstance bagItem = Player.GetInstance().arrItemBag[(int)bagIndex];
 				if (bagItem != null)
 				{
-					menu.Add(new MenuItem(Strings.ho, this, 1001, bagItem));
+					menu.Add(new MenuItem(Strings.putInBox, this, 1001, bagItem));
 					if (bagItem.IsGear())
 					{
-						menu.Add(new MenuItem(Strings.ed, this, 2000, bagItem));
+						menu.Add(new MenuItem(Strings.use, this, 2000, bagItem));
 					}
 					else
 					{
-						menu.Add(new MenuItem(Strings.ed, this, 2001, bagItem));
+						menu.Add(new MenuItem(Strings.use, this, 2001, bagItem));
 					}
 					this.currItem = bagItem;
 				}
@@ -1473,7 +1473,7 @@ public partial class StatUpgradePanel : IValueSink, ISessionHandler
 				ItemInstance bodyItem = Player.GetInstance().arrItemBody[this.selected];
 				if (bodyItem != null)
 				{
-					menu.Add(new MenuItem(Strings.hp, this, 1002, bodyItem));
+					menu.Add(new MenuItem(Strings.takeOff, this, 1002, bodyItem));
 					this.currItem = bodyItem;
 				}
 			}
@@ -1483,11 +1483,11 @@ public partial class StatUpgradePanel : IValueSink, ISessionHandler
 			Player.GetInstance().StartPreview((int)this.currItem.headTemp, (int)this.currItem.bodyTemp, (int)this.currItem.legTemp, (int)this.currItem.bagTemp);
 			if (this.isBoxClan)
 			{
-				menu.Add(new MenuItem(Strings.kt, this, 2011, this.currItem));
+				menu.Add(new MenuItem(Strings.drop, this, 2011, this.currItem));
 			}
 			else
 			{
-				menu.Add(new MenuItem(Strings.kt, this, 2003, this.currItem));
+				menu.Add(new MenuItem(Strings.drop, this, 2003, this.currItem));
 			}
 			GameState.popupMenu.ShowAt(menu, this.baseX, (this.selected + 1) * this.ITEM_HEIGHT - this.ScrollOffsetY + this.yScroll);
 			this.BuildItemTooltip(this.currItem);
@@ -1505,7 +1505,7 @@ public partial class StatUpgradePanel : IValueSink, ISessionHandler
 		data.type = actionType;
 		data.id = itemId;
 		data.where = where;
-		GameState.ShowConfirm(message, new MenuItem(Strings.ef, this, 2004, data), new MenuItem(Strings.apk, this, 4005, null));
+		GameState.ShowConfirm(message, new MenuItem(Strings.yes, this, 2004, data), new MenuItem(Strings.cancel, this, 4005, null));
 	}
 
 	public void ConfirmItemUse(sbyte actionType, string message, short itemId)
@@ -1513,6 +1513,6 @@ public partial class StatUpgradePanel : IValueSink, ISessionHandler
 		ItemActionData data = new ItemActionData();
 		data.type = actionType;
 		data.id = itemId;
-		GameState.ShowConfirm(message, new MenuItem(Strings.ef, this, 3003, data), new MenuItem(Strings.apk, this, 4005, null));
+		GameState.ShowConfirm(message, new MenuItem(Strings.yes, this, 3003, data), new MenuItem(Strings.cancel, this, 4005, null));
 	}
 }

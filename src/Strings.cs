@@ -1,136 +1,136 @@
 public class Strings
 {
-	public static string p = "Hat";
+	public static string hat = "Hat";
 
-	public static string o = "Shirt";
+	public static string shirt = "Shirt";
 
-	public static string n = "Trousers";
+	public static string trousers = "Trousers";
 
-	public static string r = "Gloves";
+	public static string gloves = "Gloves";
 
-	public static string pt = "Shoes";
+	public static string shoes = "Shoes";
 
-	public static string pv = "Hair";
+	public static string hair = "Hair";
 
-	public static string gz = "For the first class only";
+	public static string firstClassOnly = "For the first class only";
 
-	public static string ha = "For the second class only";
+	public static string secondClassOnly = "For the second class only";
 
-	public static string hb = "For the third class only";
+	public static string thirdClassOnly = "For the third class only";
 
-	public static string hd = "Power needed:";
+	public static string powerNeeded = "Power needed:";
 
-	public static string he = "Your power:";
+	public static string yourPower = "Your power:";
 
-	public static string ih = "Clan points:";
+	public static string clanPoints = "Clan points:";
 
-	public static string ii = "Clan points now:";
+	public static string clanPointsNow = "Clan points now:";
 
-	public static string ik = "Given:";
+	public static string given = "Given:";
 
-	public static string @in = " items";
+	public static string items = " items";
 
-	public static string il = "Received:";
+	public static string received = "Received:";
 
-	public static string io = "Asked for:";
+	public static string askedFor = "Asked for:";
 
-	public static string ip = "Power:";
+	public static string power = "Power:";
 
-	public static string iq = "Joined:";
+	public static string joined = "Joined:";
 
-	public static string ir = "Leader:";
+	public static string leader = "Leader:";
 
-	public static string it = "Clan power:";
+	public static string clanPower = "Clan power:";
 
-	public static string iu = "Members:";
+	public static string members = "Members:";
 
-	public static string jd = "Clan level:";
+	public static string clanLevel = "Clan level:";
 
-	public static string je = "Founded:";
+	public static string founded = "Founded:";
 
-	public static string ng = "Level:";
+	public static string level = "Level:";
 
-	public static string nh = "Mana: ";
+	public static string mana = "Mana: ";
 
-	public static string ni = "Cooldown:";
+	public static string cooldown = "Cooldown:";
 
-	public static string nj = " ms";
+	public static string milliseconds = " ms";
 
-	public static string nk = "Highest level reached";
+	public static string highestLevel = "Highest level reached";
 
-	public static string nl = "Next level at power ";
+	public static string nextLevelAtPower = "Next level at power ";
 
-	public static string nm = "Next level:";
+	public static string nextLevel = "Next level:";
 
-	public static string nn = "Not learned";
+	public static string notLearned = "Not learned";
 
-	public static string no = "Learn at power ";
+	public static string learnAtPower = "Learn at power ";
 
-	public static string hm = "Shortcut";
+	public static string shortcut = "Shortcut";
 
-	public static string dv = "OK";
+	public static string ok = "OK";
 
-	public static string hk = "Upgrade";
+	public static string upgrade = "Upgrade";
 
-	public static string np = "Learn";
+	public static string learn = "Learn";
 
-	public static string mo = "Not enough potential: you have ";
+	public static string notEnoughPotential = "Not enough potential: you have ";
 
-	public static string mp = ", you need ";
+	public static string youNeed = ", you need ";
 
-	public static string mq = "Spend ";
+	public static string spend = "Spend ";
 
-	public static string mr = " potential for ";
+	public static string potentialFor = " potential for ";
 
-	public static string ms = " HP?";
+	public static string hpQuestion = " HP?";
 
-	public static string mt = " MP?";
+	public static string mpQuestion = " MP?";
 
-	public static string mu = " damage?";
+	public static string damageQuestion = " damage?";
 
-	public static string mv = " defence?";
+	public static string defenceQuestion = " defence?";
 
-	public static string mw = " critical?";
+	public static string criticalQuestion = " critical?";
 
-	public static string mn = "Add";
+	public static string add = "Add";
 
-	public static string ep = "No";
+	public static string no = "No";
 
-	public static string na = " HP for ";
+	public static string hpFor = " HP for ";
 
-	public static string nb = " MP for ";
+	public static string mpFor = " MP for ";
 
-	public static string nc = " damage for ";
+	public static string damageFor = " damage for ";
 
-	public static string ed = "Use";
+	public static string use = "Use";
 
-	public static string nq = "Raises your HP";
+	public static string raisesHp = "Raises your HP";
 
-	public static string nr = "Raises your MP";
+	public static string raisesMp = "Raises your MP";
 
-	public static string ns = "Raises your damage";
+	public static string raisesDamage = "Raises your damage";
 
-	public static string ks = "Take out";
+	public static string takeOut = "Take out";
 
-	public static string kt = "Drop";
+	public static string drop = "Drop";
 
-	public static string ho = "Put in box";
+	public static string putInBox = "Put in box";
 
-	public static string hp = "Take off";
+	public static string takeOff = "Take off";
 
-	public static string ef = "Yes";
+	public static string yes = "Yes";
 
-	public static string apk = "Cancel";
+	public static string cancel = "Cancel";
 
-	public static string[] gj = new string[] { "Box" };
+	public static string[] boxTab = new string[] { "Box" };
 
-	public static string[] gk = new string[] { "Bag" };
+	public static string[] bagTab = new string[] { "Bag" };
 
-	public static string[] gl = new string[] { "Combine" };
+	public static string[] combineTab = new string[] { "Combine" };
 
-	public static string[][] cz = new string[][] { new string[] { "Outfit" }, new string[] { "Styles" }, Strings.gk };
+	public static string[][] outfitTabs = new string[][] { new string[] { "Outfit" }, new string[] { "Styles" }, Strings.bagTab };
 
-	public static string[][] da = new string[][] { new string[] { "Outfit" }, new string[] { "Styles" } };
+	public static string[][] outfitTabsWithoutBag = new string[][] { new string[] { "Outfit" }, new string[] { "Styles" } };
 
 	public static string[] mainTabs = new string[] { "Info", "Bag", "Skills", "Settings" };
 

@@ -26,7 +26,7 @@ public class ItemActionTests
 		this.panel.OpenTabType2();
 		this.panel.ShowPanel();
 		this.Fire(this.panel, 0);
-		Assert.Equal(new string[] { Strings.ks, Strings.kt }, Play.Captions(GameState.popupMenu));
+		Assert.Equal(new string[] { Strings.takeOut, Strings.drop }, Play.Captions(GameState.popupMenu));
 		Assert.Equal(new int[] { 1000, 2003 }, Play.Ids(GameState.popupMenu));
 		Assert.Equal(new int[] { 11, 12, 13, 14 }, this.player.previewParts);
 		Assert.Contains("Box shirt", Play.Tooltip(this.panel));
@@ -51,12 +51,12 @@ public class ItemActionTests
 		this.panel.currentTabIndex = 1;
 		this.panel.SwitchTabByIndex();
 		this.Fire(this.panel, 3);
-		Assert.Equal(new string[] { Strings.ho, Strings.ed, Strings.kt }, Play.Captions(GameState.popupMenu));
+		Assert.Equal(new string[] { Strings.putInBox, Strings.use, Strings.drop }, Play.Captions(GameState.popupMenu));
 		Assert.Equal(new int[] { 1001, 2000, 2003 }, Play.Ids(GameState.popupMenu));
 		this.Fire(this.panel, 4);
 		Assert.Equal(new int[] { 1001, 2001, 2003 }, Play.Ids(GameState.popupMenu));
 		this.Fire(this.panel, 0);
-		Assert.Equal(new string[] { Strings.hp, Strings.kt }, Play.Captions(GameState.popupMenu));
+		Assert.Equal(new string[] { Strings.takeOff, Strings.drop }, Play.Captions(GameState.popupMenu));
 		Assert.Equal(new int[] { 1002, 2003 }, Play.Ids(GameState.popupMenu));
 
 		GameState.screenWidth = 800;

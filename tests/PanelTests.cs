@@ -16,13 +16,13 @@ public class PanelTests
 	{
 		GameState.screenWidth = 300;
 		this.panel.OpenTabType2();
-		Assert.Equal(new string[][] { Strings.gj, Strings.gk }, this.panel.tabName[2]);
+		Assert.Equal(new string[][] { Strings.boxTab, Strings.bagTab }, this.panel.tabName[2]);
 		Assert.Equal(3, this.panel.currentListLength);
 		Assert.Null(GameState.secondPanel);
 
 		GameState.screenWidth = 800;
 		this.panel.OpenTabType2();
-		Assert.Equal(new string[][] { Strings.gj }, this.panel.tabName[2]);
+		Assert.Equal(new string[][] { Strings.boxTab }, this.panel.tabName[2]);
 		Assert.Equal(7, GameState.secondPanel.type);
 		Assert.True(GameState.secondPanel.isShow);
 		Assert.Equal(800 - StatUpgradePanel.levelBase, GameState.secondPanel.baseX);
@@ -36,7 +36,7 @@ public class PanelTests
 		this.panel.vItemCombine.Add(Play.Item("Stone", 20, 1));
 		this.panel.cmyLast[0] = 40;
 		this.panel.OpenTabType12();
-		Assert.Equal(new string[][] { Strings.gl, Strings.gk }, this.panel.tabName[12]);
+		Assert.Equal(new string[][] { Strings.combineTab, Strings.bagTab }, this.panel.tabName[12]);
 		Assert.Equal(2, this.panel.currentListLength);
 		Assert.Equal(0, this.panel.scrollYLimit);
 		Assert.Equal(0, this.panel.ScrollOffsetY);
@@ -50,14 +50,14 @@ public class PanelTests
 		Player.GetInstance().cgender = 1;
 		this.panel.OpenTabType21();
 		Assert.Equal(6, this.panel.currentListLength);
-		Assert.Same(Strings.cz, this.panel.tabName[21]);
+		Assert.Same(Strings.outfitTabs, this.panel.tabName[21]);
 		Assert.Equal(GameState.screenWidth - StatUpgradePanel.levelBase, this.panel.baseX);
 
 		Player.GetInstance().cgender = 0;
 		GameState.secondPanel = new StatUpgradePanel();
 		this.panel.OpenTabType21();
 		Assert.Equal(5, this.panel.currentListLength);
-		Assert.Same(Strings.da, this.panel.tabName[21]);
+		Assert.Same(Strings.outfitTabsWithoutBag, this.panel.tabName[21]);
 
 		this.panel.currentTabIndex = 2;
 		this.panel.OpenTabType21();

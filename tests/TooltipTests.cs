@@ -38,8 +38,8 @@ public class TooltipTests
 		Assert.Equal(2, this.panel.DescriptionBox.starSlot);
 		Assert.Equal(4, this.panel.DescriptionBox.maxStarSlot);
 		Assert.Equal(20, hat.compare);
-		Assert.DoesNotContain(Strings.gz, text);
-		Assert.DoesNotContain(Strings.hd, text);
+		Assert.DoesNotContain(Strings.firstClassOnly, text);
+		Assert.DoesNotContain(Strings.powerNeeded, text);
 	}
 
 	[Fact]
@@ -49,16 +49,16 @@ public class TooltipTests
 		hat.template.gender = 2;
 		hat.template.strRequire = 1001;
 		string text = this.FireOnBagItem(hat);
-		Assert.Contains("[FFF600]" + Strings.hb, text);
-		Assert.Contains("[8080FF]" + Strings.hd + " [455E6A]1001", text);
-		Assert.Contains("[8080FF]" + Strings.he + " [455E6A]1000", text);
+		Assert.Contains("[FFF600]" + Strings.thirdClassOnly, text);
+		Assert.Contains("[8080FF]" + Strings.powerNeeded + " [455E6A]1001", text);
+		Assert.Contains("[8080FF]" + Strings.yourPower + " [455E6A]1000", text);
 
 		hat.template.gender = 0;
 		hat.template.strRequire = 1000;
 		text = this.FireOnBagItem(hat);
-		Assert.DoesNotContain(Strings.gz, text);
-		Assert.Contains("[5AFFF5]" + Strings.hd + " [455E6A]1000", text);
-		Assert.DoesNotContain(Strings.he, text);
+		Assert.DoesNotContain(Strings.firstClassOnly, text);
+		Assert.Contains("[5AFFF5]" + Strings.powerNeeded + " [455E6A]1000", text);
+		Assert.DoesNotContain(Strings.yourPower, text);
 	}
 
 	[Fact]
@@ -83,17 +83,17 @@ public class TooltipTests
 		this.panel.BuildChatTooltip(message);
 		string text = Play.Tooltip(this.panel);
 		Assert.Contains("[7979FE]Ann [8B5B86]" + Strings.clanRoles[1], text);
-		Assert.Contains("[637E91]" + Strings.ih + " [455E6A]40", text);
+		Assert.Contains("[637E91]" + Strings.clanPoints + " [455E6A]40", text);
 		Assert.Contains("[637E91]hi", text);
-		Assert.Contains("[fce038]" + Strings.io + " [455E6A]2 [90654F]5", text);
+		Assert.Contains("[fce038]" + Strings.askedFor + " [455E6A]2 [90654F]5", text);
 		Assert.Equal(new int[] { 1, 2, 3 }, this.panel.partID);
 
 		message.playerId = 8;
 		message.type = 0;
 		this.panel.partID = null;
 		this.panel.BuildChatTooltip(message);
-		Assert.DoesNotContain(Strings.ih, Play.Tooltip(this.panel));
-		Assert.DoesNotContain(Strings.io, Play.Tooltip(this.panel));
+		Assert.DoesNotContain(Strings.clanPoints, Play.Tooltip(this.panel));
+		Assert.DoesNotContain(Strings.askedFor, Play.Tooltip(this.panel));
 		Assert.Null(this.panel.partID);
 	}
 

@@ -28,14 +28,14 @@ public class UpgradeMenuTests
 	{
 		this.player.cTiemNang = 500;
 		this.Fire(0);
-		Assert.Equal(Strings.mo + 500 + Strings.mp + 1100, GameState.dialog.text);
-		Assert.Equal(new string[] { Strings.dv }, Play.Captions(GameState.dialog));
+		Assert.Equal(Strings.notEnoughPotential + 500 + Strings.youNeed + 1100, GameState.dialog.text);
+		Assert.Equal(new string[] { Strings.ok }, Play.Captions(GameState.dialog));
 		GameState.dialog.Choose(0);
 		Assert.False(GameState.dialog.isShow);
 
 		this.player.cTiemNang = 2000;
 		this.Fire(0);
-		Assert.Equal(Strings.mq + 1100 + Strings.mr + 20 + Strings.ms, GameState.dialog.text);
+		Assert.Equal(Strings.spend + 1100 + Strings.potentialFor + 20 + Strings.hpQuestion, GameState.dialog.text);
 		GameState.dialog.Choose(1);
 		Assert.False(GameState.dialog.isShow);
 		Assert.Empty(ActionSender.GetInstance().server.requests);
@@ -49,19 +49,19 @@ public class UpgradeMenuTests
 	{
 		this.player.cTiemNang = 1100;
 		this.Fire(1);
-		Assert.Equal(Strings.mo + 1100 + Strings.mp + 1200, GameState.dialog.text);
+		Assert.Equal(Strings.notEnoughPotential + 1100 + Strings.youNeed + 1200, GameState.dialog.text);
 		this.player.cTiemNang = 2000;
 		this.Fire(1);
-		Assert.Equal(Strings.mq + 1200 + Strings.mr + 30 + Strings.mt, GameState.dialog.text);
+		Assert.Equal(Strings.spend + 1200 + Strings.potentialFor + 30 + Strings.mpQuestion, GameState.dialog.text);
 		GameState.dialog.Choose(0);
 
 		this.player.expForOneAdd = 50;
 		this.player.cTiemNang = 499;
 		this.Fire(2);
-		Assert.Equal(Strings.mo + 499 + Strings.mp + 500, GameState.dialog.text);
+		Assert.Equal(Strings.notEnoughPotential + 499 + Strings.youNeed + 500, GameState.dialog.text);
 		this.player.cTiemNang = 500;
 		this.Fire(2);
-		Assert.Equal(Strings.mq + 500 + Strings.mr + 1 + Strings.mu, GameState.dialog.text);
+		Assert.Equal(Strings.spend + 500 + Strings.potentialFor + 1 + Strings.damageQuestion, GameState.dialog.text);
 		GameState.dialog.Choose(0);
 		Assert.Equal(new string[] { "addPoint 1 1", "addPoint 2 1" }, ActionSender.GetInstance().server.requests);
 	}
@@ -71,17 +71,17 @@ public class UpgradeMenuTests
 	{
 		this.player.cTiemNang = 52000;
 		this.Fire(3);
-		Assert.Equal(Strings.mo + "52,000" + Strings.mp + "700,000", GameState.dialog.text);
+		Assert.Equal(Strings.notEnoughPotential + "52,000" + Strings.youNeed + "700,000", GameState.dialog.text);
 		this.player.cTiemNang = 700000;
 		this.Fire(3);
-		Assert.Equal(Strings.mq + "700,000" + Strings.mr + 1 + Strings.mv, GameState.dialog.text);
+		Assert.Equal(Strings.spend + "700,000" + Strings.potentialFor + 1 + Strings.defenceQuestion, GameState.dialog.text);
 		GameState.dialog.Choose(0);
 
 		this.Fire(4);
-		Assert.Equal(Strings.mo + "700,000" + Strings.mp + "250,000,000", GameState.dialog.text);
+		Assert.Equal(Strings.notEnoughPotential + "700,000" + Strings.youNeed + "250,000,000", GameState.dialog.text);
 		this.player.cTiemNang = 250000000;
 		this.Fire(4);
-		Assert.Equal(Strings.mq + "250,000,000" + Strings.mr + 1 + Strings.mw, GameState.dialog.text);
+		Assert.Equal(Strings.spend + "250,000,000" + Strings.potentialFor + 1 + Strings.criticalQuestion, GameState.dialog.text);
 		GameState.dialog.Choose(0);
 
 		this.Fire(5);
@@ -94,23 +94,23 @@ public class UpgradeMenuTests
 		SkillTemplate kick = this.player.nClass.skillTemplates[0];
 		this.Fire(6);
 		Assert.Equal(new int[] { 9004 }, Play.Ids(GameState.popupMenu));
-		Assert.Contains(Strings.nn, Play.Tooltip(this.panel));
-		Assert.Contains(Strings.no + "2,000", Play.Tooltip(this.panel));
+		Assert.Contains(Strings.notLearned, Play.Tooltip(this.panel));
+		Assert.Contains(Strings.learnAtPower + "2,000", Play.Tooltip(this.panel));
 		GameState.popupMenu.Choose(0);
 		Assert.Equal("panelChoice 9004 Skill", Play.LastRequest());
 
 		this.player.learnedSkills.Add(kick.skills[0]);
 		this.Fire(6);
-		Assert.Equal(new string[] { Strings.hk, Strings.hm }, Play.Captions(GameState.popupMenu));
+		Assert.Equal(new string[] { Strings.upgrade, Strings.shortcut }, Play.Captions(GameState.popupMenu));
 		Assert.Same(kick.skills[1], ((MenuItem)GameState.popupMenu.items.ElementAt(0)).data);
-		Assert.Contains(Strings.nl + "4,000", Play.Tooltip(this.panel));
+		Assert.Contains(Strings.nextLevelAtPower + "4,000", Play.Tooltip(this.panel));
 		Assert.Contains("Damage 200", Play.Tooltip(this.panel));
 
 		this.player.learnedSkills = new Menu();
 		this.player.learnedSkills.Add(kick.skills[1]);
 		this.Fire(6);
 		Assert.Equal(new int[] { 9003, 2 }, Play.Ids(GameState.popupMenu));
-		Assert.Contains(Strings.nk, Play.Tooltip(this.panel));
+		Assert.Contains(Strings.highestLevel, Play.Tooltip(this.panel));
 		int sent = ActionSender.GetInstance().server.requests.Count;
 		GameState.popupMenu.Choose(1);
 		Assert.False(GameState.popupMenu.isShow);
