@@ -4,13 +4,13 @@ public partial class StatUpgradePanel : IValueSink, ISessionHandler
 {
 	private const int CloseCommandId = 4006;
 
-	public static int levelBase = 175;
+	public static int panelWidth = 175;
 
-	public static string[][] cachedShopItems;
+	public static string[][] boxTabNames;
 
-	public static string[][] cachedShopSkills;
+	public static string[][] combineTabNames;
 
-	public static string[][] cachedStats;
+	public static string[][] outfitTabNames;
 
 	public static string[] defaultTabLabels = Strings.defaultRows;
 
@@ -97,7 +97,7 @@ public partial class StatUpgradePanel : IValueSink, ISessionHandler
 		this.mainTabName = Strings.mainTabs;
 	}
 
-	public void g(int position)
+	public void LayOut(int position)
 	{
 		if (position == 0)
 		{
@@ -105,70 +105,70 @@ public partial class StatUpgradePanel : IValueSink, ISessionHandler
 		}
 		if (position == 1)
 		{
-			this.baseX = (GameState.screenWidth - StatUpgradePanel.levelBase) / 2;
+			this.baseX = (GameState.screenWidth - StatUpgradePanel.panelWidth) / 2;
 		}
 		if (position == 2)
 		{
-			this.baseX = GameState.screenWidth - StatUpgradePanel.levelBase;
+			this.baseX = GameState.screenWidth - StatUpgradePanel.panelWidth;
 		}
 		this.yScroll = GameState.screenHeight / 8;
 		this.hScroll = GameState.screenHeight - 2 * this.yScroll;
-		this.wScroll = StatUpgradePanel.levelBase;
+		this.wScroll = StatUpgradePanel.panelWidth;
 	}
 
-	private void cd()
+	private void SetUpBoxTab()
 	{
 		this.SetListRows(Player.GetInstance().arrItemBox.Length);
 	}
 
-	private void cf()
+	private void SetUpBagTab()
 	{
 		this.SetListRows(Player.GetInstance().arrItemBody.Length + Player.GetInstance().arrItemBag.Length);
 	}
 
-	private void ca()
+	private void SetUpSkillTab()
 	{
 		this.SetListRows(6 + Player.GetInstance().nClass.skillTemplates.Length);
 	}
 
-	private void bw()
+	private void SetUpClanTab()
 	{
 		this.SetListRows(this.myMember.Count());
 	}
 
-	private void ce()
+	private void SetUpOutfitTab()
 	{
 		this.SetListRows(this.tabLabels.Length);
 	}
 
-	private void bu()
+	private void SetUpSettingsTab()
 	{
 		this.ResetScrollLimits();
 	}
 
-	private void bs()
+	private void SetUpStylesTab()
 	{
 		this.ResetScrollLimits();
 	}
 
-	private void cc()
+	private void SetUpListTab()
 	{
 		this.ResetScrollLimits();
 	}
 
-	public void n()
+	public void OpenAsSecondPanel()
 	{
 		this.type = 7;
-		this.g(2);
-		this.cf();
+		this.LayOut(2);
+		this.SetUpBagTab();
 	}
 
-	public bool gw()
+	public bool IsPreviewing()
 	{
 		return this.currItem != null;
 	}
 
-	public int dw(ItemInstance item)
+	public int CompareWithWorn(ItemInstance item)
 	{
 		if (!item.IsGear())
 		{
@@ -182,7 +182,7 @@ public partial class StatUpgradePanel : IValueSink, ISessionHandler
 		return item.itemOption[0].param - worn.itemOption[0].param;
 	}
 
-	public void en()
+	public void ClosePanel()
 	{
 		this.isShow = false;
 		this.isClose = true;
@@ -207,7 +207,7 @@ public partial class StatUpgradePanel : IValueSink, ISessionHandler
 			GameState.CloseDialog();
 			return;
 		case StatUpgradePanel.CloseCommandId:
-			this.en();
+			this.ClosePanel();
 			return;
 		default:
 			ActionSender.GetInstance().SendPanelChoice(id, data);
@@ -244,32 +244,32 @@ public partial class StatUpgradePanel : IValueSink, ISessionHandler
 	public void OpenTabType2()
 	{
 		this.type = 2;
-		if (GameState.screenWidth > 2 * StatUpgradePanel.levelBase)
+		if (GameState.screenWidth > 2 * StatUpgradePanel.panelWidth)
 		{
-			cachedShopItems = new string[][]
+			boxTabNames = new string[][]
 			{
 				Strings.boxTab
 			};
 		}
 		else
 		{
-			cachedShopItems = new string[][]
+			boxTabNames = new string[][]
 			{
 				Strings.boxTab,
 				Strings.bagTab
 			};
 		}
-		this.tabName[2] = cachedShopItems;
-		this.g(0);
+		this.tabName[2] = boxTabNames;
+		this.LayOut(0);
 		if (this.currentTabIndex == 0)
 		{
-			this.cd();
+			this.SetUpBoxTab();
 		}
 		if (this.currentTabIndex == 1)
 		{
-			this.cf();
+			this.SetUpBagTab();
 		}
-		if (GameState.screenWidth > 2 * StatUpgradePanel.levelBase)
+		if (GameState.screenWidth > 2 * StatUpgradePanel.panelWidth)
 		{
 			GameState.secondPanel = new StatUpgradePanel();
 			GameState.secondPanel.tabName[7] = new string[][]
@@ -279,7 +279,7 @@ public partial class StatUpgradePanel : IValueSink, ISessionHandler
 					string.Empty
 				}
 			};
-			GameState.secondPanel.n();
+			GameState.secondPanel.OpenAsSecondPanel();
 			GameState.secondPanel.ShowPanel();
 		}
 	}
@@ -287,32 +287,32 @@ public partial class StatUpgradePanel : IValueSink, ISessionHandler
 	public void OpenTabType12()
 	{
 		this.type = 12;
-		if (GameState.screenWidth > 2 * StatUpgradePanel.levelBase)
+		if (GameState.screenWidth > 2 * StatUpgradePanel.panelWidth)
 		{
-			StatUpgradePanel.cachedShopSkills = new string[][]
+			StatUpgradePanel.combineTabNames = new string[][]
 			{
 				Strings.combineTab
 			};
 		}
 		else
 		{
-			StatUpgradePanel.cachedShopSkills = new string[][]
+			StatUpgradePanel.combineTabNames = new string[][]
 			{
 				Strings.combineTab,
 				Strings.bagTab
 			};
 		}
-		this.tabName[this.type] = StatUpgradePanel.cachedShopSkills;
-		this.g(0);
+		this.tabName[this.type] = StatUpgradePanel.combineTabNames;
+		this.LayOut(0);
 		if (this.currentTabIndex == 0)
 		{
 			this.ResetListScroll();
 		}
 		if (this.currentTabIndex == 1)
 		{
-			this.cf();
+			this.SetUpBagTab();
 		}
-		if (GameState.screenWidth > 2 * StatUpgradePanel.levelBase)
+		if (GameState.screenWidth > 2 * StatUpgradePanel.panelWidth)
 		{
 			GameState.secondPanel = new StatUpgradePanel();
 			GameState.secondPanel.tabName[7] = new string[][]
@@ -322,7 +322,7 @@ public partial class StatUpgradePanel : IValueSink, ISessionHandler
 					string.Empty
 				}
 			};
-			GameState.secondPanel.n();
+			GameState.secondPanel.OpenAsSecondPanel();
 			GameState.secondPanel.ShowPanel();
 		}
 		this.combineSuccess = -1;
@@ -357,7 +357,7 @@ public partial class StatUpgradePanel : IValueSink, ISessionHandler
 	public void OpenTabType22()
 	{
 		this.type = 22;
-		this.g(0);
+		this.LayOut(0);
 		this.ResetScrollLimits();
 		this.ScrollOffsetX = (this.TargetScrollX = 0);
 	}
@@ -396,13 +396,13 @@ public partial class StatUpgradePanel : IValueSink, ISessionHandler
 		this.type = 21;
 		if (GameState.secondPanel == null)
 		{
-			StatUpgradePanel.cachedStats = Strings.outfitTabs;
+			StatUpgradePanel.outfitTabNames = Strings.outfitTabs;
 		}
 		else
 		{
-			StatUpgradePanel.cachedStats = Strings.outfitTabsWithoutBag;
+			StatUpgradePanel.outfitTabNames = Strings.outfitTabsWithoutBag;
 		}
-		this.tabName[21] = StatUpgradePanel.cachedStats;
+		this.tabName[21] = StatUpgradePanel.outfitTabNames;
 		if (Player.GetInstance().cgender == 1)
 		{
 			this.tabLabels = new string[]
@@ -426,55 +426,55 @@ public partial class StatUpgradePanel : IValueSink, ISessionHandler
 				Strings.shoes
 			};
 		}
-		this.g(2);
+		this.LayOut(2);
 		if (this.currentTabIndex == 0)
 		{
-			this.ce();
+			this.SetUpOutfitTab();
 		}
 		if (this.currentTabIndex == 1)
 		{
-			this.bs();
+			this.SetUpStylesTab();
 		}
 		if (this.currentTabIndex == 2)
 		{
-			this.cf();
+			this.SetUpBagTab();
 		}
 	}
 
 	public void SwitchTabByIndex()
 	{
 		this.type = 0;
-		this.g(0);
+		this.LayOut(0);
 		if (this.currentTabIndex == 1)
 		{
-			this.cf();
+			this.SetUpBagTab();
 		}
 		if (this.currentTabIndex == 2)
 		{
-			this.ca();
+			this.SetUpSkillTab();
 		}
 		if (this.currentTabIndex == 3)
 		{
 			if (this.mainTabName.Length == 4)
 			{
-				this.bu();
+				this.SetUpSettingsTab();
 			}
 			else
 			{
-				this.bw();
+				this.SetUpClanTab();
 			}
 		}
 		if (this.currentTabIndex == 4)
 		{
-			this.bu();
+			this.SetUpSettingsTab();
 		}
 	}
 
 	public void OpenTabType3()
 	{
 		this.type = 3;
-		this.g(0);
-		this.cc();
+		this.LayOut(0);
+		this.SetUpListTab();
 		this.ScrollOffsetX = (this.TargetScrollX = 0);
 	}
 
@@ -573,7 +573,7 @@ public partial class StatUpgradePanel : IValueSink, ISessionHandler
 		{
 			text += "\n[5AFFF5]";
 		}
-		this.currItem.compare = this.dw(this.currItem);
+		this.currItem.compare = this.CompareWithWorn(this.currItem);
 		text += "\n[5A94A5]";
 		text = text + "\n[FFF600]" + a.template.description;
 		if (!a.reason.Equals(string.Empty))
@@ -916,7 +916,7 @@ public partial class StatUpgradePanel : IValueSink, ISessionHandler
 		this.isShow = true;
 		this.isClose = false;
 		UiManager.GetInstance().ClosePopupMenu();
-		if (this.gw())
+		if (this.IsPreviewing())
 		{
 			Player.GetInstance().EndPreview();
 		}
@@ -1394,7 +1394,7 @@ public partial class StatUpgradePanel : IValueSink, ISessionHandler
 		string name = StringDecoder.DecodeString("SV9IRzEK", 62083);
 		MathUtil.Log(name);
 		this.closeRequested = true;
-		GameState.mainPanel.en();
+		GameState.mainPanel.ClosePanel();
 	}
 
 	public void ShowLevelMessage(int level, int value)

@@ -25,7 +25,7 @@ public class PanelTests
 		Assert.Equal(new string[][] { Strings.boxTab }, this.panel.tabName[2]);
 		Assert.Equal(7, GameState.secondPanel.type);
 		Assert.True(GameState.secondPanel.isShow);
-		Assert.Equal(800 - StatUpgradePanel.levelBase, GameState.secondPanel.baseX);
+		Assert.Equal(800 - StatUpgradePanel.panelWidth, GameState.secondPanel.baseX);
 		Assert.Equal(5, GameState.secondPanel.currentListLength);
 	}
 
@@ -51,7 +51,7 @@ public class PanelTests
 		this.panel.OpenTabType21();
 		Assert.Equal(6, this.panel.currentListLength);
 		Assert.Same(Strings.outfitTabs, this.panel.tabName[21]);
-		Assert.Equal(GameState.screenWidth - StatUpgradePanel.levelBase, this.panel.baseX);
+		Assert.Equal(GameState.screenWidth - StatUpgradePanel.panelWidth, this.panel.baseX);
 
 		Player.GetInstance().cgender = 0;
 		GameState.secondPanel = new StatUpgradePanel();
