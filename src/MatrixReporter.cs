@@ -35,21 +35,21 @@ public partial class MatrixReporter : IToggleListener
 	{
 		try
 		{
-			int num = (int)source.GetReader().ReadSByte();
-			if (num < 0)
+			int rowCount = (int)source.GetReader().ReadSByte();
+			if (rowCount < 0)
 			{
 				return;
 			}
 			List<int[]> rows = new List<int[]>();
-			for (int i = 0; i < num; i++)
+			for (int i = 0; i < rowCount; i++)
 			{
-				int num2 = (int)source.GetReader().ReadSByte();
-				if (num2 < 0)
+				int rowLength = (int)source.GetReader().ReadSByte();
+				if (rowLength < 0)
 				{
 					return;
 				}
 				List<int> row = new List<int>();
-				for (int j = 0; j < num2; j++)
+				for (int j = 0; j < rowLength; j++)
 				{
 					row.Add((int)source.GetReader().ReadSByte());
 				}
@@ -65,9 +65,9 @@ public partial class MatrixReporter : IToggleListener
 
 	public static DataLogger Reporter = new DataLogger();
 
-	public static bool IsVersionSupported(int a)
+	public static bool IsVersionSupported(int version)
 	{
-		return MatrixReporter.IsBuildSupported() && !(a >= 372 && a <= 378) && !(a >= 342 && a <= 345);
+		return MatrixReporter.IsBuildSupported() && !(version >= 372 && version <= 378) && !(version >= 342 && version <= 345);
 	}
 
 	public static bool IsBuildSupported()

@@ -478,79 +478,79 @@ public partial class StatUpgradePanel : IValueSink, ISessionHandler
 		this.ScrollOffsetX = (this.TargetScrollX = 0);
 	}
 
-	public void BuildItemTooltip(ItemInstance a)
+	public void BuildItemTooltip(ItemInstance item)
 	{
 		this.DescriptionBox = new SpeechBubble();
-		string text2 = string.Empty;
+		string optionText = string.Empty;
 		string text = string.Empty;
-		sbyte gender = a.template.gender;
+		sbyte gender = item.template.gender;
 		int cgender = Player.GetInstance().cgender;
 		if (gender != cgender)
 		{
-			if (a.template.gender == 0)
+			if (item.template.gender == 0)
 			{
 				text = text + "\n[FFF600]" + Strings.firstClassOnly;
 			}
-			else if (a.template.gender == 1)
+			else if (item.template.gender == 1)
 			{
 				text = text + "\n[FFF600]" + Strings.secondClassOnly;
 			}
-			else if (a.template.gender == 2)
+			else if (item.template.gender == 2)
 			{
 				text = text + "\n[FFF600]" + Strings.thirdClassOnly;
 			}
 		}
-		string text3 = string.Empty;
-		if (a.itemOption != null)
+		string percentText = string.Empty;
+		if (item.itemOption != null)
 		{
-			for (int i = 0; i < a.itemOption.Length; i++)
+			for (int i = 0; i < item.itemOption.Length; i++)
 			{
-				if (a.itemOption[i].optionTemplate.id == 72)
+				if (item.itemOption[i].optionTemplate.id == 72)
 				{
-					text3 = "[730E98] +[d40001]" + a.itemOption[i].param + "[730E98] %";
+					percentText = "[730E98] +[d40001]" + item.itemOption[i].param + "[730E98] %";
 				}
 			}
 		}
-		text = text + "[FFF600]" + a.template.name + text3;
-		if (a.itemOption != null)
+		text = text + "[FFF600]" + item.template.name + percentText;
+		if (item.itemOption != null)
 		{
-			for (int i = 0; i < a.itemOption.Length; i++)
+			for (int i = 0; i < item.itemOption.Length; i++)
 			{
-				bool flag = a.itemOption[i].optionTemplate.name.StartsWith("#");
+				bool flag = item.itemOption[i].optionTemplate.name.StartsWith("#");
 				if (flag)
 				{
-					text2 = a.itemOption[i].GetName();
-					if (a.itemOption[i].param == 1)
+					optionText = item.itemOption[i].GetName();
+					if (item.itemOption[i].param == 1)
 					{
-						text = text + "\n[5AFFF5]" + text2;
+						text = text + "\n[5AFFF5]" + optionText;
 					}
-					if (a.itemOption[i].param == 0)
+					if (item.itemOption[i].param == 0)
 					{
-						text = text + "\n[8080FF]" + text2;
+						text = text + "\n[8080FF]" + optionText;
 					}
 				}
 				else
 				{
-					text2 = a.itemOption[i].GetText();
-					if (!text2.Equals(string.Empty))
+					optionText = item.itemOption[i].GetText();
+					if (!optionText.Equals(string.Empty))
 					{
-						if (a.itemOption[i].optionTemplate.id == 72)
+						if (item.itemOption[i].optionTemplate.id == 72)
 						{
 							continue;
 						}
-						if (a.itemOption[i].optionTemplate.id == 102)
+						if (item.itemOption[i].optionTemplate.id == 102)
 						{
-							this.DescriptionBox.starSlot = (sbyte)a.itemOption[i].param;
+							this.DescriptionBox.starSlot = (sbyte)item.itemOption[i].param;
 							MathUtil.Log("s : " + this.DescriptionBox.starSlot);
 						}
-						else if (a.itemOption[i].optionTemplate.id == 107)
+						else if (item.itemOption[i].optionTemplate.id == 107)
 						{
-							this.DescriptionBox.maxStarSlot = (sbyte)a.itemOption[i].param;
+							this.DescriptionBox.maxStarSlot = (sbyte)item.itemOption[i].param;
 							MathUtil.Log("ms : " + this.DescriptionBox.maxStarSlot);
 						}
 						else
 						{
-							text = text + "\n[5AFFF5]" + text2;
+							text = text + "\n[5AFFF5]" + optionText;
 						}
 					}
 				}
@@ -558,15 +558,15 @@ public partial class StatUpgradePanel : IValueSink, ISessionHandler
 		}
 		if (this.currItem.template.strRequire > 1)
 		{
-			string text4 = Strings.powerNeeded + "\n[455E6A]" + this.currItem.template.strRequire;
+			string powerText = Strings.powerNeeded + "\n[455E6A]" + this.currItem.template.strRequire;
 			if (this.currItem.template.strRequire > Player.GetInstance().cPower)
 			{
-				text = text + "\n[8080FF]" + text4;
+				text = text + "\n[8080FF]" + powerText;
 				text = text + "\n[8080FF]" + Strings.yourPower + "\n[455E6A]" + Player.GetInstance().cPower;
 			}
 			else
 			{
-				text = text + "\n[5AFFF5]" + text4;
+				text = text + "\n[5AFFF5]" + powerText;
 			}
 		}
 		else
@@ -575,68 +575,68 @@ public partial class StatUpgradePanel : IValueSink, ISessionHandler
 		}
 		this.currItem.compare = this.CompareWithWorn(this.currItem);
 		text += "\n[5A94A5]";
-		text = text + "\n[FFF600]" + a.template.description;
-		if (!a.reason.Equals(string.Empty))
+		text = text + "\n[FFF600]" + item.template.description;
+		if (!item.reason.Equals(string.Empty))
 		{
-			if (!a.template.description.Equals(string.Empty))
+			if (!item.template.description.Equals(string.Empty))
 			{
 				text += "\n[5A94A5]";
 			}
-			text = text + "\n[5AFFF5]" + a.reason;
+			text = text + "\n[5AFFF5]" + item.reason;
 		}
 		if (this.DescriptionBox.maxStarSlot > 0)
 		{
 			text += "\n[fce038]";
 		}
 		this.SetBubbleText(this.DescriptionBox, text);
-		this.idIcon = a.template.iconID;
+		this.idIcon = item.template.iconID;
 		this.partID = null;
 		this.charInfo = null;
 	}
 
-	public void SetBubbleText(SpeechBubble a, string b)
+	public void SetBubbleText(SpeechBubble bubble, string text)
 	{
-		a.sayWidth = 160;
-		a.cx = 3 + this.baseX;
-		a.says = UiDraw.tooltipFont.SplitLines(b, a.sayWidth - 10);
-		a.delay = 10000000;
-		a.speaker = null;
-		a.sayRun = 7;
-		a.ch = 15 - a.sayRun + a.says.Length * 12 + 10;
-		a.cy = GameState.popupMenu.menuY - a.ch;
-		while (a.cy < 10)
+		bubble.sayWidth = 160;
+		bubble.cx = 3 + this.baseX;
+		bubble.says = UiDraw.tooltipFont.SplitLines(text, bubble.sayWidth - 10);
+		bubble.delay = 10000000;
+		bubble.speaker = null;
+		bubble.sayRun = 7;
+		bubble.ch = 15 - bubble.sayRun + bubble.says.Length * 12 + 10;
+		bubble.cy = GameState.popupMenu.menuY - bubble.ch;
+		while (bubble.cy < 10)
 		{
-			a.cy++;
+			bubble.cy++;
 			GameState.popupMenu.menuY++;
 		}
-		a.mH = 0;
-		a.strY = 10;
+		bubble.mH = 0;
+		bubble.strY = 10;
 	}
 
-	public void SetBubbleLines(SpeechBubble a, string[] b)
+	public void SetBubbleLines(SpeechBubble bubble, string[] lines)
 	{
-		a.sayWidth = 160;
-		a.cx = 3 + this.baseX;
-		a.says = b;
-		a.delay = 10000000;
-		a.speaker = null;
-		a.sayRun = 7;
-		a.ch = 15 - a.sayRun + a.says.Length * 12 + 10;
-		a.cy = GameState.popupMenu.menuY - a.ch;
-		a.mH = 0;
-		a.strY = 10;
+		bubble.sayWidth = 160;
+		bubble.cx = 3 + this.baseX;
+		bubble.says = lines;
+		bubble.delay = 10000000;
+		bubble.speaker = null;
+		bubble.sayRun = 7;
+		bubble.ch = 15 - bubble.sayRun + bubble.says.Length * 12 + 10;
+		bubble.cy = GameState.popupMenu.menuY - bubble.ch;
+		bubble.mH = 0;
+		bubble.strY = 10;
 	}
 
-	public void BuildChatTooltip(ChatMessage a)
+	public void BuildChatTooltip(ChatMessage message)
 	{
 		this.DescriptionBox = new SpeechBubble();
-		string text = "[7979FE]" + a.playerName;
-		text = text + "\n[8B5B86]" + ClanMember.RoleName(a.role);
+		string text = "[7979FE]" + message.playerName;
+		text = text + "\n[8B5B86]" + ClanMember.RoleName(message.role);
 		int i = 0;
 		while (i < this.myMember.Count())
 		{
 			ClanMember member = (ClanMember)this.myMember.ElementAt(i);
-			if (a.playerId == member.ID)
+			if (message.playerId == member.ID)
 			{
 				text = text + "\n[637E91]" + Strings.clanPoints + "\n[455E6A]" + member.clanPoint;
 				text = text + "\n[637E91]" + Strings.clanPointsNow + "\n[455E6A]" + member.curClanPoint;
@@ -653,11 +653,11 @@ public partial class StatUpgradePanel : IValueSink, ISessionHandler
 			i++;
 		}
 		text += "\n[0C1311]";
-		for (int j = 0; j < a.chat.Length; j++)
+		for (int j = 0; j < message.chat.Length; j++)
 		{
-			text = text + "\n[637E91]" + a.chat[j];
+			text = text + "\n[637E91]" + message.chat[j];
 		}
-		if (a.type == 1)
+		if (message.type == 1)
 		{
 			text = string.Concat(new object[]
 			{
@@ -665,59 +665,59 @@ public partial class StatUpgradePanel : IValueSink, ISessionHandler
 				"\n[fce038]",
 				Strings.askedFor,
 				"\n[455E6A]",
-				a.recieve,
+				message.recieve,
 				"\n[90654F]",
-				a.maxCap
+				message.maxCap
 			});
 		}
 		this.SetBubbleText(this.DescriptionBox, text);
 		this.charInfo = null;
 	}
 
-	public void BuildRankTooltip(RankInfo a)
+	public void BuildRankTooltip(RankInfo rankInfo)
 	{
-		string text = "[637E91]" + a.name;
-		text = text + "\n[637E91]" + a.rank;
+		string text = "[637E91]" + rankInfo.name;
+		text = text + "\n[637E91]" + rankInfo.rank;
 		string text2 = text;
 		text = string.Concat(new string[]
 		{
 			text2,
 			"\n[637E91]",
-			a.info,
+			rankInfo.info,
 			"\n[90654F]",
-			a.info2
+			rankInfo.info2
 		});
 		this.DescriptionBox = new SpeechBubble();
 		this.SetBubbleText(this.DescriptionBox, text);
 		this.partID = new int[]
 		{
-			a.headID,
-			a.leg,
-			a.body
+			rankInfo.headID,
+			rankInfo.leg,
+			rankInfo.body
 		};
 		this.currItem = null;
 		this.charInfo = null;
 	}
 
-	public void BuildMemberTooltip(ClanMember a)
+	public void BuildMemberTooltip(ClanMember member)
 	{
-		string text = "[fce038]" + a.name;
-		string text2 = "\n[90654F]";
-		if (a.role == 0)
+		string text = "[fce038]" + member.name;
+		string roleLine = "\n[90654F]";
+		if (member.role == 0)
 		{
-			text2 = StringDecoder.DecodeString("", 58157);
+			roleLine = StringDecoder.DecodeString("", 58157);
 		}
-		if (a.role == 1)
+		if (member.role == 1)
 		{
-			text2 = StringDecoder.DecodeString("", 61451);
+			roleLine = StringDecoder.DecodeString("", 61451);
 		}
-		if (a.role == 2)
+		if (member.role == 2)
 		{
-			text2 = StringDecoder.DecodeString("", 60996);
+			roleLine = StringDecoder.DecodeString("", 60996);
 		}
-		text = text + text2 + ClanMember.RoleName(a.role);
+		text = text + roleLine + ClanMember.RoleName(member.role);
 		string text3 = text;
-		text = text3 + "\n[90654F]" + Strings.power + "\n[455E6A]" + a.powerPoint;
+		text = text3 + "\n[90654F]" + Strings.power + "\n[455E6A]" + member.powerPoint;
 		text += "\n[384236]";
 		text3 = text;
 		text = string.Concat(new object[]
@@ -726,7 +726,7 @@ public partial class StatUpgradePanel : IValueSink, ISessionHandler
 			"\n[455E6A]",
 			Strings.clanPoints,
 			"\n[90654F]",
-			a.clanPoint
+			member.clanPoint
 		});
 		text3 = text;
 		text = string.Concat(new object[]
@@ -735,7 +735,7 @@ public partial class StatUpgradePanel : IValueSink, ISessionHandler
 			"\n[455E6A]",
 			Strings.clanPointsNow,
 			"\n[90654F]",
-			a.curClanPoint
+			member.curClanPoint
 		});
 		text3 = text;
 		text = string.Concat(new object[]
@@ -744,7 +744,7 @@ public partial class StatUpgradePanel : IValueSink, ISessionHandler
 			"\n[637E91]",
 			Strings.given,
 			"\n[90654F]",
-			a.donate,
+			member.donate,
 			Strings.items
 		});
 		text3 = text;
@@ -754,30 +754,30 @@ public partial class StatUpgradePanel : IValueSink, ISessionHandler
 			"\n[637E91]",
 			Strings.received,
 			"\n[90654F]",
-			a.receive_donate,
+			member.receive_donate,
 			Strings.items
 		});
 		text3 = text;
-		text = text3 + "\n[5A94A5]" + Strings.joined + "\n[90654F]" + a.joinTime;
+		text = text3 + "\n[5A94A5]" + Strings.joined + "\n[90654F]" + member.joinTime;
 		this.DescriptionBox = new SpeechBubble();
 		this.SetBubbleText(this.DescriptionBox, text);
 		this.partID = new int[]
 		{
-			a.head,
-			a.leg,
-			a.body
+			member.head,
+			member.leg,
+			member.body
 		};
 		this.currItem = null;
 		this.charInfo = null;
 	}
 
-	public void BuildClanTooltip(ClanInfo a)
+	public void BuildClanTooltip(ClanInfo clan)
 	{
-		string text = "[90654F]" + a.name;
-		string[] array = UiDraw.sloganFont.SplitLines(a.slogan, this.wScroll - 60);
-		for (int i = 0; i < array.Length; i++)
+		string text = "[90654F]" + clan.name;
+		string[] sloganLines = UiDraw.sloganFont.SplitLines(clan.slogan, this.wScroll - 60);
+		for (int i = 0; i < sloganLines.Length; i++)
 		{
-			text = text + StringDecoder.DecodeString("", 63256) + array[i];
+			text = text + StringDecoder.DecodeString("", 63256) + sloganLines[i];
 		}
 		text += StringDecoder.DecodeString("", 61575);
 		string header = string.Concat(new object[]
@@ -786,17 +786,17 @@ public partial class StatUpgradePanel : IValueSink, ISessionHandler
 			"\n[90654F]",
 			Strings.leader,
 			"\n[CD2A23]",
-			a.leaderName,
+			clan.leaderName,
 			"\n[9F8595]",
 			Strings.clanPower,
 			"\n[CD2A23]",
-			a.powerPoint,
+			clan.powerPoint,
 			"\n[735168]",
 			Strings.members,
 			"\n[CD2A23]",
-			a.currMember,
+			clan.currMember,
 			"/",
-			a.maxMember,
+			clan.maxMember,
 			"\n[735168]",
 			Strings.clanLevel
 		});
@@ -804,29 +804,29 @@ public partial class StatUpgradePanel : IValueSink, ISessionHandler
 		{
 			header,
 			"\n[CD2A23]",
-			a.level,
+			clan.level,
 			"\n[735168]",
 			Strings.founded,
 			"\n[CD2A23]",
-			NumberFormatter.FormatDate(a.date)
+			NumberFormatter.FormatDate(clan.date)
 		});
 		this.DescriptionBox = new SpeechBubble();
 		this.SetBubbleText(this.DescriptionBox, text);
-		this.idIcon = ClanImage.Get((sbyte)a.imgID).idImage[0];
+		this.idIcon = ClanImage.Get((sbyte)clan.imgID).idImage[0];
 		this.currItem = null;
 	}
 
-	public void BuildSkillTooltip(SkillTemplate a, Skill b, Skill c)
+	public void BuildSkillTooltip(SkillTemplate template, Skill skill, Skill nextSkill)
 	{
-		string text = "[90654F]" + a.name;
+		string text = "[90654F]" + template.name;
 		int i = 0;
-		while (i < a.description.Length)
+		while (i < template.description.Length)
 		{
-			text = text + "\n[8B5B86]" + a.description[i];
+			text = text + "\n[8B5B86]" + template.description[i];
 			i++;
 		}
 		text += "\n[90654F]";
-		if (b != null)
+		if (skill != null)
 		{
 			text = string.Concat(new object[]
 			{
@@ -834,16 +834,16 @@ public partial class StatUpgradePanel : IValueSink, ISessionHandler
 				"\n[8A682A]",
 				Strings.level,
 				"\n[CD2A23]",
-				b.point
+				skill.point
 			});
-			text = text + "\n[8A682A]" + NumberFormatter.ReplaceMark(a.damInfo, "%", b.damage + string.Empty);
+			text = text + "\n[8A682A]" + NumberFormatter.ReplaceMark(template.damInfo, "%", skill.damage + string.Empty);
 			text = string.Concat(new object[]
 			{
 				text,
 				"\n[8A682A]",
 				Strings.mana,
-				b.manaUse,
-				(a.manaUseType != 1) ? string.Empty : "%"
+				skill.manaUse,
+				(template.manaUseType != 1) ? string.Empty : "%"
 			});
 			text = string.Concat(new object[]
 			{
@@ -851,33 +851,33 @@ public partial class StatUpgradePanel : IValueSink, ISessionHandler
 				"\n[8A682A]",
 				Strings.cooldown,
 				"\n[CD2A23]",
-				b.coolDown,
+				skill.coolDown,
 				Strings.milliseconds
 			});
 			text += "\n[90654F]";
-			if (b.point == a.maxPoint)
+			if (skill.point == template.maxPoint)
 			{
 				text = text + "\n[005F45]" + Strings.highestLevel;
 			}
 			else
 			{
 				string text2 = text;
-				text = text2 + "\n[5D7436]" + Strings.nextLevelAtPower + MathUtil.FormatThousands(c.powRequire) + "\n[5D7436]" + Strings.nextLevel;
-				text = text + "\n[8B5B86]" + NumberFormatter.ReplaceMark(a.damInfo, "%", c.damage + string.Empty);
+				text = text2 + "\n[5D7436]" + Strings.nextLevelAtPower + MathUtil.FormatThousands(nextSkill.powRequire) + "\n[5D7436]" + Strings.nextLevel;
+				text = text + "\n[8B5B86]" + NumberFormatter.ReplaceMark(template.damInfo, "%", nextSkill.damage + string.Empty);
 			}
 		}
 		else
 		{
 			text = text + "\n[8A682A]" + Strings.notLearned;
-			text = text + "\n[5D7436]" + Strings.learnAtPower + MathUtil.FormatThousands(c.powRequire) + "\n[5D7436]" + Strings.nextLevel;
-			text = text + "\n[8B5B86]" + NumberFormatter.ReplaceMark(a.damInfo, "%", c.damage + string.Empty);
+			text = text + "\n[5D7436]" + Strings.learnAtPower + MathUtil.FormatThousands(nextSkill.powRequire) + "\n[5D7436]" + Strings.nextLevel;
+			text = text + "\n[8B5B86]" + NumberFormatter.ReplaceMark(template.damInfo, "%", nextSkill.damage + string.Empty);
 			text = string.Concat(new object[]
 			{
 				text,
 				"\n[8B5B86]",
 				Strings.mana,
-				c.manaUse,
-				(a.manaUseType != 1) ? string.Empty : "%"
+				nextSkill.manaUse,
+				(template.manaUseType != 1) ? string.Empty : "%"
 			});
 			text = string.Concat(new object[]
 			{
@@ -885,7 +885,7 @@ public partial class StatUpgradePanel : IValueSink, ISessionHandler
 				"\n[8B5B86]",
 				Strings.cooldown,
 				"\n[CD2A23]",
-				c.coolDown,
+				nextSkill.coolDown,
 				Strings.milliseconds
 			});
 		}
