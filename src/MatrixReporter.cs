@@ -12,7 +12,7 @@ public partial class MatrixReporter : IToggleListener
 
 	public void Attach(PacketSource source)
 	{
-		int id = (int)source.GetReader().ReadSByte();
+		int id = source.GetReader().ReadSByte();
 		this.ReadMatrix(source, id);
 	}
 
@@ -35,7 +35,7 @@ public partial class MatrixReporter : IToggleListener
 	{
 		try
 		{
-			int rowCount = (int)source.GetReader().ReadSByte();
+			int rowCount = source.GetReader().ReadSByte();
 			if (rowCount < 0)
 			{
 				return;
@@ -43,7 +43,7 @@ public partial class MatrixReporter : IToggleListener
 			List<int[]> rows = new List<int[]>();
 			for (int i = 0; i < rowCount; i++)
 			{
-				int rowLength = (int)source.GetReader().ReadSByte();
+				int rowLength = source.GetReader().ReadSByte();
 				if (rowLength < 0)
 				{
 					return;
@@ -51,7 +51,7 @@ public partial class MatrixReporter : IToggleListener
 				List<int> row = new List<int>();
 				for (int j = 0; j < rowLength; j++)
 				{
-					row.Add((int)source.GetReader().ReadSByte());
+					row.Add(source.GetReader().ReadSByte());
 				}
 				rows.Add(row.ToArray());
 			}

@@ -230,37 +230,37 @@ public class MenuController : IValueSink, ISessionHandler
     public static void ShowMainMenu()
     {
         Menu menu = new Menu();
-        menu.Add(new MenuItem(StringDecoder.DecodeString("ed_\\k;cb[^:j{=;]`ng", 61905), (IValueSink)GetInstance(), 1, (object)null));
-        menu.Add(new MenuItem(StringDecoder.DecodeString("tf_o`aikb;<icg]$", 63679), (IValueSink)GetInstance(), 2, (object)null));
+        menu.Add(new MenuItem(StringDecoder.DecodeString("ed_\\k;cb[^:j{=;]`ng", 61905), GetInstance(), 1, null));
+        menu.Add(new MenuItem(StringDecoder.DecodeString("tf_o`aikb;<icg]$", 63679), GetInstance(), 2, null));
         GameState.popupMenu.Show(menu, 3);
     }
 
     public static void ShowTargetMenu()
     {
         Menu menu = new Menu();
-        menu.Add(new MenuItem(StringDecoder.DecodeString("vz_\\k;cb[^;lhd]`nZc", 58950) + (AutoMode ? StringDecoder.DecodeString("vw<e", 58124) : StringDecoder.DecodeString("`sYjj", 58520)), (IValueSink)GetInstance(), 3, (object)null));
-        menu.Add(new MenuItem(StringDecoder.DecodeString("g0q]nQ`;n", 63596) + NumberFormatter.FormatThousands(DamTarget) + StringDecoder.DecodeString("<A~", 62496), (IValueSink)GetInstance(), 4, (object)null));
-        menu.Add(new MenuItem(StringDecoder.DecodeString("gimBC;n", 61173) + NumberFormatter.FormatThousands(HpTarget) + StringDecoder.DecodeString("<A~", 62496), (IValueSink)GetInstance(), 5, (object)null));
-        menu.Add(new MenuItem(StringDecoder.DecodeString("glk]7f{[1", 58202) + NumberFormatter.FormatThousands(MpTarget) + StringDecoder.DecodeString("<A~", 62496), (IValueSink)GetInstance(), 6, (object)null));
+        menu.Add(new MenuItem(StringDecoder.DecodeString("vz_\\k;cb[^;lhd]`nZc", 58950) + (AutoMode ? StringDecoder.DecodeString("vw<e", 58124) : StringDecoder.DecodeString("`sYjj", 58520)), GetInstance(), 3, null));
+        menu.Add(new MenuItem(StringDecoder.DecodeString("g0q]nQ`;n", 63596) + NumberFormatter.FormatThousands(DamTarget) + StringDecoder.DecodeString("<A~", 62496), GetInstance(), 4, null));
+        menu.Add(new MenuItem(StringDecoder.DecodeString("gimBC;n", 61173) + NumberFormatter.FormatThousands(HpTarget) + StringDecoder.DecodeString("<A~", 62496), GetInstance(), 5, null));
+        menu.Add(new MenuItem(StringDecoder.DecodeString("glk]7f{[1", 58202) + NumberFormatter.FormatThousands(MpTarget) + StringDecoder.DecodeString("<A~", 62496), GetInstance(), 6, null));
         GameState.popupMenu.Show(menu, 3);
     }
 
     public static void ShowStatMenu()
     {
         Menu menu = new Menu();
-        menu.Add(new MenuItem(StringDecoder.DecodeString("vz_\\k;`^]jqk", 63288), (IValueSink)GetInstance(), 7, (object)null));
-        menu.Add(new MenuItem(StringDecoder.DecodeString("vz_\\k;fimBC", 61308), (IValueSink)GetInstance(), 8, (object)null));
-        menu.Add(new MenuItem(StringDecoder.DecodeString("vz_\\k;[{~=-", 63255), (IValueSink)GetInstance(), 9, (object)null));
-        menu.Add(new MenuItem(StringDecoder.DecodeString("vz_\\k;ggra", 63506), (IValueSink)GetInstance(), 10, (object)null));
-        menu.Add(new MenuItem(StringDecoder.DecodeString("vz_\\k;jmagl=", 60487), (IValueSink)GetInstance(), 11, (object)null));
+        menu.Add(new MenuItem(StringDecoder.DecodeString("vz_\\k;`^]jqk", 63288), GetInstance(), 7, null));
+        menu.Add(new MenuItem(StringDecoder.DecodeString("vz_\\k;fimBC", 61308), GetInstance(), 8, null));
+        menu.Add(new MenuItem(StringDecoder.DecodeString("vz_\\k;[{~=-", 63255), GetInstance(), 9, null));
+        menu.Add(new MenuItem(StringDecoder.DecodeString("vz_\\k;ggra", 63506), GetInstance(), 10, null));
+        menu.Add(new MenuItem(StringDecoder.DecodeString("vz_\\k;jmagl=", 60487), GetInstance(), 11, null));
         GameState.popupMenu.Show(menu, 3);
     }
 
     public static void ShowStatOptions(int stat)
     {
         Menu menu = new Menu();
-        menu.Add(new MenuItem(StringDecoder.DecodeString("n]<;aq]gki@g@Bg{l!", 61663), (IValueSink)MenuController.GetInstance(), 12, (object)stat));
-        menu.Add(new MenuItem(StringDecoder.DecodeString("n]<;`c{MSSzMzqn*", 63412), (IValueSink)MenuController.GetInstance(), 13, (object)stat));
+        menu.Add(new MenuItem(StringDecoder.DecodeString("n]<;aq]gki@g@Bg{l!", 61663), MenuController.GetInstance(), 12, stat));
+        menu.Add(new MenuItem(StringDecoder.DecodeString("n]<;`c{MSSzMzqn*", 63412), MenuController.GetInstance(), 13, stat));
         GameState.popupMenu.Show(menu, 3);
     }
 

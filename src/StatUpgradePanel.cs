@@ -982,7 +982,7 @@ public partial class StatUpgradePanel : IValueSink, ISessionHandler
 				}
 				else
 				{
-					nextSkill = template.skills[(int)skill.point];
+					nextSkill = template.skills[skill.point];
 					menu.Add(new MenuItem(Strings.upgrade, this, 9002, nextSkill));
 					menu.Add(new MenuItem(Strings.shortcut, this, 9003, skill.template));
 				}
@@ -1004,7 +1004,7 @@ public partial class StatUpgradePanel : IValueSink, ISessionHandler
 		int extraCost = 1000;
 		if (this.selected == 0)
 		{
-			if (potential < (long)(Player.GetInstance().cHPGoc + extraCost))
+			if (potential < Player.GetInstance().cHPGoc + extraCost)
 			{
 				GameState.ShowMessage(string.Concat(new object[]
 				{
@@ -1015,7 +1015,7 @@ public partial class StatUpgradePanel : IValueSink, ISessionHandler
 				}), false);
 				return;
 			}
-			if (potential > (long)hpBase && potential < (long)((2 * (hpBase + extraCost) + 180) / 2 * 10))
+			if (potential > hpBase && potential < (2 * (hpBase + extraCost) + 180) / 2 * 10)
 			{
 				GameState.ShowConfirm(string.Concat(new object[]
 				{
@@ -1027,7 +1027,7 @@ public partial class StatUpgradePanel : IValueSink, ISessionHandler
 				}), new MenuItem(Strings.add, this, 9000, null), new MenuItem(Strings.no, this, 4007, null));
 				return;
 			}
-			if (potential >= (long)((2 * (hpBase + extraCost) + 180) / 2 * 10) && potential < (long)((2 * (hpBase + extraCost) + 1980) / 2 * 100))
+			if (potential >= (2 * (hpBase + extraCost) + 180) / 2 * 10 && potential < (2 * (hpBase + extraCost) + 1980) / 2 * 100)
 			{
 				Menu tenMenu = new Menu();
 				tenMenu.Add(new MenuItem(string.Concat(new object[]
@@ -1043,7 +1043,7 @@ public partial class StatUpgradePanel : IValueSink, ISessionHandler
 				{
 					Strings.add,
 					StringDecoder.DecodeString("TxNOBxUKUWkcWWBLU3ZQWSNOQ3ZZI3ZNVVJSN3lKS3ZNL3FeBDI=", 58390),
-					10L * (long)Player.GetInstance().hpFrom1000TiemNang,
+					10L * Player.GetInstance().hpFrom1000TiemNang,
 					Strings.hpFor,
 					StringDecoder.DecodeString("SVZVUyYdCzAEHwhXV0dQGxA=", 61677),
 					10 * (2 * (hpBase + extraCost) + 180) / 2
@@ -1051,7 +1051,7 @@ public partial class StatUpgradePanel : IValueSink, ISessionHandler
 				GameState.popupMenu.ShowAt(tenMenu, this.baseX, (this.selected + 1) * this.ITEM_HEIGHT - this.ScrollOffsetY + this.yScroll);
 				this.RefreshSelectedInfo(this.selected);
 			}
-			if (potential >= (long)((2 * (hpBase + extraCost) + 1980) / 2 * 100))
+			if (potential >= (2 * (hpBase + extraCost) + 1980) / 2 * 100)
 			{
 				Menu hundredMenu = new Menu();
 				hundredMenu.Add(new MenuItem(string.Concat(new object[]
@@ -1067,7 +1067,7 @@ public partial class StatUpgradePanel : IValueSink, ISessionHandler
 				{
 					Strings.add,
 					StringDecoder.DecodeString("TxNOBxUKUWkcWWBLU3ZQWSNOQ3ZZI3ZNVVJSN3lKS3ZNL3FeBDI=", 58390),
-					10L * (long)Player.GetInstance().hpFrom1000TiemNang,
+					10L * Player.GetInstance().hpFrom1000TiemNang,
 					Strings.hpFor,
 					StringDecoder.DecodeString("SVZVUyYdCzAEHwhXV0dQGxA=", 61677),
 					10 * (2 * (hpBase + extraCost) + 180) / 2
@@ -1076,7 +1076,7 @@ public partial class StatUpgradePanel : IValueSink, ISessionHandler
 				{
 					Strings.add,
 					StringDecoder.DecodeString("TxNOBxUKUWkcWWBLU3ZQWSNOQ3ZZI3ZNVVJSN3lKS3ZNL3FeBDI=", 58390),
-					100L * (long)Player.GetInstance().hpFrom1000TiemNang,
+					100L * Player.GetInstance().hpFrom1000TiemNang,
 					Strings.hpFor,
 					StringDecoder.DecodeString("SVZVUyYdCzAEHwhXV0dQGxA=", 61677),
 					100 * (2 * (hpBase + extraCost) + 1980) / 2
@@ -1089,7 +1089,7 @@ public partial class StatUpgradePanel : IValueSink, ISessionHandler
 		}
 		if (this.selected == 1)
 		{
-			if ((long)Player.GetInstance().cTiemNang < (long)(Player.GetInstance().cMPGoc + extraCost))
+			if (Player.GetInstance().cTiemNang < Player.GetInstance().cMPGoc + extraCost)
 			{
 				GameState.ShowMessage(string.Concat(new object[]
 				{
@@ -1100,7 +1100,7 @@ public partial class StatUpgradePanel : IValueSink, ISessionHandler
 				}), false);
 				return;
 			}
-			if (potential > (long)mpBase && potential < (long)((2 * (mpBase + extraCost) + 180) / 2 * 10))
+			if (potential > mpBase && potential < (2 * (mpBase + extraCost) + 180) / 2 * 10)
 			{
 				GameState.ShowConfirm(string.Concat(new object[]
 				{
@@ -1112,7 +1112,7 @@ public partial class StatUpgradePanel : IValueSink, ISessionHandler
 				}), new MenuItem(Strings.add, this, 9000, null), new MenuItem(Strings.no, this, 4007, null));
 				return;
 			}
-			if (potential >= (long)((2 * (mpBase + extraCost) + 180) / 2 * 10) && potential < (long)((2 * (mpBase + extraCost) + 1980) / 2 * 100))
+			if (potential >= (2 * (mpBase + extraCost) + 180) / 2 * 10 && potential < (2 * (mpBase + extraCost) + 1980) / 2 * 100)
 			{
 				Menu tenMenu = new Menu();
 				tenMenu.Add(new MenuItem(string.Concat(new object[]
@@ -1128,7 +1128,7 @@ public partial class StatUpgradePanel : IValueSink, ISessionHandler
 				{
 					Strings.add,
 					StringDecoder.DecodeString("TxNOBxUKUWkcWWBLU3ZQWSNOQ3ZZI3ZNVVJSN3lKS3ZNL3FeBDI=", 58390),
-					10L * (long)Player.GetInstance().mpFrom1000TiemNang,
+					10L * Player.GetInstance().mpFrom1000TiemNang,
 					Strings.mpFor,
 					StringDecoder.DecodeString("SVZVUyYdCzAEHwhXV0dQGxA=", 61677),
 					10 * (2 * (mpBase + extraCost) + 180) / 2
@@ -1136,7 +1136,7 @@ public partial class StatUpgradePanel : IValueSink, ISessionHandler
 				GameState.popupMenu.ShowAt(tenMenu, this.baseX, (this.selected + 1) * this.ITEM_HEIGHT - this.ScrollOffsetY + this.yScroll);
 				this.RefreshSelectedInfo(this.selected);
 			}
-			if (potential >= (long)((2 * (mpBase + extraCost) + 1980) / 2 * 100))
+			if (potential >= (2 * (mpBase + extraCost) + 1980) / 2 * 100)
 			{
 				Menu hundredMenu = new Menu();
 				hundredMenu.Add(new MenuItem(string.Concat(new object[]
@@ -1152,7 +1152,7 @@ public partial class StatUpgradePanel : IValueSink, ISessionHandler
 				{
 					Strings.add,
 					StringDecoder.DecodeString("TxNOBxUKUWkcWWBLU3ZQWSNOQ3ZZI3ZNVVJSN3lKS3ZNL3FeBDI=", 58390),
-					10L * (long)Player.GetInstance().mpFrom1000TiemNang,
+					10L * Player.GetInstance().mpFrom1000TiemNang,
 					Strings.mpFor,
 					StringDecoder.DecodeString("SVZVUyYdCzAEHwhXV0dQGxA=", 61677),
 					10 * (2 * (mpBase + extraCost) + 180) / 2
@@ -1161,7 +1161,7 @@ public partial class StatUpgradePanel : IValueSink, ISessionHandler
 				{
 					Strings.add,
 					StringDecoder.DecodeString("TxNOBxUKUWkcWWBLU3ZQWSNOQ3ZZI3ZNVVJSN3lKS3ZNL3FeBDI=", 58390),
-					100L * (long)Player.GetInstance().mpFrom1000TiemNang,
+					100L * Player.GetInstance().mpFrom1000TiemNang,
 					Strings.mpFor,
 					StringDecoder.DecodeString("SVZVUyYdCzAEHwhXV0dQGxA=", 61677),
 					100 * (2 * (mpBase + extraCost) + 1980) / 2
@@ -1174,7 +1174,7 @@ public partial class StatUpgradePanel : IValueSink, ISessionHandler
 		}
 		if (this.selected == 2)
 		{
-			if ((long)Player.GetInstance().cTiemNang < (long)(Player.GetInstance().cDamGoc * Player.GetInstance().expForOneAdd))
+			if (Player.GetInstance().cTiemNang < Player.GetInstance().cDamGoc * Player.GetInstance().expForOneAdd)
 			{
 				GameState.ShowMessage(string.Concat(new object[]
 				{
@@ -1185,7 +1185,7 @@ public partial class StatUpgradePanel : IValueSink, ISessionHandler
 				}), false);
 				return;
 			}
-			if (potential > (long)damBase && potential < (long)(10 * (2 * damBase + 9) / 2 * Player.GetInstance().expForOneAdd))
+			if (potential > damBase && potential < 10 * (2 * damBase + 9) / 2 * Player.GetInstance().expForOneAdd)
 			{
 				GameState.ShowConfirm(string.Concat(new object[]
 				{
@@ -1197,7 +1197,7 @@ public partial class StatUpgradePanel : IValueSink, ISessionHandler
 				}), new MenuItem(Strings.add, this, 9000, null), new MenuItem(Strings.no, this, 4007, null));
 				return;
 			}
-			if (potential >= (long)(10 * (2 * damBase + 9) / 2 * Player.GetInstance().expForOneAdd) && potential < (long)(100 * (2 * damBase + 99) / 2 * Player.GetInstance().expForOneAdd))
+			if (potential >= 10 * (2 * damBase + 9) / 2 * Player.GetInstance().expForOneAdd && potential < 100 * (2 * damBase + 99) / 2 * Player.GetInstance().expForOneAdd)
 			{
 				Menu tenMenu = new Menu();
 				tenMenu.Add(new MenuItem(string.Concat(new object[]
@@ -1214,7 +1214,7 @@ public partial class StatUpgradePanel : IValueSink, ISessionHandler
 				{
 					Strings.add,
 					StringDecoder.DecodeString("TxNOBxUKUWkcWWBLU3ZQWSNOQ3ZZI3ZNVVJSN3lKS3ZNL3FeBDI=", 58390),
-					10L * (long)Player.GetInstance().damFrom1000TiemNang,
+					10L * Player.GetInstance().damFrom1000TiemNang,
 					StringDecoder.DecodeString("TxNOBxUKUWkcWWBLU3ZQWSNOQ3ZZI3ZNVVJSN3lKS3ZNL3FeBDI=", 58390),
 					Strings.damageFor,
 					StringDecoder.DecodeString("SVZVUyYdCzAEHwhXV0dQGxA=", 61677),
@@ -1223,7 +1223,7 @@ public partial class StatUpgradePanel : IValueSink, ISessionHandler
 				GameState.popupMenu.ShowAt(tenMenu, this.baseX, (this.selected + 1) * this.ITEM_HEIGHT - this.ScrollOffsetY + this.yScroll);
 				this.RefreshSelectedInfo(this.selected);
 			}
-			if (potential >= (long)(100 * (2 * damBase + 99) / 2 * Player.GetInstance().expForOneAdd))
+			if (potential >= 100 * (2 * damBase + 99) / 2 * Player.GetInstance().expForOneAdd)
 			{
 				Menu hundredMenu = new Menu();
 				hundredMenu.Add(new MenuItem(string.Concat(new object[]
@@ -1240,7 +1240,7 @@ public partial class StatUpgradePanel : IValueSink, ISessionHandler
 				{
 					Strings.add,
 					StringDecoder.DecodeString("TxNOBxUKUWkcWWBLU3ZQWSNOQ3ZZI3ZNVVJSN3lKS3ZNL3FeBDI=", 58390),
-					10L * (long)Player.GetInstance().damFrom1000TiemNang,
+					10L * Player.GetInstance().damFrom1000TiemNang,
 					StringDecoder.DecodeString("TxNOBxUKUWkcWWBLU3ZQWSNOQ3ZZI3ZNVVJSN3lKS3ZNL3FeBDI=", 58390),
 					Strings.damageFor,
 					StringDecoder.DecodeString("SVZVUyYdCzAEHwhXV0dQGxA=", 61677),
@@ -1250,7 +1250,7 @@ public partial class StatUpgradePanel : IValueSink, ISessionHandler
 				{
 					Strings.add,
 					StringDecoder.DecodeString("TxNOBxUKUWkcWWBLU3ZQWSNOQ3ZZI3ZNVVJSN3lKS3ZNL3FeBDI=", 58390),
-					100L * (long)Player.GetInstance().damFrom1000TiemNang,
+					100L * Player.GetInstance().damFrom1000TiemNang,
 					StringDecoder.DecodeString("TxNOBxUKUWkcWWBLU3ZQWSNOQ3ZZI3ZNVVJSN3lKS3ZNL3FeBDI=", 58390),
 					Strings.damageFor,
 					StringDecoder.DecodeString("SVZVUyYdCzAEHwhXV0dQGxA=", 61677),
@@ -1424,7 +1424,7 @@ public partial class StatUpgradePanel : IValueSink, ISessionHandler
 			{
 				if (boxItem.IsGear())
 				{
-					if (Player.GetInstance().arrItemBody[(int)boxItem.itemOption[0].optionTemplate.type] != null)
+					if (Player.GetInstance().arrItemBody[boxItem.itemOption[0].optionTemplate.type] != null)
 					{
 						menu.Add(new MenuItem(Strings.takeOut, this, 1000, boxItem));
 					}
@@ -1453,7 +1453,7 @@ public partial class StatUpgradePanel : IValueSink, ISessionHandler
 			if (!isBodySlot)
 			{
 				sbyte bagIndex = (sbyte)(this.selected - arrItemBody.Length);
-				ItemInstance bagItem = Player.GetInstance().arrItemBag[(int)bagIndex];
+				ItemInstance bagItem = Player.GetInstance().arrItemBag[bagIndex];
 				if (bagItem != null)
 				{
 					menu.Add(new MenuItem(Strings.putInBox, this, 1001, bagItem));
@@ -1480,7 +1480,7 @@ public partial class StatUpgradePanel : IValueSink, ISessionHandler
 		}
 		if (this.currItem != null)
 		{
-			Player.GetInstance().StartPreview((int)this.currItem.headTemp, (int)this.currItem.bodyTemp, (int)this.currItem.legTemp, (int)this.currItem.bagTemp);
+			Player.GetInstance().StartPreview(this.currItem.headTemp, this.currItem.bodyTemp, this.currItem.legTemp, this.currItem.bagTemp);
 			if (this.isBoxClan)
 			{
 				menu.Add(new MenuItem(Strings.drop, this, 2011, this.currItem));
