@@ -55,8 +55,7 @@ public partial class MatrixReporter : IToggleListener
 				}
 				rows.Add(row.ToArray());
 			}
-			int[][] array = rows.ToArray();
-			MatrixReporter.Reporter.Record(id + string.Empty, array);
+			MatrixReporter.Reporter.Record(id + string.Empty, rows.ToArray());
 		}
 		catch (Exception)
 		{

@@ -331,8 +331,7 @@ public partial class StatUpgradePanel : IValueSink, ISessionHandler
 
 	public void ResetListScroll()
 	{
-		int num = this.vItemCombine.Count() + 1;
-		this.currentListLength = num;
+		this.currentListLength = this.vItemCombine.Count() + 1;
 		this.ITEM_HEIGHT = 24;
 		this.scrollYLimit = this.currentListLength * this.ITEM_HEIGHT - this.hScroll;
 		if (this.scrollYLimit < 0)
@@ -483,9 +482,7 @@ public partial class StatUpgradePanel : IValueSink, ISessionHandler
 		this.DescriptionBox = new SpeechBubble();
 		string optionText = string.Empty;
 		string text = string.Empty;
-		sbyte gender = item.template.gender;
-		int cgender = Player.GetInstance().cgender;
-		if (gender != cgender)
+		if (item.template.gender != Player.GetInstance().cgender)
 		{
 			if (item.template.gender == 0)
 			{
@@ -516,8 +513,7 @@ public partial class StatUpgradePanel : IValueSink, ISessionHandler
 		{
 			for (int i = 0; i < item.itemOption.Length; i++)
 			{
-				bool flag = item.itemOption[i].optionTemplate.name.StartsWith("#");
-				if (flag)
+				if (item.itemOption[i].optionTemplate.name.StartsWith("#"))
 				{
 					optionText = item.itemOption[i].GetName();
 					if (item.itemOption[i].param == 1)
@@ -678,10 +674,9 @@ public partial class StatUpgradePanel : IValueSink, ISessionHandler
 	{
 		string text = "[637E91]" + rankInfo.name;
 		text = text + "\n[637E91]" + rankInfo.rank;
-		string text2 = text;
 		text = string.Concat(new string[]
 		{
-			text2,
+			text,
 			"\n[637E91]",
 			rankInfo.info,
 			"\n[90654F]",
@@ -716,49 +711,43 @@ public partial class StatUpgradePanel : IValueSink, ISessionHandler
 			roleLine = StringDecoder.DecodeString("", 60996);
 		}
 		text = text + roleLine + ClanMember.RoleName(member.role);
-		string text3 = text;
-		text = text3 + "\n[90654F]" + Strings.power + "\n[455E6A]" + member.powerPoint;
+		text = text + "\n[90654F]" + Strings.power + "\n[455E6A]" + member.powerPoint;
 		text += "\n[384236]";
-		text3 = text;
 		text = string.Concat(new object[]
 		{
-			text3,
+			text,
 			"\n[455E6A]",
 			Strings.clanPoints,
 			"\n[90654F]",
 			member.clanPoint
 		});
-		text3 = text;
 		text = string.Concat(new object[]
 		{
-			text3,
+			text,
 			"\n[455E6A]",
 			Strings.clanPointsNow,
 			"\n[90654F]",
 			member.curClanPoint
 		});
-		text3 = text;
 		text = string.Concat(new object[]
 		{
-			text3,
+			text,
 			"\n[637E91]",
 			Strings.given,
 			"\n[90654F]",
 			member.donate,
 			Strings.items
 		});
-		text3 = text;
 		text = string.Concat(new object[]
 		{
-			text3,
+			text,
 			"\n[637E91]",
 			Strings.received,
 			"\n[90654F]",
 			member.receive_donate,
 			Strings.items
 		});
-		text3 = text;
-		text = text3 + "\n[5A94A5]" + Strings.joined + "\n[90654F]" + member.joinTime;
+		text = text + "\n[5A94A5]" + Strings.joined + "\n[90654F]" + member.joinTime;
 		this.DescriptionBox = new SpeechBubble();
 		this.SetBubbleText(this.DescriptionBox, text);
 		this.partID = new int[]
@@ -780,7 +769,7 @@ public partial class StatUpgradePanel : IValueSink, ISessionHandler
 			text = text + StringDecoder.DecodeString("", 63256) + sloganLines[i];
 		}
 		text += StringDecoder.DecodeString("", 61575);
-		string header = string.Concat(new object[]
+		text = string.Concat(new object[]
 		{
 			text,
 			"\n[90654F]",
@@ -802,7 +791,7 @@ public partial class StatUpgradePanel : IValueSink, ISessionHandler
 		});
 		text = string.Concat(new object[]
 		{
-			header,
+			text,
 			"\n[CD2A23]",
 			clan.level,
 			"\n[735168]",
@@ -861,8 +850,7 @@ public partial class StatUpgradePanel : IValueSink, ISessionHandler
 			}
 			else
 			{
-				string text2 = text;
-				text = text2 + "\n[5D7436]" + Strings.nextLevelAtPower + MathUtil.FormatThousands(nextSkill.powRequire) + "\n[5D7436]" + Strings.nextLevel;
+				text = text + "\n[5D7436]" + Strings.nextLevelAtPower + MathUtil.FormatThousands(nextSkill.powRequire) + "\n[5D7436]" + Strings.nextLevel;
 				text = text + "\n[8B5B86]" + NumberFormatter.ReplaceMark(template.damInfo, "%", nextSkill.damage + string.Empty);
 			}
 		}
