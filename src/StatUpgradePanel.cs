@@ -918,24 +918,15 @@ public partial class StatUpgradePanel : IValueSink, ISessionHandler
 			{
 				if (this.chatTField.left != null && (GameState.keysPressed[12] || InputHelper.IsPressedOn(this.chatTField.left)))
 				{
-					if (this.chatTField.left != null)
-					{
-						this.chatTField.left.Perform();
-					}
+					this.chatTField.left.Perform();
 				}
 				if (this.chatTField.right != null && (GameState.keysPressed[13] || InputHelper.IsPressedOn(this.chatTField.right)))
 				{
-					if (this.chatTField.right != null)
-					{
-						this.chatTField.right.Perform();
-					}
+					this.chatTField.right.Perform();
 				}
 				if (this.chatTField.center != null && (GameState.keysPressed[Main.isPcKeyboard ? 25 : 5] || InputHelper.IsPressedOn(this.chatTField.center)))
 				{
-					if (this.chatTField.center != null)
-					{
-						this.chatTField.center.Perform();
-					}
+					this.chatTField.center.Perform();
 				}
 				if (this.chatTField.isShow && GameState.typedChar != 0)
 				{
