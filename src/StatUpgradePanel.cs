@@ -350,7 +350,7 @@ public partial class StatUpgradePanel : IValueSink, ISessionHandler
 				this.ScrollOffsetY = (this.targetScrollY = this.scrollYLimit);
 			}
 		}
-		this.selected = ((!GameState.isTouchScreen) ? 0 : -1);
+		this.selected = (GameState.isTouchScreen ? -1 : 0);
 	}
 
 	public void OpenTabType22()
